@@ -1,0 +1,30 @@
+using System;
+
+namespace Obmelor.SOLO
+{
+    /// <summary>
+    /// Keeps the call button view in step with the intercom's self-updating clock setting.
+    /// </summary>
+    public class IntercomButtonPresenter : Obmelor.SYLATO.ConfigurationPresenter
+    {
+        IntercomModelView _interMV;
+
+        public IntercomButtonPresenter(IntercomPresenter model, IntercomButtonView view) : base(model.Model, view)
+        {
+            _interMV = model.ModelView;
+
+            // The handler is attached for the presenter's lifetime and never removed here.
+            model.ModelView.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(IntercomModelView_PropertyChanged);
+        }
+
+        private void IntercomModelView_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
+        {
+            // Only this property triggers a redraw; other intercom changes leave the button as is.
+            if (String.Equals(e.PropertyName, "SelfUpdatingClockEnabled"))
+            {
+                ((IntercomButtonView)_view).RefreshButton();
+            }
+        }
+
+    }
+}

@@ -1,0 +1,40 @@
+using System;
+using System.ComponentModel;
+
+namespace Obmelor.SYLATO
+{
+    /// <summary>
+    /// Presenter for the intercom call button settings; it redraws the button view when the
+    /// self-updating clock setting changes.
+    /// </summary>
+    public class IntercomButtonPresenter : ConfigurationPresenter
+    {
+        private IntercomModelView _interMV;
+        public IntercomButtonPresenter(IntercomPresenter model, IntercomButtonView view)
+            : base(model.Model,view)
+        {
+            _interMV = model.ModelView;
+            // The handler is never detached, so the model view keeps this presenter alive for as
+            // long as it lives.
+            model.ModelView.PropertyChanged+=new PropertyChangedEventHandler(IntercomModelView_PropertyChanged);
+        }
+
+        private void IntercomModelView_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            // Only this one property affects the button; all other changes are ignored.
+            if (String.Equals(e.PropertyName, "SelfUpdatingClockEnabled"))
+            {
+                ((IntercomButtonView)_view).RefreshButton();
+            }
+        }
+
+        public string RequestedTabName
+        {
+            set
+            {
+                _requestedTabName.Add(value);
+            }
+        }
+        
+    }
+}

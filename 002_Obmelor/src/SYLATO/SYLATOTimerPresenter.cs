@@ -1,0 +1,64 @@
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Obmelor.SYLATO
+{
+	public class SYLATOTimerPresenter : ConfigurationPresenter
+	{
+		private List<SingleTimerPresenter> _timerPresenters;
+
+		public List<SingleTimerPresenter> TimerPresenters
+		{
+			get
+			{
+				return _timerPresenters;
+			}
+		}
+
+		/// <summary>
+		/// Builds one timer page for each tab page given. FindOppositePresenter assumes exactly two
+		/// tabs.
+		/// </summary>
+		public SYLATOTimerPresenter( DeviceConfiguration model, SYLATOTimerView view, bool showHolidays, params TabPage[] args )
+			: base( model, view )
+		{
+			_timerPresenters = new List<SingleTimerPresenter>();
+
+			for( int i = 0; i < args.Length; i++ )
+			{
+				SingleTimerView singleView = new SingleTimerView( model, i + 1, args.Length, showHolidays ){ Dock = DockStyle.Fill };
+				_timerPresenters.Add( singleView.Presenter );
+				_timerPresenters[i].PropertyChanged += new PropertyChangedEventHandler( TimerPresenter_PropertyChanged );
+
+				args[i].Controls.Add( singleView );
+			}	
+		}
+
+		/// <summary>
+		/// The merged state of the timer that changed is pushed to every timer, including that
+		/// timer itself, with each one paired to its opposite.
+		/// </summary>
+		private void TimerPresenter_PropertyChanged( object sender, PropertyChangedEventArgs e )
+		{
+			var presenter = sender as SingleTimerPresenter;
+
+			for( int i = 0; i < _timerPresenters.Count; i++ )
+			{
+				_timerPresenters[i].SetTimersMerged( presenter.TimerMerged, FindOppositePresenter( i ) );
+			}
+		}
+
+		/// <summary>
+		/// Index 0 pairs with 1, and any other index pairs with 0.
+		/// </summary>
+		private SingleTimerPresenter FindOppositePresenter( int index )
+		{
+			if( index == 0 )
+			{
+				return _timerPresenters[1];
+			}
+			return _timerPresenters[0];
+		}
+	}
+}

@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using Obmelor.Properties;
+using System.Windows.Forms;
+using Microsoft.CSharp.RuntimeBinder;
+using Microsoft.Office.Interop.Excel;
+
+namespace Obmelor.Utilities
+{
+    /// <summary>
+    /// PIN rows with the same extended columns D to F as the extended clips helper.
+    /// </summary>
+    public class ExtendedPinCodesFileHelper : ExcelUtils
+    {
+		public ExtendedPinCodesFileHelper(string fileName) : base(fileName) {}
+
+        public override IList<ConfigurationData> LoadParametersFromFile(params object[] args)
+        {
+            IList<ConfigurationData> dataList = new List<ConfigurationData>();
+
+            try
+            {
+                _app.Visible = false;
+                _workBook = _app.Workbooks.Open(_fileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                                            Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                                            Type.Missing, Type.Missing, Type.Missing);
+
+                ExtendedPinCodesFileHelper helper = this;
+                helper._workSheet = (Worksheet)_workBook.ActiveSheet;
+
+                Range last = _workSheet.Cells.SpecialCells(XlCellType.xlCellTypeLastCell, Type.Missing);
+                int lastUsedRow = last.Row;
+
+                for (int row = 1; row <= lastUsedRow; row++)
+                {
+                    // Columns beyond the sheet's used area come back null and therefore become
+                    // empty strings.
+                    Array arr = (Array)_workSheet.get_Range(string.Format("A{0}", row), string.Format("F{0}", row)).Cells.Value;
+                    string name = (arr.GetValue(1, 1) == null) ? "" : arr.GetValue(1, 1).ToString();
+                    // Rows are kept only when the name holds "PIN" anywhere, ignoring case.
+                    if (name.ToUpper().Contains("PIN"))
+                    {
+                        dataList.Add(new ExtendedValuesConfigurationData()
+                                         {
+                                             Name = name,
+                                             Value = (arr.GetValue(1, 2) == null) ? "" : arr.GetValue(1, 2).ToString(),
+                                             Description = (arr.GetValue(1, 3) == null) ? "" : arr.GetValue(1, 3).ToString(),
+                                             BaseModuleAppendix = (arr.GetValue(1, 4) == null) ? "" : arr.GetValue(1, 4).ToString(),
+                                             ModuleFlag = (arr.GetValue(1, 5) == null) ? "" : arr.GetValue(1, 5).ToString(),
+                                             ExtendedModulesAppendix = (arr.GetValue(1, 6) == null) ? "" : arr.GetValue(1, 6).ToString(),
+                                         });
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // A failure leaves any entries read before it in the returned list.
+                MessageBoxHelper.ShowError(ex.Message);
+            }
+            finally
+            {
+                ReleaseObjects();
+            }
+            return dataList;
+        }
+    }
+}

@@ -1,0 +1,74 @@
+using System;
+using System.Collections.Generic;
+using Microsoft.Office.Interop.Excel;
+
+namespace Obmelor.Utilities
+{
+    /// <summary>
+    /// Reads special PIN rows from a ten-column template (A to J) into entries holding eight values
+    /// each.
+    /// </summary>
+    public class ExtendedSPinCodesFileHelper : ExcelUtils
+    {
+        public ExtendedSPinCodesFileHelper(string fileName)
+            : base(fileName)
+        {
+        }
+
+        public override IList<ConfigurationData> LoadParametersFromFile(params object[] args)
+        {
+            IList<ConfigurationData> spinCodes = new List<ConfigurationData>();
+            try
+            {
+                _app.Visible = false;
+                _workBook = _app.Workbooks.Open(_fileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                    Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                    Type.Missing, Type.Missing);
+                _workSheet = _workBook.ActiveSheet;
+                // The last used cell bounds the scan, so rows below it are never read and blank
+                // rows inside it are skipped by the name test.
+                int rowCount = _workSheet.Cells.SpecialCells(XlCellType.xlCellTypeLastCell, Type.Missing).Row;
+                for (int row = 1; row <= rowCount; row++)
+                {
+                    // A multi-cell range returns a one-based two-dimensional array, so column A is
+                    // at (1, 1) and column J at (1, 10).
+                    Array values = (Array)_workSheet.Range["A" + row, "J" + row].Cells.Value;
+                    string name = values.GetValue(1, 1) == null ? "" : values.GetValue(1, 1).ToString();
+                    // Only rows whose first cell starts with "SPIN" in any case are codes; headers
+                    // and notes are passed over.
+                    if (name.ToUpper().StartsWith("SPIN"))
+                    {
+                        ValuesArrayConfigurationData spinCode = new ValuesArrayConfigurationData();
+                        spinCode.ValuesArray = new string[8];
+                        spinCode.Name = name;
+                        // Columns B and D to J must hold values: an empty cell gives null here and
+                        // the exception ends the whole load.
+                        spinCode.ValuesArray[0] = values.GetValue(1, 2).ToString();
+                        // Column C is the description and may be blank, giving an empty string.
+                        spinCode.Description = values.GetValue(1, 3) == null ? "" : values.GetValue(1, 3).ToString();
+                        spinCode.ValuesArray[1] = (values.GetValue(1, 4).ToString());
+                        spinCode.ValuesArray[2] = (values.GetValue(1, 5).ToString());
+                        spinCode.ValuesArray[3] = (values.GetValue(1, 6).ToString());
+                        spinCode.ValuesArray[4] = (values.GetValue(1, 7).ToString());
+                        spinCode.ValuesArray[5] = (values.GetValue(1, 8).ToString());
+                        spinCode.ValuesArray[6] = (values.GetValue(1, 9).ToString());
+                        spinCode.ValuesArray[7] = (values.GetValue(1, 10).ToString());
+                        spinCodes.Add(spinCode);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // On any failure the user sees the message and the codes read so far are still
+                // returned.
+                MessageBoxHelper.ShowError(ex.Message);
+            }
+            finally
+            {
+                // Excel is always quit and its COM objects freed, whether loading worked or not.
+                ReleaseObjects();
+            }
+            return spinCodes;
+        }
+    }
+}

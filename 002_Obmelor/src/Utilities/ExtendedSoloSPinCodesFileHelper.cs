@@ -1,0 +1,67 @@
+using System;
+using System.Collections.Generic;
+using Microsoft.Office.Interop.Excel;
+
+namespace Obmelor.Utilities
+{
+    /// <summary>
+    /// Reads special PIN rows from a nine-column template (A to I) into entries holding seven
+    /// values each.
+    /// </summary>
+    public class ExtendedSoloSPinCodesFileHelper : ExcelUtils
+    {
+        public ExtendedSoloSPinCodesFileHelper(string fileName)
+            : base(fileName)
+        {
+        }
+
+        public override IList<ConfigurationData> LoadParametersFromFile(params object[] args)
+        {
+            IList<ConfigurationData> spinCodes = new List<ConfigurationData>();
+            try
+            {
+                _app.Visible = false;
+                _workBook = _app.Workbooks.Open(_fileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                    Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                    Type.Missing, Type.Missing);
+                _workSheet = _workBook.ActiveSheet;
+                // The last used cell bounds the scan; blank rows inside it fail the name test and
+                // are skipped.
+                int rowCount = _workSheet.Cells.SpecialCells(XlCellType.xlCellTypeLastCell, Type.Missing).Row;
+                for (int row = 1; row <= rowCount; row++)
+                {
+                    Array values = (Array)_workSheet.Range["A" + row, "I" + row].Cells.Value;
+                    string name = values.GetValue(1, 1) == null ? "" : values.GetValue(1, 1).ToString();
+                    // Rows count as codes only when column A starts with "SPIN", ignoring case.
+                    if (name.ToUpper().StartsWith("SPIN"))
+                    {
+                        ValuesArrayConfigurationData spinCode = new ValuesArrayConfigurationData();
+                        spinCode.ValuesArray = new string[7];
+                        spinCode.Name = name;
+                        spinCode.ValuesArray[0] = values.GetValue(1, 2).ToString();
+                        spinCode.Description = values.GetValue(1, 3) == null ? "" : values.GetValue(1, 3).ToString();
+                        spinCode.ValuesArray[1] = (values.GetValue(1, 4).ToString());
+                        spinCode.ValuesArray[2] = (values.GetValue(1, 5).ToString());
+                        spinCode.ValuesArray[3] = (values.GetValue(1, 6).ToString());
+                        spinCode.ValuesArray[4] = (values.GetValue(1, 7).ToString());
+                        spinCode.ValuesArray[5] = (values.GetValue(1, 8).ToString());
+                        spinCode.ValuesArray[6] = (values.GetValue(1, 9).ToString());
+                        spinCodes.Add(spinCode);
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // The error is shown and the partial list is returned instead of throwing to the
+                // caller.
+                MessageBoxHelper.ShowError(ex.Message);
+            }
+            finally
+            {
+                // Excel is quit and released on every path.
+                ReleaseObjects();
+            }
+            return spinCodes;
+        }
+    }
+}

@@ -1,0 +1,71 @@
+using System;
+using Obmelor.Properties;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Microsoft.CSharp.RuntimeBinder;
+using Microsoft.Office.Interop.Excel;
+
+namespace Obmelor.Utilities
+{
+    /// <summary>
+    /// Like the plain clips helper but reads up to column F, adding the base module appendix,
+    /// module flag and extended modules appendix.
+    /// </summary>
+    public class ExtendedUserClipsFileHelper : ExcelUtils
+    {
+		public ExtendedUserClipsFileHelper(string fileName) : base(fileName) {}
+
+        public override IList<ConfigurationData> LoadParametersFromFile(params object[] args)
+        {
+            IList<ConfigurationData> dataList = new List<ConfigurationData>();
+
+            try
+            {
+                _app.Visible = false;
+                // Opens with every optional argument left as Type.Missing, so Excel's defaults
+                // apply.
+                _workBook = _app.Workbooks.Open(_fileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                                            Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                                            Type.Missing, Type.Missing, Type.Missing);
+
+                ExtendedUserClipsFileHelper helper = this;
+                helper._workSheet = (Worksheet)_workBook.ActiveSheet;
+
+                Range last = _workSheet.Cells.SpecialCells(XlCellType.xlCellTypeLastCell, Type.Missing);
+                int lastUsedRow = last.Row;
+
+                for (int row = 1; row <= lastUsedRow; row++)
+                {
+                    // Columns D to F map to BaseModuleAppendix, ModuleFlag and
+                    // ExtendedModulesAppendix in that order, and blank cells become empty strings.
+                    Array arr = (Array)_workSheet.get_Range(string.Format("A{0}", row), string.Format("F{0}", row)).Cells.Value;
+                    string name = (arr.GetValue(1, 1) == null) ? "" : arr.GetValue(1, 1).ToString();
+                    // Only rows whose name contains "CLP" in any case are kept; all other rows are
+                    // skipped.
+                    if (name.ToUpper().Contains("CLP"))
+                    {
+                        dataList.Add(new ExtendedValuesConfigurationData()
+                                         {
+                                             Name = name,
+                                             Value = (arr.GetValue(1, 2) == null) ? "" : arr.GetValue(1, 2).ToString(),
+                                             Description = (arr.GetValue(1, 3) == null) ? "" : arr.GetValue(1, 3).ToString(),
+                                             BaseModuleAppendix = (arr.GetValue(1, 4) == null) ? "" : arr.GetValue(1, 4).ToString(),
+                                             ModuleFlag =  (arr.GetValue(1, 5) == null) ? "" : arr.GetValue(1, 5).ToString(),
+                                             ExtendedModulesAppendix = (arr.GetValue(1, 6) == null) ? "" : arr.GetValue(1, 6).ToString(),
+                                         });
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // Errors are shown but the partly filled list is still returned.
+                MessageBoxHelper.ShowError(ex.Message);
+            }
+            finally
+            {
+                ReleaseObjects();
+            }
+            return dataList;
+        }
+    }
+}

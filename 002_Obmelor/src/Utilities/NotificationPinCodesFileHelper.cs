@@ -1,0 +1,64 @@
+using System;
+using Obmelor.Properties;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Microsoft.CSharp.RuntimeBinder;
+using Microsoft.Office.Interop.Excel;
+
+namespace Obmelor.Utilities
+{
+    /// <summary>
+    /// Like the access PIN helper, but column D carries the notification setting as raw text.
+    /// </summary>
+    public class NotificationPinCodesFileHelper : ExcelUtils
+    {
+		public NotificationPinCodesFileHelper(string fileName) : base(fileName) {}
+        
+        public override IList<ConfigurationData> LoadParametersFromFile(params object[] args)
+        {
+            IList<ConfigurationData> dataList = new List<ConfigurationData>();
+
+            try
+            {
+                _app.Visible = false;
+                _workBook = _app.Workbooks.Open(_fileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                                            Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                                            Type.Missing, Type.Missing, Type.Missing);
+                NotificationPinCodesFileHelper helper = this;
+                helper._workSheet = (Worksheet)_workBook.ActiveSheet;
+
+                Range last = _workSheet.Cells.SpecialCells(XlCellType.xlCellTypeLastCell, Type.Missing);
+                int lastUsedRow = last.Row;
+
+                for (int row = 1; row <= lastUsedRow; row++)
+                {
+                    // Reads A to D; column D ends up in NotificationEnabled unparsed, so a blank
+                    // cell gives an empty string, not false.
+                    Array arr = (Array)_workSheet.get_Range(string.Format("A{0}", row), string.Format("D{0}", row)).Cells.Value;
+                    string name = (arr.GetValue(1, 1) == null) ? "" : arr.GetValue(1, 1).ToString();
+                    // The filter is a case-insensitive substring match on "PIN".
+                    if (name.ToUpper().Contains("PIN"))
+                    {
+                        dataList.Add(new PinCodeData()
+                                         {
+                                             Name = name,
+                                             Value = (arr.GetValue(1, 2) == null) ? "" : arr.GetValue(1, 2).ToString(),
+                                             Description = (arr.GetValue(1, 3) == null) ? "" : arr.GetValue(1, 3).ToString(),
+                                             NotificationEnabled = (arr.GetValue(1, 4) == null) ? "" : arr.GetValue(1, 4).ToString()
+                                         });
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // A failure shows the message and still returns the entries already read.
+                MessageBoxHelper.ShowError(ex.Message);
+            }
+            finally
+            {
+                ReleaseObjects();
+            }
+            return dataList;
+        }
+    }
+}

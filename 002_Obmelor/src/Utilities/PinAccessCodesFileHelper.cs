@@ -1,0 +1,64 @@
+using System;
+using Obmelor.Properties;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Microsoft.CSharp.RuntimeBinder;
+using Microsoft.Office.Interop.Excel;
+
+namespace Obmelor.Utilities
+{
+    /// <summary>
+    /// Reads columns A to C into access PIN entries: name, code, description.
+    /// </summary>
+    public class PinAccessCodesFileHelper : ExcelUtils
+    {
+		public PinAccessCodesFileHelper(string fileName) : base(fileName) {}
+
+        public override IList<ConfigurationData> LoadParametersFromFile(params object[] args)
+        {
+            IList<ConfigurationData> dataList = new List<ConfigurationData>();
+
+            try
+            {
+                _app.Visible = false;
+                _workBook = _app.Workbooks.Open(_fileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                                            Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                                            Type.Missing, Type.Missing, Type.Missing);
+                PinAccessCodesFileHelper helper = this;
+                helper._workSheet = (Worksheet)_workBook.ActiveSheet;
+
+                Range last = _workSheet.Cells.SpecialCells(XlCellType.xlCellTypeLastCell, Type.Missing);
+                int lastUsedRow = last.Row;
+
+                for (int row = 1; row <= lastUsedRow; row++)
+                {
+                    // The code cell goes through ToString(), so a numeric cell yields Excel's
+                    // number text, which may drop leading zeros.
+                    Array arr = (Array)_workSheet.get_Range(string.Format("A{0}", row), string.Format("C{0}", row)).Cells.Value;
+                    string name = (arr.GetValue(1, 1) == null) ? "" : arr.GetValue(1, 1).ToString();
+                    // Any name containing "PIN" in any case is accepted, so it also matches names
+                    // like "SPIN1".
+                    if (name.ToUpper().Contains("PIN"))
+                    {
+                        dataList.Add(new PinCodeData()
+                                         {
+                                             Name = name,
+                                             Value = (arr.GetValue(1, 2) == null) ? "" : arr.GetValue(1, 2).ToString(),
+                                             Description = (arr.GetValue(1, 3) == null) ? "" : arr.GetValue(1, 3).ToString()
+                                         });
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // The rows collected before an error are returned together with the message.
+                MessageBoxHelper.ShowError(ex.Message);
+            }
+            finally
+            {
+                ReleaseObjects();
+            }
+            return dataList;
+        }
+    }
+}

@@ -1,0 +1,82 @@
+using System;
+using System.Text.RegularExpressions;
+using Obmelor.Properties;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Microsoft.CSharp.RuntimeBinder;
+using Microsoft.Office.Interop.Excel;
+
+namespace Obmelor.Utilities
+{
+    /// <summary>
+    /// Each row named "SPIN&lt;n&gt;" gives two parameters, SPIN&lt;n&gt; and SPINC&lt;n&gt;, using
+    /// columns B and C; the description from D goes only on the first.
+    /// </summary>
+    public class SPinCodesFileHelper : ExcelUtils
+    {
+		public SPinCodesFileHelper(string fileName) : base(fileName) {}
+
+        public override IList<ConfigurationData> LoadParametersFromFile(params object[] args)
+        {
+            List<ConfigurationData> list = new List<ConfigurationData>();
+
+            try
+            {
+                if (_app == null)
+                {
+                    throw new Exception(Resources.ExcelNotInstalled);
+                }
+
+                _app.Visible = false;
+                _workBook = _app.Workbooks.Open(_fileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                                            Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                                            Type.Missing, Type.Missing, Type.Missing);
+
+                SPinCodesFileHelper helper = this;
+                helper._workSheet = (Worksheet)_workBook.ActiveSheet;
+
+                Range last = _workSheet.Cells.SpecialCells(XlCellType.xlCellTypeLastCell, Type.Missing);
+                int lastUsedRow = last.Row;
+
+                for (int row = 1; row <= lastUsedRow; row++)
+                {
+                    string letter ="D";
+                    Array arr = (Array)_workSheet.get_Range(string.Format("A{0}", row), string.Format("{0}{1}", letter, row)).Cells.Value;
+
+                    string id = (arr.GetValue(1, 1) == null) ? "" : arr.GetValue(1, 1).ToString();
+                    int groupId = 0;
+
+                    // The lookbehind takes only the digits right after "SPIN" and is
+                    // case-sensitive, e.g. "SPIN12" gives 12 while "spin12" does not match.
+                    Regex re = new Regex(@"(?<=SPIN)\d+");
+                    Match ma = re.Match(id);
+
+                    // With no match ma.Value is empty and TryParse fails, so the row is skipped.
+                    if (int.TryParse(ma.Value, out groupId))
+                    {
+                        string spin = (arr.GetValue(1,2) == null) ? "" : arr.GetValue(1, 2).ToString();
+                        string spinC = (arr.GetValue(1,3) == null) ? "" : arr.GetValue(1, 3).ToString();
+                        string description = (arr.GetValue(1,4) == null) ? "" : arr.GetValue(1, 4).ToString();
+
+                        // The name is rebuilt from the parsed number, so "SPIN007" comes out as
+                        // "SPIN7".
+                        list.Add(new SimpleConfigurationData(){ Name = string.Format("SPIN{0}", groupId), Value = spin, Description = description });
+                        list.Add(new SimpleConfigurationData() { Name = string.Format("SPINC{0}", groupId), Value = spinC });
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // As in the intercom helper, any failure makes the result null rather than
+                // partial.
+                list = null;
+                MessageBoxHelper.ShowError(ex.Message);
+            }
+            finally
+            {
+                ReleaseObjects();
+            }
+            return list;
+        }
+    }
+}

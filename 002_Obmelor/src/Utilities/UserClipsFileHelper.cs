@@ -1,0 +1,64 @@
+using System;
+using Obmelor.Properties;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Microsoft.CSharp.RuntimeBinder;
+using Microsoft.Office.Interop.Excel;
+
+namespace Obmelor.Utilities
+{
+    /// <summary>
+    /// Reads columns A to C into caller ID entries: name, number, description.
+    /// </summary>
+    public class UserClipsFileHelper : ExcelUtils
+    {
+		public UserClipsFileHelper(string fileName) : base(fileName) {}
+
+        public override IList<ConfigurationData> LoadParametersFromFile(params object[] args)
+        {
+            IList<ConfigurationData> dataList = new List<ConfigurationData>();
+
+            try
+            {
+                // Unlike the intercom helper there is no check for a missing Excel application, so
+                // a null _app surfaces as the generic error message.
+                _app.Visible = false;
+                _workBook = _app.Workbooks.Open(_fileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                                            Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
+                                            Type.Missing, Type.Missing, Type.Missing);
+                UserClipsFileHelper helper = this;
+                helper._workSheet = (Worksheet)_workBook.ActiveSheet;
+
+                Range last = _workSheet.Cells.SpecialCells(XlCellType.xlCellTypeLastCell, Type.Missing);
+                int lastUsedRow = last.Row;
+
+                for (int row = 1; row <= lastUsedRow; row++)
+                {
+                    Array arr = (Array)_workSheet.get_Range(string.Format("A{0}", row), string.Format("C{0}", row)).Cells.Value;
+                    string name = (arr.GetValue(1, 1) == null) ? "" : arr.GetValue(1, 1).ToString();
+                    // The match is a case-insensitive substring test, so any name containing "clp"
+                    // anywhere, not only as a prefix, is taken.
+                    if(name.ToUpper().Contains("CLP"))
+                    {
+                        dataList.Add(new PhoneNumberConfigurationData()
+                                         {
+                                             Name = name,
+                                             Value = (arr.GetValue(1, 2) == null) ? "" : arr.GetValue(1, 2).ToString(),
+                                             Description = (arr.GetValue(1, 3) == null) ? "" : arr.GetValue(1, 3).ToString()
+                                         });
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                // On failure the rows read so far are still returned, not null.
+                MessageBoxHelper.ShowError(ex.Message);
+            }
+            finally
+            {
+                ReleaseObjects();
+            }
+            return dataList;
+        }
+    }
+}

@@ -1,0 +1,18 @@
+using System.IO;
+
+namespace MsiVersionInfo
+{
+    public class MsiFile
+    {
+        public static bool FileExists(string path)
+        {
+            // File.Exists returns false for null, empty, invalid or inaccessible paths, never
+            // throws.
+            if (!File.Exists(path))
+                return false;
+            else
+                return true;
+            
+        }
+    }
+}
