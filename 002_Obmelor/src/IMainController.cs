@@ -2,11 +2,9 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DeviceConnector;
-using Obmelor.Forms;
 using System.ComponentModel;
 using Obmelor.Utilities;
 using Obmelor.Properties;
-using Obmelor.WorkFlow;
 using Obmelor.SYLATO;
 
 namespace Obmelor

@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DeviceConnector;
-using Obmelor.Forms;
 using Obmelor.Properties;
 using Obmelor.SYLATO;
 

@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Obmelor.SYLATO;
-using Obmelor.Parsers;
 using Obmelor.Properties;
 using DeviceConnector;
 using Obmelor.Utilities;

@@ -115,7 +115,7 @@ namespace Obmelor
 
             if (!protocolOk)
             {
-                MessageBox.Show(Resx.PleaseEnterValid + Resx.UrlAdress, Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(string.Format(Resx.PleaseEnterValid, Resx.UrlAdress), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             else
             {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Obmelor.SYLATO;
-using Obmelor.WorkFlow;
 using Obmelor.Properties;
 
 namespace Obmelor.SOLO

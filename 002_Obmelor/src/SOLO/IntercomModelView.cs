@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using Obmelor.SYLATO;
 using Obmelor.Properties;
-using Obmelor.Treeview.Custom;
 
 namespace Obmelor.SOLO
 {

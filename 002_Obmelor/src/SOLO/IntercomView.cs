@@ -3,11 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
 using Obmelor.SYLATO;
-using Obmelor.Treeview.Custom;
 using Obmelor.Utilities;
-using Obmelor.Common;
-using Obmelor.Common.Loggers;
-using Obmelor.Common.Parameters;
 using Obmelor.Properties;
 using Microsoft.Win32;
 

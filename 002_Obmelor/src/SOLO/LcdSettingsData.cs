@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
-using Obmelor.Common.ConfigurationData;
 using Obmelor.SYLATO;
 using Obmelor.Properties;
 

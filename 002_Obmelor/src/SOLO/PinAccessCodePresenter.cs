@@ -4,7 +4,6 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using Obmelor.SYLATO;
-using Obmelor.SOLO.Utilities;
 using Obmelor.Utilities;
 using Obmelor.Properties;
 

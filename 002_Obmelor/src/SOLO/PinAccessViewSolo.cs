@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using EasySet;
 using Obmelor.Utilities;
 using Obmelor.SYLATO;
 using DeviceConnector;

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using DeviceAssistant;
 
 namespace Obmelor.SYLATO
 {

@@ -1,7 +1,3 @@
-using Obmelor.Global.OperationLog;
-using Obmelor.Global.Session;
-using Obmelor.Logs;
-using Obmelor.P250;
 using Obmelor.Properties;
 using System;
 using System.Collections.Generic;

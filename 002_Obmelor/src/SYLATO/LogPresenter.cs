@@ -4,7 +4,6 @@ using System;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.ComponentModel;
-using Obmelor.Utilities.Logging;
 using Obmelor.Properties;
 using System.Linq;
 using System.Windows.Forms;

@@ -1,20 +1,8 @@
 using System.Configuration;
 using System.Xml;
 using System.Xml.Serialization;
-using Obmelor.Connections;
-using Obmelor.Configurations;
-using Obmelor.Connections.Providers;
 using Obmelor.SYLATO;
-using Obmelor.Model;
-using Obmelor.Model.Exceptions;
-using Obmelor.Model.Providers;
 using Obmelor.Utilities;
-using Obmelor.Z4;
-using Obmelor.Z4.Configurations;
-using Obmelor.Z4.Display;
-using Obmelor.Z4.SubModules;
-using DeviceConnector.Model;
-using DeviceConnector.Utilities;
 
 namespace Obmelor.Utilities
 {

@@ -1,5 +1,4 @@
 using System;
-using Obmelor.Connections;
 using System.Collections.Generic;
 
 namespace Obmelor.Utilities

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using Obmelor.SYLATO;
-using Obmelor.Keypad;
 using Obmelor.Properties;
 using System.Linq;
 
