@@ -233,6 +233,13 @@ namespace Obmelor
             if (SupportsScs)
                 ConnectedModules = new[] { "A", "B", "C", "D" };
         }
+        // Constructor for a model's default capabilities.
+        public DeviceType(int pins, int spins, int clips)
+        {
+            PinsCount = pins;
+            SPinCodesCount = spins;
+            ClipsCount = clips;
+        }
         //Constructor for sylato.
         public DeviceType(int pins, int clips, int intercomGroups, int fwType, bool supportsTemp = false)
         {

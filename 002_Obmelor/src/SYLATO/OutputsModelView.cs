@@ -12,6 +12,11 @@ namespace Obmelor.SYLATO
 
         #endregion
 
+        /// <summary>
+        /// The ZEUS models whose outputs page this model view backs.
+        /// </summary>
+        public enum ZeusType { MC, MC_LITE, VD, VD_LITE }
+
         #region ctors
 
         private static List<SimpleConfigurationData> _commonOutputModes;
