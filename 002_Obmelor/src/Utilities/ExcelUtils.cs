@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Runtime.InteropServices;
 using Microsoft.Office.Interop.Excel;
 
@@ -122,6 +123,85 @@ namespace Obmelor.Utilities
                 XlSaveAsAccessMode.xlNoChange, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing);
             // Marks the book saved so quitting does not prompt about unsaved changes.
             _workBook.Saved = true;
+        }
+
+        /// <summary>
+        /// A header row of name, the value's title and description, then one such row per entry.
+        /// </summary>
+        protected static List<string[]> ValueRows(IEnumerable<ConfigurationData> entries, string valueTitle)
+        {
+            List<string[]> rows = new List<string[]> { new[] { "Name", valueTitle, "Description" } };
+            foreach (ConfigurationData entry in entries)
+                rows.Add(new[] { entry.Name, entry.Value, entry.Description });
+            return rows;
+        }
+
+        /// <summary>
+        /// The columns A to F that the extended clips and extended PIN loads read, under a header row.
+        /// </summary>
+        protected static List<string[]> ExtendedValuesRows(IEnumerable<ExtendedValuesConfigurationData> entries, string valueTitle)
+        {
+            List<string[]> rows = new List<string[]>
+            {
+                new[] { "Name", valueTitle, "Description", "Base module outputs", "Module flags", "Extended module outputs" }
+            };
+            foreach (ExtendedValuesConfigurationData entry in entries)
+                rows.Add(new[] { entry.Name, entry.Value, entry.Description, entry.BaseModuleAppendix, entry.ModuleFlag, entry.ExtendedModulesAppendix });
+            return rows;
+        }
+
+        /// <summary>
+        /// Name, first value (the code), description, then the other values (counter, the given
+        /// titles, the access window), under a header row; each code gets as many columns as the
+        /// header has.
+        /// </summary>
+        protected static List<string[]> ValuesArrayRows(IEnumerable<ValuesArrayConfigurationData> codes, params string[] titles)
+        {
+            string[] header = new[] { "Name", "Code", "Description", "Counter" }
+                .Concat(titles)
+                .Concat(new[] { "From (month or hour)", "From (day or minute)", "To (month or hour)", "To (day or minute)" })
+                .ToArray();
+            List<string[]> rows = new List<string[]> { header };
+            foreach (ValuesArrayConfigurationData code in codes)
+                rows.Add(new[] { code.Name, code.ValuesArray[0], code.Description }.Concat(code.ValuesArray.Skip(1).Take(header.Length - 3)).ToArray());
+            return rows;
+        }
+
+        /// <summary>
+        /// Writes the rows into a new workbook from row 1 down, the first row (the column titles)
+        /// centred, and saves it under the file name. As in the loads, a failure is shown to the user
+        /// and the objects are released on every path.
+        /// </summary>
+        protected void SaveRows(IList<string[]> rows)
+        {
+            try
+            {
+                _app.Visible = false;
+                _workBook = _app.Workbooks.Add(Type.Missing);
+                _workSheet = (Worksheet)_workBook.ActiveSheet;
+
+                for (int row = 1; row <= rows.Count; row++)
+                {
+                    for (int column = 1; column <= rows[row - 1].Length; column++)
+                    {
+                        // Text format first, or the spreadsheet program would turn a code or number
+                        // like "0123" into 123.
+                        _workSheet.Cells[row, column].NumberFormat = "@";
+                        _workSheet.Cells[row, column].Value = rows[row - 1][column - 1];
+                        if (row == 1)
+                            AlignText(row, column);
+                    }
+                }
+                SaveFile();
+            }
+            catch (Exception ex)
+            {
+                MessageBoxHelper.ShowError(ex.Message);
+            }
+            finally
+            {
+                ReleaseObjects();
+            }
         }
     }
 }

@@ -63,5 +63,14 @@ namespace Obmelor.Utilities
             }
             return dataList;
         }
+
+        /// <summary>
+        /// Takes the extended PIN entries; the header row has no "PIN" in column A, so a load passes
+        /// over it.
+        /// </summary>
+        public override void SaveParametersToFile(object data)
+        {
+            SaveRows(ExtendedValuesRows((IEnumerable<ExtendedValuesConfigurationData>)data, "Code"));
+        }
     }
 }

@@ -70,5 +70,14 @@ namespace Obmelor.Utilities
             }
             return spinCodes;
         }
+
+        /// <summary>
+        /// Takes the special PIN entries and writes their eight values around the description, under
+        /// a header row that a load passes over.
+        /// </summary>
+        public override void SaveParametersToFile(object data)
+        {
+            SaveRows(ValuesArrayRows((IEnumerable<ValuesArrayConfigurationData>)data, "Outputs", "Flags"));
+        }
     }
 }

@@ -63,5 +63,14 @@ namespace Obmelor.Utilities
             }
             return spinCodes;
         }
+
+        /// <summary>
+        /// Takes the special PIN entries and writes their seven values around the description, under
+        /// a header row that a load passes over.
+        /// </summary>
+        public override void SaveParametersToFile(object data)
+        {
+            SaveRows(ValuesArrayRows((IEnumerable<ValuesArrayConfigurationData>)data, "Flags"));
+        }
     }
 }

@@ -67,5 +67,14 @@ namespace Obmelor.Utilities
             }
             return dataList;
         }
+
+        /// <summary>
+        /// Takes the extended caller ID entries; the header row has no "CLP" in column A, so a load
+        /// passes over it.
+        /// </summary>
+        public override void SaveParametersToFile(object data)
+        {
+            SaveRows(ExtendedValuesRows((IEnumerable<ExtendedValuesConfigurationData>)data, "Phone number"));
+        }
     }
 }

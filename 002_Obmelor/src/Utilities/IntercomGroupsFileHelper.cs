@@ -2,6 +2,7 @@ using System;
 using Obmelor.Properties;
 using Obmelor.SOLO;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using Microsoft.CSharp.RuntimeBinder;
 using Microsoft.Office.Interop.Excel;
@@ -128,6 +129,30 @@ namespace Obmelor.Utilities
                 ReleaseObjects();
             }
             return list;
+        }
+
+        /// <summary>
+        /// Takes the keypad groups: the group number in column A, then the columns a load reads, the
+        /// LCD name column only when the groups have names. The header row's column A is no number, so
+        /// a load passes over it.
+        /// </summary>
+        public override void SaveParametersToFile(object data)
+        {
+            List<IntercomKeypadGroup> groups = ((IEnumerable<IntercomKeypadGroup>)data).ToList();
+            bool lcdNames = groups.Count > 0 && groups[0].NameCfg != null;
+
+            List<string[]> rows = new List<string[]>();
+            rows.Add(lcdNames
+                ? new[] { "Group", "Apartment number", "Number A", "Number B", "LCD name", "Output", "Delay" }
+                : new[] { "Group", "Apartment number", "Number A", "Number B", "Output", "Delay" });
+            foreach (IntercomKeypadGroup group in groups)
+            {
+                // A group without a name entry would throw on Name, so it is read only with names.
+                rows.Add(lcdNames
+                    ? new[] { group.GroupNumber.ToString(), group.AppartmentNumber, group.CallNumber1, group.CallNumber2, group.Name, group.DriveOutput, group.RedirectDelay }
+                    : new[] { group.GroupNumber.ToString(), group.AppartmentNumber, group.CallNumber1, group.CallNumber2, group.DriveOutput, group.RedirectDelay });
+            }
+            SaveRows(rows);
         }
 
         public static class StringTool

@@ -60,5 +60,16 @@ namespace Obmelor.Utilities
             }
             return dataList;
         }
+
+        /// <summary>
+        /// Takes the PIN entries; the header row has no "PIN" in column A, so a load passes over it.
+        /// </summary>
+        public override void SaveParametersToFile(object data)
+        {
+            List<string[]> rows = new List<string[]> { new[] { "Name", "Code", "Description", "Notification" } };
+            foreach (PinCodeData pin in (IEnumerable<PinCodeData>)data)
+                rows.Add(new[] { pin.Name, pin.Value, pin.Description, pin.NotificationEnabled });
+            SaveRows(rows);
+        }
     }
 }

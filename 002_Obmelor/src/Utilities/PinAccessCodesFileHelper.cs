@@ -60,5 +60,13 @@ namespace Obmelor.Utilities
             }
             return dataList;
         }
+
+        /// <summary>
+        /// Takes the PIN entries; the header row has no "PIN" in column A, so a load passes over it.
+        /// </summary>
+        public override void SaveParametersToFile(object data)
+        {
+            SaveRows(ValueRows((IEnumerable<ConfigurationData>)data, "Code"));
+        }
     }
 }

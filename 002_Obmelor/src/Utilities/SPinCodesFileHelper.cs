@@ -1,6 +1,7 @@
 using System;
 using System.Text.RegularExpressions;
 using Obmelor.Properties;
+using Obmelor.SOLO;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Microsoft.CSharp.RuntimeBinder;
@@ -77,6 +78,18 @@ namespace Obmelor.Utilities
                 ReleaseObjects();
             }
             return list;
+        }
+
+        /// <summary>
+        /// Takes the special PIN groups: one row per group with code, counter and user name, under a
+        /// header row that a load passes over.
+        /// </summary>
+        public override void SaveParametersToFile(object data)
+        {
+            List<string[]> rows = new List<string[]> { new[] { "Name", "Code", "Counter", "User name" } };
+            foreach (SpinCodeGroup group in (IEnumerable<SpinCodeGroup>)data)
+                rows.Add(new[] { group.CodeName, group.Code, group.Counter.ToString(), group.Username });
+            SaveRows(rows);
         }
     }
 }

@@ -60,5 +60,14 @@ namespace Obmelor.Utilities
             }
             return dataList;
         }
+
+        /// <summary>
+        /// Takes the caller ID entries; the header row has no "CLP" in column A, so a load passes
+        /// over it.
+        /// </summary>
+        public override void SaveParametersToFile(object data)
+        {
+            SaveRows(ValueRows((IEnumerable<ConfigurationData>)data, "Phone number"));
+        }
     }
 }
