@@ -62,6 +62,12 @@ namespace Obmelor
         public const string ZEUS_MC_LITE = "ZEUS4 MC Lite";
         public const string ZEUS_VD_LITE = "ZEUS4 VD Lite";
 
+        /// <summary>
+        /// Hardware versions by their number of outputs: one (TMC1, WLOCK) or two (the SOLO family).
+        /// </summary>
+        public const int VERSION_1 = 1;
+        public const int VERSION_2 = 2;
+
         protected abstract List<UserControl> CreateControls(params object[] args);
 
         public bool ContainsPinCodes

@@ -2,6 +2,9 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Obmelor.SOLO;
 using Obmelor.SYLATO;
+using InputsView = Obmelor.SYLATO.InputsView;
+using OutputsView = Obmelor.SYLATO.OutputsView;
+using AdministrationView = Obmelor.SYLATO.AdministrationView;
 
 namespace Obmelor
 {

@@ -2,6 +2,10 @@ using System.Collections.Generic;
 using Obmelor.SYLATO;
 using Obmelor.SOLO;
 using Obmelor.TMC;
+using InputsView = Obmelor.SYLATO.InputsView;
+using OutputsView = Obmelor.SYLATO.OutputsView;
+using AdministrationView = Obmelor.SYLATO.AdministrationView;
+using IntercomView = Obmelor.SYLATO.IntercomView;
 
 namespace Obmelor
 {

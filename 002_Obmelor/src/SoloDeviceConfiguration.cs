@@ -4,6 +4,7 @@ using Obmelor.SYLATO;
 using Obmelor.SOLO;
 using AdministrationView = Obmelor.SOLO.AdministrationView;
 using InputsView = Obmelor.SOLO.InputsView;
+using IntercomView = Obmelor.SOLO.IntercomView;
 using OutputsView = Obmelor.SOLO.OutputsView;
 using WiegandView = Obmelor.SOLO.WiegandView;
 using LogView = Obmelor.SYLATO.LogView;

@@ -19,9 +19,9 @@ namespace Obmelor
             controls.Add(new SYLATO.OutputsView(this, false));
             // The numeric arguments are passed on unchanged to the views.
             controls.Add(new TMC.TemperatureView(this, 0));
-            controls.Add(new SYLATO.SYLATOTimerView(this, 2));
+            controls.Add(new SYLATO.SYLATOTimerView(this, 2, false));
             controls.Add(new SYLATO.MiscView(this, true));
-            controls.Add(new SYLATO.LogView(this));
+            controls.Add(new SYLATO.LogView(this, false, false, false));
 
             return controls;
         }

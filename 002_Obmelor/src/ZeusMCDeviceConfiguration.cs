@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Obmelor.ZEUS;
 using Obmelor.SYLATO;
+using InputsView = Obmelor.ZEUS.InputsView;
 
 namespace Obmelor
 {

@@ -62,7 +62,7 @@ namespace Obmelor.SOLO {
         /// <param name="model">Объект содержащий модель данных интеркома</param>
         /// <param name="intrGrps">Максимальное количество групп</param>
         /// <param name="supportLCD">Флаг поддержки дисплея</param>
-        public IntercomViewKeypad(DeviceConfiguration model, int intrGrps, bool supportLCD) {
+        public IntercomViewKeypad(DeviceConfiguration model, int intrGrps, bool supportLCD = false) {
             InitializeComponent();
 
             _intercomGroups = intrGrps;

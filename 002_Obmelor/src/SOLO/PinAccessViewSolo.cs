@@ -55,7 +55,7 @@ namespace Obmelor.SOLO
         #endregion
 
         #region Construnctors
-        public PinAccessViewSolo(DeviceConfiguration model, int pinCount, int outputsCount, bool labelWarning, bool notifType, bool isSylato)
+        public PinAccessViewSolo(DeviceConfiguration model, int pinCount, int outputsCount, bool labelWarning, bool notifType, bool isSylato = false)
         {
             InitializeComponent();
 

@@ -22,7 +22,7 @@ namespace Obmelor.Utilities
 
         public abstract IList<ConfigurationData> LoadParametersFromFile(params object[] args);
 
-        public abstract void SaveParametersToFile(object data);
+        public virtual void SaveParametersToFile(object data){}
 
         protected void AlignText(int rowIndex, int columnIndex)
         {

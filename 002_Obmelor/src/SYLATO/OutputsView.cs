@@ -1,0 +1,20 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Obmelor.SYLATO;
+
+namespace Obmelor.SYLATO
+{
+    // SKELETON: replaced by the full view.
+    public class OutputsView : UserControl, IConfigurationControl
+    {
+        private readonly List<BindingSource> _bindings = new List<BindingSource>();
+        public OutputsView(DeviceConfiguration model, bool showOutput2) { }
+        public OutputsView(DeviceConfiguration model, OutputsModelView.ZeusType zeusType) { }
+
+        public string TabName { get { return "OutputsView"; } }
+        public IList<BindingSource> Bindings { get { return _bindings.AsReadOnly(); } }
+        public void RefreshView() { Refresh(); }
+        public ConfigurationModelView CreateModelView(IList<ConfigurationData> model) { return null; }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Obmelor.SYLATO;
+
+namespace Obmelor.SYLATO
+{
+    // SKELETON: replaced by the full view.
+    public class SingleExtendedInputView : UserControl, IConfigurationControl
+    {
+        private readonly List<BindingSource> _bindings = new List<BindingSource>();
+        public SingleExtendedInputView(DeviceConfiguration model, int input, string appendix) { }
+
+        public string TabName { get { return "SingleExtendedInputView"; } }
+        public IList<BindingSource> Bindings { get { return _bindings.AsReadOnly(); } }
+        public void RefreshView() { Refresh(); }
+        public ConfigurationModelView CreateModelView(IList<ConfigurationData> model) { return null; }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Obmelor.SYLATO;
+
+namespace Obmelor.SYLATO
+{
+    // SKELETON: replaced by the full view.
+    public class SingleTimerGridView : UserControl, IConfigurationControl
+    {
+        private readonly List<BindingSource> _bindings = new List<BindingSource>();
+        public SingleTimerGridView(DeviceConfiguration model, int timerNumber, string appendix) { }
+
+        public string TabName { get { return "SingleTimerGridView"; } }
+        public IList<BindingSource> Bindings { get { return _bindings.AsReadOnly(); } }
+        public void RefreshView() { Refresh(); }
+        public ConfigurationModelView CreateModelView(IList<ConfigurationData> model) { return null; }
+        public SingleTimerGridPresenter Presenter { get; private set; }
+        public void RefreshTimers() { }
+    }
+}

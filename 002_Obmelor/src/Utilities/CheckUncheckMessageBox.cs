@@ -1,0 +1,10 @@
+using System.Windows.Forms;
+
+namespace Obmelor.Utilities
+{
+    // SKELETON
+    public class CheckUncheckMessageBox : Form
+    {
+        public CheckUncheckMessageBox(string headerText) { }
+    }
+}

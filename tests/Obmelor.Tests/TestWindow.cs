@@ -1,0 +1,53 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using DeviceConnector;
+
+namespace Obmelor.Tests
+{
+    /// <summary>
+    /// Stands in for the main window through IMainWindow: hosts the model's tabs and records what
+    /// the controller asks of it.
+    /// </summary>
+    class TestWindow : IMainWindow
+    {
+        public readonly TabControl Tabs = new TabControl();
+        public readonly List<string> Terminal = new List<string>();
+        public int ReadConfigPrompts;
+        public bool Connectivity = true;
+
+        public void ChangeConnectivity(bool enable) { Connectivity = enable; }
+        public void EnableDeviceOperations() { }
+        public void DisableDeviceOperations(string labelMessage) { }
+        public void DisableDeviceOperations() { }
+        public bool ShowModel(IDeviceModel modelDevice)
+        {
+            ShowTabs(modelDevice);
+            modelDevice.PropertyChanged += (s, e) => { if (e.PropertyName == "Configuration") ShowTabs(modelDevice); };
+            return true;
+        }
+        public void SaveConfigurationPrompt() { }
+        public void EnableConnectionOptions(bool enable) { }
+        public void ChangeRemoteOptions(bool enabled) { }
+        public void ToolStripText(string labeslMessage) { }
+        public void ToolStripText(FtpOperationState state) { }
+        public void WindowStyle(bool remote) { }
+        public void StatusStripShow(bool enable) { }
+        public void ShowSmsWarningDialog(MethodInvoker d) { d(); }
+        public void ShowWarning(string text) { }
+        public void MainFocus() { }
+        public void EnableRefreshTimer(bool start) { }
+        public void DisableAllControls(bool p) { }
+        public void ShowReadConfigPrompt() { ReadConfigPrompts++; }
+        public void PrintToTerminal(string text, bool sent) { Terminal.Add((sent ? "> " : "< ") + text); }
+        public void PrinToTerminal(string substr) { Terminal.Add(substr); }
+        public void ShowInitSmsMessage(Connector connector, string initMessage, string phoneNUmber) { }
+
+        private void ShowTabs(IDeviceModel model)
+        {
+            Tabs.TabPages.Clear();
+            foreach (TabPage page in model.Tabs)
+                Tabs.TabPages.Add(page);
+        }
+    }
+}
