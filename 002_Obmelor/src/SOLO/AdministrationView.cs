@@ -1,19 +1,17 @@
-using System;
-using System.Collections.Generic;
-using System.Windows.Forms;
-using Obmelor.SYLATO;
-
 namespace Obmelor.SOLO
 {
-    // SKELETON: replaced by the full view.
-    public class AdministrationView : UserControl, IConfigurationControl
+    /// <summary>
+    /// The Solo's administrators tab: the SYLATO page for a device with two inputs and two outputs.
+    /// </summary>
+    public class AdministrationView : SYLATO.AdministrationView
     {
-        private readonly List<BindingSource> _bindings = new List<BindingSource>();
-        public AdministrationView(DeviceConfiguration model, int a, bool notifType) { }
-
-        public string TabName { get { return "AdministrationView"; } }
-        public IList<BindingSource> Bindings { get { return _bindings.AsReadOnly(); } }
-        public void RefreshView() { Refresh(); }
-        public ConfigurationModelView CreateModelView(IList<ConfigurationData> model) { return null; }
+        /// <param name="fwType">The firmware type, as the Solo configuration's FW_TYPE (0 = SYLATO
+        /// firmware, the only value passed); the page is the same for every firmware type.</param>
+        /// <param name="notifType">The PIN codes carry a notification flag
+        /// (DeviceType.PinCodeTypeNotif).</param>
+        public AdministrationView(DeviceConfiguration model, int fwType, bool notifType)
+            : base(model, true, true, notifType)
+        {
+        }
     }
 }

@@ -1,0 +1,132 @@
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace Obmelor.SYLATO
+{
+    /// <summary>
+    /// Builds the plain code-only layouts of the tabs: a page of stacked groups, label/control rows,
+    /// controls bound to a model view's property and grid columns.
+    /// </summary>
+    public static class ViewLayout
+    {
+        /// <summary>
+        /// What a view's RefreshView does: re-reads every bound value, since resuming a binding
+        /// source after the data changed does not do that on Mono, then repaints.
+        /// </summary>
+        public static void Refresh(Control view, IEnumerable<BindingSource> bindings)
+        {
+            foreach (BindingSource source in bindings)
+                source.ResetBindings(false);
+            view.Refresh();
+        }
+
+        /// <summary>
+        /// A one-column table that fills the view; the groups added to it stack from the top, and
+        /// the view scrolls when they don't fit.
+        /// </summary>
+        public static TableLayoutPanel CreatePage(UserControl view)
+        {
+            var page = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 1, AutoScroll = true, Padding = new Padding(6) };
+            page.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
+            view.Controls.Add(page);
+            return page;
+        }
+
+        /// <summary>
+        /// Adds a control as the next row of the page; a filling row takes the height left over.
+        /// </summary>
+        public static void AddToPage(TableLayoutPanel page, Control control, bool fill = false)
+        {
+            page.RowStyles.Add(fill ? new RowStyle(SizeType.Percent, 100) : new RowStyle(SizeType.AutoSize));
+            page.Controls.Add(control, 0, page.RowStyles.Count - 1);
+        }
+
+        /// <summary>
+        /// A titled group whose content is a two-column table of label/control rows (see AddRow).
+        /// </summary>
+        public static GroupBox CreateGroup(string title, out TableLayoutPanel rows)
+        {
+            var group = new GroupBox { Text = title, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Anchor = AnchorStyles.Left | AnchorStyles.Top };
+            rows = new TableLayoutPanel { ColumnCount = 2, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Location = new Point(6, 19) };
+            group.Controls.Add(rows);
+            return group;
+        }
+
+        public static void AddRow(TableLayoutPanel rows, string label, Control control)
+        {
+            rows.Controls.Add(new Label { Text = label, AutoSize = true, Anchor = AnchorStyles.Left });
+            rows.Controls.Add(control);
+        }
+
+        /// <summary>
+        /// A drop-down list whose selected option (a ConfigurationData, shown by its Description) is
+        /// the property; its DataSource is set later, before the source gets the model view.
+        /// </summary>
+        public static ComboBox BoundCombo(BindingSource source, string property)
+        {
+            var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Description", Width = 260 };
+            combo.DataBindings.Add("SelectedItem", source, property, true, DataSourceUpdateMode.OnPropertyChanged);
+            return combo;
+        }
+
+        public static NumericUpDown BoundNumber(BindingSource source, string property, int min, int max)
+        {
+            var number = new NumericUpDown { Minimum = min, Maximum = max, Width = 80 };
+            number.DataBindings.Add("Value", source, property, true, DataSourceUpdateMode.OnPropertyChanged);
+            return number;
+        }
+
+        public static TextBox BoundText(BindingSource source, string property, int width = 160)
+        {
+            var text = new TextBox { Width = width };
+            text.DataBindings.Add("Text", source, property, true, DataSourceUpdateMode.OnPropertyChanged);
+            return text;
+        }
+
+        /// <summary>
+        /// A grid of the source's rows with only the columns added to it; ticks and drop-down
+        /// choices reach the row at once, not when the cell is left.
+        /// </summary>
+        public static DataGridView CreateGrid(BindingSource source)
+        {
+            var grid = new DataGridView
+            {
+                AutoGenerateColumns = false,
+                AllowUserToAddRows = false,
+                AllowUserToDeleteRows = false,
+                RowHeadersVisible = false,
+                Dock = DockStyle.Fill,
+                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells,
+                BackgroundColor = SystemColors.Window,
+                ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize,
+                DataSource = source
+            };
+            grid.CurrentCellDirtyStateChanged += (s, e) =>
+            {
+                if (grid.IsCurrentCellDirty && !(grid.CurrentCell is DataGridViewTextBoxCell))
+                    grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            };
+            return grid;
+        }
+
+        /// <summary>
+        /// A column as wide as its cells, or of a fixed width when one is given.
+        /// </summary>
+        public static void AddTextColumn(DataGridView grid, string property, string header, bool readOnly = false, int width = 0)
+        {
+            var column = new DataGridViewTextBoxColumn { DataPropertyName = property, HeaderText = header, ReadOnly = readOnly };
+            if (width > 0)
+            {
+                column.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
+                column.Width = width;
+            }
+            grid.Columns.Add(column);
+        }
+
+        public static void AddCheckColumn(DataGridView grid, string property, string header)
+        {
+            grid.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = property, HeaderText = header });
+        }
+    }
+}
