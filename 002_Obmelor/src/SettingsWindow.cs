@@ -30,6 +30,10 @@ namespace Obmelor
             _options.Add(new LanguageOption() { Language = Resources.Spanish, UICultureName = "es" });
             _options.Add(new LanguageOption() { Language = Resources.Italian, UICultureName = "it" });
             _options.Add(new LanguageOption() { Language = Resources.Danish, UICultureName = "da" });
+            // Mono fills a combo box from its binding source only once the combo box has a
+            // BindingContext, which a form makes on first use; handing it the form's one here lets
+            // the list below reach the combo box at once.
+            comboBox1.BindingContext = BindingContext;
             // The binding source must be filled before SelectedItem is set, so the object looked
             // up below is already in the combo box list.
             languageOptionBindingSource.DataSource = _options;

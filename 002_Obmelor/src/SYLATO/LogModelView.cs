@@ -22,8 +22,10 @@ namespace Obmelor.SYLATO
         private SimpleConfigurationData _lastEvents;
         private SimpleConfigurationData _logMode;
         
-        private int _fromEvents;
-        private int _toEvents;
+        // Start at the spin boxes' minimums (From 1, To 2): Mono's binding throws when it pushes
+        // a value below a NumericUpDown's Minimum.
+        private int _fromEvents = 1;
+        private int _toEvents = 2;
         private int _eventsCount;
 
         public IEnumerable<ConfigurationData> LogModes

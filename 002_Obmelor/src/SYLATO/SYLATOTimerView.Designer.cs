@@ -114,7 +114,6 @@ namespace Obmelor.SYLATO
             // tabTimer1
             // 
             resources.ApplyResources(this.tabTimer1, "tabTimer1");
-            this.tabTimer1.ImageKey = Obmelor.Properties.Resources.ReadIntercomBtnDataFromRemoteDeviceSolo;
             this.tabTimer1.Name = "tabTimer1";
             this.tabTimer1.ToolTipText = Obmelor.Properties.Resources.ReadIntercomBtnDataFromRemoteDeviceSolo;
             this.tabTimer1.UseVisualStyleBackColor = true;
@@ -122,7 +121,6 @@ namespace Obmelor.SYLATO
             // tabTimer2
             // 
             resources.ApplyResources(this.tabTimer2, "tabTimer2");
-            this.tabTimer2.ImageKey = Obmelor.Properties.Resources.ReadIntercomBtnDataFromRemoteDeviceSolo;
             this.tabTimer2.Name = "tabTimer2";
             this.tabTimer2.ToolTipText = Obmelor.Properties.Resources.ReadIntercomBtnDataFromRemoteDeviceSolo;
             this.tabTimer2.UseVisualStyleBackColor = true;

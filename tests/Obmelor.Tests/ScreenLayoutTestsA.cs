@@ -1,0 +1,141 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Resources;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using Obmelor.SYLATO;
+using Obmelor.TMC;
+using Xunit;
+
+namespace Obmelor.Tests
+{
+    /// <summary>
+    /// The designer screens whose layout comes from their .resx: each opens under the display
+    /// without an exception and leaves none of its visible controls with an empty size.
+    /// </summary>
+    public class ScreenLayoutTestsA
+    {
+        /// <summary>Hosts one view as the only tab of a configuration.</summary>
+        class OneViewConfiguration : DeviceConfiguration
+        {
+            public static Func<DeviceConfiguration, UserControl> Factory;
+            protected override List<UserControl> CreateControls(params object[] args)
+            {
+                return new List<UserControl> { Factory(this) };
+            }
+        }
+
+        static readonly Dictionary<string, Func<Control>> Screens = new Dictionary<string, Func<Control>>
+        {
+            { "LogView", () => Hosted(dc => new LogView(dc, true, true, true)) },
+            { "InputsView", () => Hosted(dc => new SYLATO.InputsView(dc, true)) },
+            { "TemperatureView", () => Hosted(dc => new TemperatureView(dc, 2)) },
+            { "IntercomButtonView", () => Hosted(dc => new SYLATO.IntercomButtonView(IntercomPresenterFor(dc), "A", 1)) },
+            // Their real constructors need classes that are still placeholders in this branch
+            // (SingleTimerGridView, SingleOutputModelView), so only their designer part is created.
+            { "SingleOutputView", () => DesignerOnly<SingleOutputView>() },
+            { "SYLATOTimerView", () => DesignerOnly<SYLATOTimerView>() },
+            { "SingleTimerView", () => DesignerOnly<SingleTimerView>() },
+            { "SettingsWindow", () => new SettingsWindow() },
+            { "DatePickerDialog", () => new DatePickerDialog(new DateTime(2024, 5, 17)) },
+        };
+
+        public static IEnumerable<object[]> ScreenNames
+        {
+            get { return Screens.Keys.Select(k => new object[] { k }); }
+        }
+
+        [Theory]
+        [MemberData(nameof(ScreenNames))]
+        public void ScreenOpensWithEveryVisibleControlSized(string screen)
+        {
+            typeof(MainController).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static)
+                .SetValue(null, FormatterServices.GetUninitializedObject(typeof(MainController)));
+            Control control = Screens[screen]();
+            Form form = control as Form;
+            if (form == null)
+            {
+                form = new Form { ClientSize = new Size(800, 560) };
+                control.Dock = DockStyle.Fill;
+                form.Controls.Add(control);
+            }
+            using (form)
+            {
+                form.Show();
+                Application.DoEvents();
+                var empty = Visible(form).Where(c => c.Width <= 0 || c.Height <= 0)
+                    .Select(c => c.Name + " " + c.Size).ToList();
+                Assert.Empty(empty);
+                form.Close();
+            }
+        }
+
+        /// <summary>
+        /// ServerSettingsWindow needs the main window, which this branch lacks, so its embedded
+        /// resources are checked instead: every placed control has a size, and every text control
+        /// a text.
+        /// </summary>
+        [Fact]
+        public void ServerSettingsWindowResourcesPlaceEveryControl()
+        {
+            var set = new ResourceManager("Obmelor.ServerSettingsWindow", typeof(MainController).Assembly)
+                .GetResourceSet(System.Globalization.CultureInfo.InvariantCulture, true, true);
+            var values = set.Cast<DictionaryEntry>().ToDictionary(e => (string)e.Key, e => e.Value);
+            string[] controls = { "groupBox1", "checkBoxSecondaryAddress", "checkBoxPrimaryAddress",
+                "labelAddressSecondary", "label1", "buttonApply", "labelPort", "buttonTestDefault",
+                "buttonTestSecondary", "textBoxAddressPrimary", "textBoxAddressSecondary",
+                "buttonResetDefault", "buttonResetSecondary", "textBoxPort", "checkBoxEnableUpdates" };
+            foreach (var name in controls)
+            {
+                Assert.True(values.ContainsKey(name + ".Location"), name);
+                var size = (Size)values[name + ".Size"];
+                Assert.True(size.Width > 0 && size.Height > 0, name);
+                if (!name.StartsWith("textBox"))
+                    Assert.False(string.IsNullOrEmpty(values[name + ".Text"] as string), name);
+            }
+        }
+
+        static IEnumerable<Control> Visible(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                if (!c.Visible)
+                    continue;
+                yield return c;
+                foreach (var child in Visible(c))
+                    yield return child;
+            }
+        }
+
+        static Control Hosted(Func<DeviceConfiguration, UserControl> factory)
+        {
+            OneViewConfiguration.Factory = factory;
+            return (Control)new OneViewConfiguration().Tabs[0].Controls[0];
+        }
+
+        /// <summary>
+        /// An intercom presenter carrying a model view, as the intercom tab hands its buttons.
+        /// </summary>
+        static IntercomPresenter IntercomPresenterFor(DeviceConfiguration dc)
+        {
+            var presenter = new IntercomPresenter(dc, new IntercomView(dc));
+            typeof(ConfigurationPresenter).GetField("_modelView", BindingFlags.NonPublic | BindingFlags.Instance)
+                .SetValue(presenter, new IntercomModelView(dc.Data));
+            return presenter;
+        }
+
+        /// <summary>Runs only UserControl's constructor and the screen's InitializeComponent.</summary>
+        static T DesignerOnly<T>() where T : UserControl
+        {
+            var control = (T)FormatterServices.GetUninitializedObject(typeof(T));
+            typeof(UserControl).GetConstructor(Type.EmptyTypes).Invoke(control, null);
+            typeof(T).GetMethod("InitializeComponent", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(control, null);
+            return control;
+        }
+    }
+}
