@@ -2,13 +2,52 @@ using System.Collections.Generic;
 
 namespace Obmelor.SYLATO
 {
-    // SKELETON
+    /// <summary>
+    /// The miscellaneous settings. Only the self-updating clock (UDC) is named anywhere in the
+    /// code: the intercom and service button pages read it through Instance.
+    /// </summary>
     public class MiscModelView : ConfigurationModelView
     {
-        public static MiscModelView Instance { get; private set; }
         private SimpleConfigurationData _selfUpdatingClock;
-        public ConfigurationData SelfUpdatingClock { get { return _selfUpdatingClock; } }
-        public MiscModelView(IList<ConfigurationData> modelData, bool b) : base(modelData, b) { Instance = this; }
-        protected override void CreateData(params object[] args) { CreateAndAddConfigurationEntry(out _selfUpdatingClock, "UDC", "0"); }
+
+        /// <summary>
+        /// The model view created last, null until one is.
+        /// </summary>
+        public static MiscModelView Instance { get; private set; }
+
+        public MiscModelView(IList<ConfigurationData> modelData)
+            : base(modelData)
+        {
+            Instance = this;
+        }
+
+        /// <summary>
+        /// UDC: empty means the clock is off; the pages that use it treat any other value as on.
+        /// </summary>
+        public ConfigurationData SelfUpdatingClock
+        {
+            get { return _selfUpdatingClock; }
+        }
+
+        public string SelfUpdatingClockValue
+        {
+            get { return _selfUpdatingClock.Value; }
+            set { SetStringProperty("SelfUpdatingClockValue", _selfUpdatingClock, value == null ? "" : value.Trim()); }
+        }
+
+        public override void ResetToDefaultData()
+        {
+            SelfUpdatingClockValue = "";
+        }
+
+        protected override void CreateData(params object[] args)
+        {
+            CreateAndAddConfigurationEntry(out _selfUpdatingClock, "UDC", "", "");
+        }
+
+        public override IEnumerable<string> GetConfigParameterNames(params object[] args)
+        {
+            return new[] { _selfUpdatingClock.Name };
+        }
     }
 }

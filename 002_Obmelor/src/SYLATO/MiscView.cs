@@ -1,19 +1,60 @@
-using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Obmelor.SYLATO;
+using Obmelor.Properties;
 
 namespace Obmelor.SYLATO
 {
-    // SKELETON: replaced by the full view.
+    /// <summary>
+    /// The miscellaneous settings tab: the self-updating clock.
+    /// </summary>
     public class MiscView : UserControl, IConfigurationControl
     {
         private readonly List<BindingSource> _bindings = new List<BindingSource>();
-        public MiscView(DeviceConfiguration model, bool b) { }
+        private readonly BindingSource _bindingSource = new BindingSource { DataSource = typeof(MiscModelView) };
+        private readonly ConfigurationPresenter _presenter;
+        private MiscModelView _modelView;
 
-        public string TabName { get { return "MiscView"; } }
-        public IList<BindingSource> Bindings { get { return _bindings.AsReadOnly(); } }
-        public void RefreshView() { Refresh(); }
-        public ConfigurationModelView CreateModelView(IList<ConfigurationData> model) { return null; }
+        /// <summary>
+        /// Every caller passes true; showRemote says whether the tab offers the remote (SMS) read
+        /// and send of these settings.
+        /// </summary>
+        public MiscView(DeviceConfiguration model, bool showRemote)
+        {
+            var clock = new TextBox { Width = 220 };
+            clock.DataBindings.Add("Text", _bindingSource, "SelfUpdatingClockValue", true, DataSourceUpdateMode.OnValidation);
+            var settings = ViewLayout.Table(2);
+            ViewLayout.AddRow(settings, Resources.SelfUpdatingClock, clock);
+
+            var layout = ViewLayout.Table(2);
+            ViewLayout.AddToNewRow(layout, ViewLayout.Group(Resources.Misc, settings));
+            if (showRemote)
+                layout.Controls.Add(new RemoteReadSendBox(ConfigRequestCommand.MISC, "UDC", () => _modelView.GetConfigParameterNames()), 1, 0);
+            Controls.Add(layout);
+
+            _bindings.Add(_bindingSource);
+            _presenter = new ConfigurationPresenter(model, this);
+        }
+
+        public string TabName
+        {
+            get { return Resources.Misc; }
+        }
+
+        public IList<BindingSource> Bindings
+        {
+            get { return _bindings.AsReadOnly(); }
+        }
+
+        public void RefreshView()
+        {
+            Refresh();
+        }
+
+        public ConfigurationModelView CreateModelView(IList<ConfigurationData> model)
+        {
+            _modelView = new MiscModelView(model);
+            _bindingSource.DataSource = _modelView;
+            return _modelView;
+        }
     }
 }
