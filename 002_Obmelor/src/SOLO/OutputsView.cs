@@ -44,7 +44,7 @@ namespace Obmelor.SOLO
             ViewLayout.AddToPage(page, outputs);
 
             // The reply ends with the POS group, i.e. with output 2's settings.
-            ViewLayout.AddToPage(page, new RemoteOperationsBox(ConfigRequestCommand.OUTPUTS_SOLO_KP,
+            ViewLayout.AddToPage(page, new RemoteReadSendBox(ConfigRequestCommand.OUTPUTS_SOLO_KP,
                 () => _outputs[1].Presenter.GetConfigParameterNames().DefaultIfEmpty("OD4").Last(), GetConfigParameterNames));
 
             _presenter = new ConfigurationPresenter(model, this);

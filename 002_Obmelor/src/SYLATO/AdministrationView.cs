@@ -166,7 +166,7 @@ namespace Obmelor.SYLATO
             if (supportsScs)
                 ViewLayout.AddToPage(page, new Label { Text = Resources.ExtensionModulesAdminNote, AutoSize = true });
 
-            ViewLayout.AddToPage(page, new RemoteOperationsBox(ConfigRequestCommand.ADMINS,
+            ViewLayout.AddToPage(page, new RemoteReadSendBox(ConfigRequestCommand.ADMINS,
                 () => lastReplyName, () => _presenter.GetConfigParameterNames()));
             return rows;
         }

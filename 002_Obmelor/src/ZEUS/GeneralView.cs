@@ -71,7 +71,7 @@ namespace Obmelor.ZEUS
             for (int input = 1; input <= inputs; input++)
                 AddLabelRow(rows, Resources.Input + " " + input, "Input" + input + "ID");
 
-            ViewLayout.AddToPage(page, new RemoteOperationsBox(ConfigRequestCommand.GENERAL,
+            ViewLayout.AddToPage(page, new RemoteReadSendBox(ConfigRequestCommand.GENERAL,
                 () => "#" + inputs, () => _presenter.GetConfigParameterNames()));
 
             _fullModel = fullModel;

@@ -47,7 +47,7 @@ namespace Obmelor.ZEUS
                 AddInputRow(table, input);
             ViewLayout.AddToPage(page, table);
 
-            ViewLayout.AddToPage(page, new RemoteOperationsBox(ConfigRequestCommand.INPUTS_ZEUS,
+            ViewLayout.AddToPage(page, new RemoteReadSendBox(ConfigRequestCommand.INPUTS_ZEUS,
                 () => "DD" + inputs, () => _inputModelViews.SelectMany(mv => mv.GetConfigParameterNames()).ToList()));
 
             _inputs = inputs;
