@@ -60,9 +60,7 @@ namespace Obmelor.SOLO
 				tableLayoutPanel2.ColumnStyles[0].Width = 100;
 				// Only the bindings are cleared here; the controls stay in the layout, collapsed
 				// to a zero-height row and a zero-width column.
-				cbInputOperation.DataBindings.Clear();
-				cbFacilityModes.DataBindings.Clear();
-				cbWiegandModes.DataBindings.Clear();
+				Utilities.ControlBindings.Clear(cbInputOperation, cbFacilityModes, cbWiegandModes);
 			}
 
 			// 1st input
@@ -81,9 +79,7 @@ namespace Obmelor.SOLO
 				textBoxInput1ID.Visible = false;
 				// Bindings are cleared along with hiding so the hidden inputs never read or write
 				// their InputN properties on the model view.
-				numericUpDownInput1Delay.DataBindings.Clear();
-				comboBoxInput1Mode.DataBindings.Clear();
-				textBoxInput1ID.DataBindings.Clear();
+				Utilities.ControlBindings.Clear(numericUpDownInput1Delay, comboBoxInput1Mode, textBoxInput1ID);
 			}
 
 			// 2nd input
@@ -96,9 +92,7 @@ namespace Obmelor.SOLO
 				numericUpDownInput2Delay.Visible = false;
 				comboBoxInput2Mode.Visible = false;
 				textBoxInput2ID.Visible = false;
-				numericUpDownInput2Delay.DataBindings.Clear();
-				comboBoxInput2Mode.DataBindings.Clear();
-				textBoxInput2ID.DataBindings.Clear();
+				Utilities.ControlBindings.Clear(numericUpDownInput2Delay, comboBoxInput2Mode, textBoxInput2ID);
 			}
 
 			// 3rd input
@@ -111,9 +105,7 @@ namespace Obmelor.SOLO
 				numericUpDownInput3Delay.Visible = false;
 				comboBoxInput3Mode.Visible = false;
 				textBoxInput3ID.Visible = false;
-				numericUpDownInput3Delay.DataBindings.Clear();
-				comboBoxInput3Mode.DataBindings.Clear();
-				textBoxInput3ID.DataBindings.Clear();
+				Utilities.ControlBindings.Clear(numericUpDownInput3Delay, comboBoxInput3Mode, textBoxInput3ID);
 			}
 
 			// 4th input
@@ -126,9 +118,7 @@ namespace Obmelor.SOLO
 				numericUpDownInput4Delay.Visible = false;
 				comboBoxInput4Mode.Visible = false;
 				textBoxInput4ID.Visible = false;
-				numericUpDownInput4Delay.DataBindings.Clear();
-				comboBoxInput4Mode.DataBindings.Clear();
-				textBoxInput4ID.DataBindings.Clear();
+				Utilities.ControlBindings.Clear(numericUpDownInput4Delay, comboBoxInput4Mode, textBoxInput4ID);
 			}
 		}
 		

@@ -174,7 +174,7 @@ namespace Obmelor.SOLO
             // 
             resources.ApplyResources(this.tableLayoutPanel2, "tableLayoutPanel2");
             this.tableLayoutPanel1.SetColumnSpan(this.tableLayoutPanel2, 2);
-            this.tableLayoutPanel2.Controls.Add(this.groupBoxOutput2Control, 0, 0);
+            this.tableLayoutPanel2.Controls.Add(this.groupBoxOutput2Control, 1, 0);
             this.tableLayoutPanel2.Controls.Add(this.groupBoxOutput1Control, 0, 0);
             this.tableLayoutPanel2.Name = "tableLayoutPanel2";
             // 

@@ -140,6 +140,10 @@ namespace Obmelor.SOLO
         {
             mv = new PinAccessSoloModelView(model, _pinsCount, _outputsCount, _notifType, _isSylato);
 
+            // A SYLATO model view has no notification setting to bind the combo to.
+            if (_isSylato)
+                Utilities.ControlBindings.Clear(cbCodeNotifsEnabled);
+
             pinAccessModelViewBindingSource.DataSource = mv;
 
             output1PinsBindingSource.DataSource = mv.Output1Pins;
@@ -181,10 +185,7 @@ namespace Obmelor.SOLO
                 dataGridView1.Dock = DockStyle.Fill;
                 dataGridView2.Dock = DockStyle.Fill;
 
-                cbLeftTable.DataBindings.Clear();
-                cbRightTable.DataBindings.Clear();
-                cbControlMode.DataBindings.Clear();
-                cbCodeNotifsEnabled.DataBindings.Clear();
+                Utilities.ControlBindings.Clear(cbLeftTable, cbRightTable, cbControlMode, cbCodeNotifsEnabled);
 
                 groupBoxOutput1Control.Text = Resources.Output1PinCodes;
                 labelLeftControl.Visible = false;

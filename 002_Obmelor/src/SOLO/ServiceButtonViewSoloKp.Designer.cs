@@ -322,7 +322,6 @@ namespace Obmelor.SOLO
             // 
             resources.ApplyResources(this.tabPage2, "tabPage2");
             this.tabPage2.Controls.Add(this.tableLayoutPanel2);
-            this.tabPage2.ImageKey = Properties.Resources.ReadIntercomBtnDataFromRemoteDeviceSolo;
             this.tabPage2.Name = "tabPage2";
             this.tabPage2.ToolTipText = Properties.Resources.ReadIntercomBtnDataFromRemoteDeviceSolo;
             this.tabPage2.UseVisualStyleBackColor = true;

@@ -68,6 +68,7 @@ namespace Obmelor.SOLO
 			}
 			else
 			{
+				Utilities.ControlBindings.Clear(cbWiegandModes, cbFacilityInputModes);
 				gbWiegandIn.Visible = false;
 				tableLayoutPanel1.RowStyles[0].SizeType = SizeType.Absolute;
 				tableLayoutPanel1.RowStyles[0].Height = 0;
@@ -81,9 +82,7 @@ namespace Obmelor.SOLO
 			{
 				// Hidden sections drop their bindings before the binding source gets the view at
 				// the end, so those controls never read or write their properties.
-				cbBaudRate.DataBindings.Clear();
-				cbRsMode.DataBindings.Clear();
-				cbRsAddress.DataBindings.Clear();
+				Utilities.ControlBindings.Clear(cbBaudRate, cbRsMode, cbRsAddress);
 				// With the serial row collapsed, the output row takes all remaining height instead
 				// of leaving an empty band.
 				tableLayoutPanel1.RowStyles[2].SizeType = SizeType.Percent;
@@ -99,11 +98,7 @@ namespace Obmelor.SOLO
 			}
 			if (!_showOutput)
 			{
-				cbWiegandType.DataBindings.Clear();
-				cbWiegandFormat.DataBindings.Clear();
-				cbFrontParity.DataBindings.Clear();
-				cbTrailingParity.DataBindings.Clear();
-				numFacilityCode.DataBindings.Clear();
+				Utilities.ControlBindings.Clear(cbWiegandType, cbWiegandFormat, cbFrontParity, cbTrailingParity, numFacilityCode);
 				gbWiegandOut.Visible = false;
 			}
 			else
