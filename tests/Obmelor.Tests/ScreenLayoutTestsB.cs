@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Serialization;
+using System.Windows.Forms;
+using Obmelor.SOLO;
+using Xunit;
+
+namespace Obmelor.Tests
+{
+    /// <summary>
+    /// The SOLO designer screens whose layout comes from their .resx, built as the device
+    /// configurations build them: each opens under the display without an exception, and its
+    /// visible controls all have a size and do not overlap their siblings.
+    /// </summary>
+    public class ScreenLayoutTestsB
+    {
+        /// <summary>Hosts one view as the only tab of a configuration.</summary>
+        class OneViewConfiguration : DeviceConfiguration
+        {
+            public static Func<DeviceConfiguration, UserControl> Factory;
+            protected override List<UserControl> CreateControls(params object[] args)
+            {
+                return new List<UserControl> { Factory(this) };
+            }
+        }
+
+        static readonly string[] Modules = { "A", "B" };
+
+        static readonly Dictionary<string, Func<Control>> Screens = new Dictionary<string, Func<Control>>
+        {
+            { "PinAccessViewSolo", () => Hosted(dc => new PinAccessViewSolo(dc, 20, 2, true, true)) },
+            { "PinAccessViewSolo SYLATO", () => Hosted(dc => new PinAccessViewSolo(dc, 20, 2, true, true, true)) },
+            { "PinAccessViewSolo one output", () => Hosted(dc => new PinAccessViewSolo(dc, 20, 1, false, false, true)) },
+            { "InputsView", () => Hosted(dc => new InputsView(dc, 2, true)) },
+            { "IntercomView", () => Hosted(dc => new IntercomView(dc, 2)) },
+            { "IntercomButtonView", () => FirstButtonOf(Hosted(dc => new IntercomView(dc, 2))) },
+            { "ExtendedPinAccessView", () => Hosted(dc => new ExtendedPinAccessView(dc, 20, 2, true, Modules)) },
+            { "ServiceButtonViewSoloKp", () => Hosted(dc => new ServiceButtonViewSoloKp(dc)) },
+            { "WiegandView", () => Hosted(dc => new WiegandView(dc, true, false, false, true)) },
+            { "WiegandView keypad", () => Hosted(dc => new WiegandView(dc, false, false, false, true)) },
+            { "WiegandView RS-485", () => Hosted(dc => new WiegandView(dc, true, false, true, true)) },
+            { "IntercomViewKeypad", () => Hosted(dc => new IntercomViewKeypad(dc, 10)) },
+            { "IntercomViewKeypad LCD", () => Hosted(dc => new IntercomViewKeypad(dc, 10, true)) },
+        };
+
+        public static IEnumerable<object[]> ScreenNames
+        {
+            get { return Screens.Keys.Select(k => new object[] { k }); }
+        }
+
+        [Theory]
+        [MemberData(nameof(ScreenNames))]
+        public void ScreenOpensWithEveryVisibleControlSizedAndApart(string screen)
+        {
+            typeof(MainController).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static)
+                .SetValue(null, FormatterServices.GetUninitializedObject(typeof(MainController)));
+            Control view = Screens[screen]();
+            using (var form = new Form { ClientSize = new Size(900, 640) })
+            {
+                view.Dock = DockStyle.Fill;
+                form.Controls.Add(view);
+                form.Show();
+                Application.DoEvents();
+
+                var shown = Shown(view).ToList();
+                Assert.Empty(shown.Where(c => c.Width <= 0 || c.Height <= 0).Select(c => c.Name + " " + c.Size));
+                var overlaps = from c in shown
+                               where c.Dock == DockStyle.None && !(c.Parent is TableLayoutPanel)
+                               from s in shown
+                               where s.Parent == c.Parent && s.Dock == DockStyle.None
+                                     && string.CompareOrdinal(c.Name, s.Name) < 0 && c.Bounds.IntersectsWith(s.Bounds)
+                               select c.Name + " / " + s.Name;
+                Assert.Empty(overlaps);
+                form.Close();
+            }
+        }
+
+        /// <summary>
+        /// The visible controls under parent, leaving out table cells the view collapsed to
+        /// nothing (a row or column it sized to zero for a device that lacks that part).
+        /// </summary>
+        static IEnumerable<Control> Shown(Control parent)
+        {
+            var table = parent as TableLayoutPanel;
+            foreach (Control c in parent.Controls)
+            {
+                if (!c.Visible || (table != null && InCollapsedCell(table, c)))
+                    continue;
+                yield return c;
+                foreach (var child in Shown(c))
+                    yield return child;
+            }
+        }
+
+        static bool InCollapsedCell(TableLayoutPanel table, Control c)
+        {
+            var cell = table.GetPositionFromControl(c);
+            int width = table.GetColumnWidths().Skip(cell.Column).Take(table.GetColumnSpan(c)).Sum();
+            int height = table.GetRowHeights().Skip(cell.Row).Take(table.GetRowSpan(c)).Sum();
+            return width == 0 || height == 0;
+        }
+
+        static Control Hosted(Func<DeviceConfiguration, UserControl> factory)
+        {
+            OneViewConfiguration.Factory = factory;
+            return new OneViewConfiguration().Tabs[0].Controls[0];
+        }
+
+        /// <summary>The first button page's view, taken out of the intercom tab that made it.</summary>
+        static Control FirstButtonOf(Control intercomView)
+        {
+            var buttons = (TabControl)intercomView.Controls.Find("tabControlButtons", true).Single();
+            Control button = buttons.TabPages[0].Controls.OfType<IntercomButtonView>().Single();
+            button.Parent.Controls.Remove(button);
+            return button;
+        }
+    }
+}
