@@ -1,19 +1,120 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
-using Obmelor.SYLATO;
+using Obmelor.Properties;
 
 namespace Obmelor.SYLATO
 {
-    // SKELETON: replaced by the full view.
-    public class ExioAlarmSettingsView : UserControl, IConfigurationControl
+    /// <summary>
+    /// The alarm settings of one extension module's inputs: the administrators each input
+    /// notifies, and the outputs it switches (main unit outputs here, module outputs in a window
+    /// opened from the row). An input switches at most MaxAllowedOutputs outputs.
+    /// </summary>
+    public class ExioAlarmSettingsView : ExtendedViewBase
     {
-        private readonly List<BindingSource> _bindings = new List<BindingSource>();
-        public ExioAlarmSettingsView(DeviceConfiguration model, string appendix, string[] modules) { }
+        private const int ADMINISTRATORS = 5;
+        private const string MODULES_COLUMN = "Modules";
+        private static readonly string[] MainOutputColumns = { "Output1", "Output2" };
 
-        public string TabName { get { return "ExioAlarmSettingsView"; } }
-        public IList<BindingSource> Bindings { get { return _bindings.AsReadOnly(); } }
-        public void RefreshView() { Refresh(); }
-        public ConfigurationModelView CreateModelView(IList<ConfigurationData> model) { return null; }
+        private readonly string _appendix;
+        private readonly string[] _modules;
+        private readonly BindingSource _adminSource = new BindingSource();
+        private readonly BindingSource _outputSource = new BindingSource();
+        private DataGridView _outputGrid;
+        private IList<ConfigurationData> _modelData;
+        private ExioAlarmSettingsModelView _mv;
+        private readonly ConfigurationPresenter _presenter;
+
+        /// <summary>
+        /// appendix: this module ("A".."D"); modules: the connected modules whose outputs an
+        /// input may switch (none: only the main unit's).
+        /// </summary>
+        public ExioAlarmSettingsView(DeviceConfiguration model, string appendix, string[] modules)
+        {
+            _appendix = appendix;
+            _modules = modules ?? new string[0];
+            InitializeComponent();
+            _bindings.Add(_adminSource);
+            _bindings.Add(_outputSource);
+            _presenter = new ConfigurationPresenter(model, this);
+        }
+
+        public override string TabName
+        {
+            get { return Resources.AlarmSettings; }
+        }
+
+        public override void RefreshView()
+        {
+            _adminSource.ResetBindings(false);
+            _outputSource.ResetBindings(false);
+            base.RefreshView();
+        }
+
+        public override ConfigurationModelView CreateModelView(IList<ConfigurationData> model)
+        {
+            _modelData = model;
+            _mv = new ExioAlarmSettingsModelView(model, _appendix);
+            _adminSource.DataSource = _mv.AdminLinks;
+            _outputSource.DataSource = _mv.OutputLinks;
+            return _mv;
+        }
+
+        /// <summary>
+        /// A main output tick that takes the input over the limit is undone.
+        /// </summary>
+        private void OutputGrid_CellValueChanged(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || !MainOutputColumns.Contains(_outputGrid.Columns[e.ColumnIndex].Name))
+                return;
+            if (_mv.GetCheckedOutputsCount(e.RowIndex) > _mv.MaxAllowedOutputs)
+            {
+                ViewBuilder.SetBoundValue(_outputGrid, e.RowIndex, _outputGrid.Columns[e.ColumnIndex].Name, false);
+                MessageBox.Show(this, Resources.MaxOutputsSelected, TabName, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            }
+        }
+
+        private void OutputGrid_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0 || _outputGrid.Columns[e.ColumnIndex].Name != MODULES_COLUMN)
+                return;
+            _outputGrid.EndEdit();
+            ExioOutputLinkData link = _mv.OutputLinks[e.RowIndex];
+            var inputLinks = new ExioModulesInputModelView(_modelData, e.RowIndex + 1, _appendix, _modules);
+            string title = string.Format(Resources.ModuleName, _appendix) + ", " + link.InputTitle;
+            using (var window = new ExtendedModulesWindow(inputLinks, title))
+            {
+                window.ShowDialog(this);
+            }
+            // The module window leaves an input without outputs empty; the slot holds "0" then.
+            if (link.CheckedOutputs == 0)
+                link.ResetToDefaultData();
+            _outputSource.ResetItem(e.RowIndex);
+        }
+
+        private void InitializeComponent()
+        {
+            var adminColumns = new List<DataGridViewColumn> { ViewBuilder.Text("InputTitle", Resources.Input, true) };
+            for (int i = 1; i <= ADMINISTRATORS; i++)
+                adminColumns.Add(ViewBuilder.Check("Administrator" + i, string.Format(Resources.AdministratorNumber, i)));
+            DataGridView adminGrid = ViewBuilder.Grid(_adminSource, adminColumns.ToArray());
+
+            _outputGrid = ViewBuilder.Grid(_outputSource,
+                ViewBuilder.Text("InputTitle", Resources.Input, true),
+                ViewBuilder.Check("Output1", Resources.Output1),
+                ViewBuilder.Check("Output2", Resources.Output2),
+                ViewBuilder.Text("CheckedOutputs", Resources.OutputsUsed, true, 60),
+                ViewBuilder.ButtonColumn(MODULES_COLUMN, Resources.ModuleOutputs, Resources.Settings, 80));
+            _outputGrid.Columns[MODULES_COLUMN].Visible = _modules.Length > 0;
+            _outputGrid.CellValueChanged += OutputGrid_CellValueChanged;
+            _outputGrid.CellContentClick += OutputGrid_CellContentClick;
+
+            var layout = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 1, RowCount = 2 };
+            layout.RowStyles.Add(new RowStyle(SizeType.Percent, 50));
+            layout.RowStyles.Add(new RowStyle(SizeType.Percent, 50));
+            layout.Controls.Add(ViewBuilder.Group(Resources.AdministratorsNotified, adminGrid, false), 0, 0);
+            layout.Controls.Add(ViewBuilder.Group(Resources.OutputsSwitchedByInput, _outputGrid, false), 0, 1);
+            Controls.Add(layout);
+        }
     }
 }

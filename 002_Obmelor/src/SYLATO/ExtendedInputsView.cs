@@ -1,19 +1,36 @@
-using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Obmelor.SYLATO;
+using Obmelor.Properties;
 
 namespace Obmelor.SYLATO
 {
-    // SKELETON: replaced by the full view.
-    public class ExtendedInputsView : UserControl, IConfigurationControl
+    /// <summary>
+    /// The inputs page of one extension module: its presenter puts inputs 1..4 in a 2x2 grid.
+    /// </summary>
+    public class ExtendedInputsView : ExtendedViewBase
     {
-        private readonly List<BindingSource> _bindings = new List<BindingSource>();
-        public ExtendedInputsView(DeviceConfiguration model, string appendix) { }
+        private readonly string _appendix;
+        private readonly ExtendedInputsPresenter _presenter;
 
-        public string TabName { get { return "ExtendedInputsView"; } }
-        public IList<BindingSource> Bindings { get { return _bindings.AsReadOnly(); } }
-        public void RefreshView() { Refresh(); }
-        public ConfigurationModelView CreateModelView(IList<ConfigurationData> model) { return null; }
+        public ExtendedInputsView(DeviceConfiguration model, string appendix)
+        {
+            _appendix = appendix;
+            TableLayoutPanel panel = ViewBuilder.Quarters();
+            Controls.Add(panel);
+            _presenter = new ExtendedInputsPresenter(model, appendix, this, panel);
+        }
+
+        public override string TabName
+        {
+            get { return Resources.Inputs; }
+        }
+
+        /// <summary>
+        /// The module's model view (the presenter expects it), which also resets the inputs.
+        /// </summary>
+        public override ConfigurationModelView CreateModelView(IList<ConfigurationData> model)
+        {
+            return new SingleExtendedModuleModelView(model, _appendix);
+        }
     }
 }

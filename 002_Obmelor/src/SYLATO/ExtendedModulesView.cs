@@ -1,20 +1,43 @@
-using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
-using Obmelor.SYLATO;
+using Obmelor.Properties;
 
 namespace Obmelor.SYLATO
 {
-    // SKELETON: replaced by the full view.
-    public class ExtendedModulesView : UserControl, IConfigurationControl
+    /// <summary>
+    /// The extension modules page: one tab per connected module ("A".."D"), each filled by the
+    /// presenter with that module's ExtendedModuleViewTabs.
+    /// </summary>
+    public class ExtendedModulesView : ExtendedViewBase
     {
-        private readonly List<BindingSource> _bindings = new List<BindingSource>();
-        public ExtendedModulesView(DeviceConfiguration model, string[] modules) { }
+        private readonly TabControl _tabControl = new TabControl { Dock = DockStyle.Fill };
+        private readonly ExtendedModulesPresenter _presenter;
 
-        public string TabName { get { return "ExtendedModulesView"; } }
-        public IList<BindingSource> Bindings { get { return _bindings.AsReadOnly(); } }
-        public void RefreshView() { Refresh(); }
-        public ConfigurationModelView CreateModelView(IList<ConfigurationData> model) { return null; }
-        public TabPage[] CreateTabs(string[] modules) { return new TabPage[0]; }
+        public ExtendedModulesView(DeviceConfiguration model, string[] modules)
+        {
+            Controls.Add(_tabControl);
+            _presenter = new ExtendedModulesPresenter(model, this, modules);
+        }
+
+        public override string TabName
+        {
+            get { return Resources.ExtensionModules; }
+        }
+
+        public override ConfigurationModelView CreateModelView(IList<ConfigurationData> model)
+        {
+            return new ContainerModelView(model);
+        }
+
+        /// <summary>
+        /// Adds one tab per module, in the order given, and returns them.
+        /// </summary>
+        public TabPage[] CreateTabs(string[] modules)
+        {
+            TabPage[] pages = modules.Select(m => new TabPage(string.Format(Resources.ModuleName, m))).ToArray();
+            _tabControl.TabPages.AddRange(pages);
+            return pages;
+        }
     }
 }

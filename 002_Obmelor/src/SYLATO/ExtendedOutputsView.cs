@@ -1,19 +1,31 @@
-using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Obmelor.SYLATO;
+using Obmelor.Properties;
 
 namespace Obmelor.SYLATO
 {
-    // SKELETON: replaced by the full view.
-    public class ExtendedOutputsView : UserControl, IConfigurationControl
+    /// <summary>
+    /// The outputs page of one extension module: its presenter puts outputs 1..4 in a 2x2 grid.
+    /// </summary>
+    public class ExtendedOutputsView : ExtendedViewBase
     {
-        private readonly List<BindingSource> _bindings = new List<BindingSource>();
-        public ExtendedOutputsView(DeviceConfiguration model, string appendix) { }
+        private readonly ExtendedOutputsPresenter _presenter;
 
-        public string TabName { get { return "ExtendedOutputsView"; } }
-        public IList<BindingSource> Bindings { get { return _bindings.AsReadOnly(); } }
-        public void RefreshView() { Refresh(); }
-        public ConfigurationModelView CreateModelView(IList<ConfigurationData> model) { return null; }
+        public ExtendedOutputsView(DeviceConfiguration model, string appendix)
+        {
+            TableLayoutPanel panel = ViewBuilder.Quarters();
+            Controls.Add(panel);
+            _presenter = new ExtendedOutputsPresenter(model, appendix, this, panel);
+        }
+
+        public override string TabName
+        {
+            get { return Resources.Outputs; }
+        }
+
+        public override ConfigurationModelView CreateModelView(IList<ConfigurationData> model)
+        {
+            return new ContainerModelView(model);
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using Obmelor.Properties;
 
 namespace Obmelor.SYLATO
@@ -90,6 +91,18 @@ namespace Obmelor.SYLATO
 			{
 				clip.ResetToDefaultData( );
 			}
+		}
+
+		/// <summary>
+		/// args: the first and last clip number to send. Gives CLPEN and CLPOU, then the clip
+		/// names CLP{first}..CLP{last} that exist.
+		/// </summary>
+		public override IEnumerable<string> GetConfigParameterNames( params object[] args )
+		{
+			int first = ( int )args[0];
+			int last = ( int )args[1];
+			return new[] { _clipSecurityMode.Name, _clipOutputMode.Name }
+				.Concat( ClipList.Where( ( clip, i ) => i + 1 >= first && i + 1 <= last ).Select( clip => clip.Name ) );
 		}
 
 		/// <summary>

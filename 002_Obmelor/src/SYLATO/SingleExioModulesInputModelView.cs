@@ -55,8 +55,8 @@ namespace Obmelor.SYLATO
         {
             get
             {
-                // Counts only the leading digits, e.g. "12B3" gives 2.
-                return Regex.Match(_data.ValuesArray[ValueIndex], @"^\d+(?=.*)").Value.Length;
+                // Counts only the leading output digits, e.g. "12B3" gives 2; the "0" of no outputs gives 0.
+                return Regex.Match(_data.ValuesArray[ValueIndex], @"^[1-9]+").Value.Length;
             }
         }
 

@@ -1,19 +1,40 @@
-using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Obmelor.SYLATO;
+using Obmelor.Properties;
 
 namespace Obmelor.SYLATO
 {
-    // SKELETON: replaced by the full view.
-    public class SingleExtendedModuleView : UserControl, IConfigurationControl
+    /// <summary>
+    /// The settings page of one extension module (IO{appendix} slot 0: whether it is installed).
+    /// </summary>
+    public class SingleExtendedModuleView : ExtendedViewBase
     {
-        private readonly List<BindingSource> _bindings = new List<BindingSource>();
-        public SingleExtendedModuleView(DeviceConfiguration model, string appendix) { }
+        private readonly string _appendix;
+        private readonly BindingSource _source = new BindingSource();
+        private readonly CheckBox _checkInstalled = new CheckBox { Text = Resources.ModuleInstalled, AutoSize = true };
+        private readonly ConfigurationPresenter _presenter;
 
-        public string TabName { get { return "SingleExtendedModuleView"; } }
-        public IList<BindingSource> Bindings { get { return _bindings.AsReadOnly(); } }
-        public void RefreshView() { Refresh(); }
-        public ConfigurationModelView CreateModelView(IList<ConfigurationData> model) { return null; }
+        public SingleExtendedModuleView(DeviceConfiguration model, string appendix)
+        {
+            _appendix = appendix;
+            GroupBox group = ViewBuilder.Group(string.Format(Resources.ModuleName, appendix), ViewBuilder.Flow(FlowDirection.TopDown, _checkInstalled));
+            group.Dock = DockStyle.Top;
+            Controls.Add(group);
+            _bindings.Add(_source);
+            _presenter = new ConfigurationPresenter(model, this);
+        }
+
+        public override string TabName
+        {
+            get { return Resources.Settings; }
+        }
+
+        public override ConfigurationModelView CreateModelView(IList<ConfigurationData> model)
+        {
+            var modelView = new SingleExtendedModuleModelView(model, _appendix);
+            _source.DataSource = modelView;
+            _checkInstalled.DataBindings.Add("Checked", _source, "ModuleInstalled", true, DataSourceUpdateMode.OnPropertyChanged);
+            return modelView;
+        }
     }
 }
