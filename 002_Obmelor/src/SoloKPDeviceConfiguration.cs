@@ -21,7 +21,7 @@ namespace Obmelor
         /// <summary>
         /// Keypad defaults: 500 PIN codes, 50 service codes, 600 users and 200 intercom groups.
         /// </summary>
-        private DeviceType _deviceType = new DeviceType(PINS_COUNT, SPINS_COUNT, CLIPS_COUNT, INTERCOM_GROUPS_COUNT);
+        private DeviceType _deviceType = new DeviceType(PINS_COUNT, SPINS_COUNT, CLIPS_COUNT) { IntercomGroups = INTERCOM_GROUPS_COUNT };
 
         private const int CLIPS_COUNT = 600;
         private const int PINS_COUNT = 500;

@@ -15,7 +15,7 @@ namespace Obmelor.SOLO
     /// Presenter for the PIN code grid; it keeps the grid's enabled access cells in step with each
     /// code's flags and moves the code list to and from a spreadsheet file.
     /// </summary>
-    public class ExioSpinCodesPresenter : SYLATO.ConfigurationPresenter
+    public class ExioSpinCodesPresenter : SYLATO.ConfigurationPresenter, ISpinAccessPresenter
     {
         private IMainController _controller;
         private readonly string[] _connectedModules;

@@ -7,7 +7,7 @@ using System.Linq;
 
 namespace Obmelor.SOLO
 {
-    public class ExtendedSpinAccessPresenter : ConfigurationPresenter
+    public class ExtendedSpinAccessPresenter : ConfigurationPresenter, ISpinAccessPresenter
     {
         private IMainController _controller;
 

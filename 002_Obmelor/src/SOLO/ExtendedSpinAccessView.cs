@@ -1,20 +1,36 @@
-using System;
 using System.Collections.Generic;
-using System.Windows.Forms;
 using Obmelor.SYLATO;
 
 namespace Obmelor.SOLO
 {
-    // SKELETON: replaced by the full view.
-    public class ExtendedSpinAccessView : UserControl, IConfigurationControl
+    /// <summary>
+    /// Service (SPIN) code tab of the newer SOLO firmware: the output the codes switch and, per
+    /// code, its access mode (counter and/or access time). There is no remote send: the model
+    /// view names no parameters.
+    /// </summary>
+    public class ExtendedSpinAccessView : SpinAccessViewBase
     {
-        private readonly List<BindingSource> _bindings = new List<BindingSource>();
-        public ExtendedSpinAccessView(DeviceConfiguration model, int spinCount) { }
+        private readonly int _spinCount;
+        private ExtendedSpinAccessModelView _mv;
 
-        public string TabName { get { return "ExtendedSpinAccessView"; } }
-        public IList<BindingSource> Bindings { get { return _bindings.AsReadOnly(); } }
-        public void RefreshView() { Refresh(); }
-        public ConfigurationModelView CreateModelView(IList<ConfigurationData> model) { return null; }
-        public void SetAccessCellsEnabled(bool timeEnabled, bool counterEnabled, int row) { }
+        public ExtendedSpinAccessView(DeviceConfiguration model, int spinCount)
+        {
+            AddAccessColumns(ExtendedSpinCodeData.AccessModeOptions, ExtendedSpinCodeData.TimeModeOptions);
+
+            _spinCount = spinCount;
+            UsePresenter(new ExtendedSpinAccessPresenter(model, this, _main));
+        }
+
+        public override ConfigurationModelView CreateModelView(IList<ConfigurationData> model)
+        {
+            _mv = new ExtendedSpinAccessModelView(model, _spinCount);
+            Bind(_mv, _mv.Codes, _mv.CodesOutputModes, "CodesOutputMode");
+            return _mv;
+        }
+
+        protected override void SetAccessTime(TimerRange range, int row, bool date)
+        {
+            _mv.SetAccessTime(range, row, date);
+        }
     }
 }
