@@ -18,6 +18,10 @@ namespace DeviceConnector
         ReadLogInfo,
         ReadLogInfoRemote,
         ReadLogEvents,
-        CountSMS
+        CountSMS,
+        ReadLocalInfo,
+        ApplyConfiguration,
+        ClearSD,
+        SendOperation
     }
 }

@@ -128,5 +128,35 @@ namespace Obmelor
 		/// Select KP reader
 		/// </summary>
 		public const string FORMAT_SELECT_INTERCOM_GROUPS_SOLO_KP = ";PKP={0},{1};PPA;";
+
+		/// <summary>
+		/// ;PALL;
+		/// Get the whole configuration
+		/// </summary>
+		public const string READ_ALL = ";PALL;";
+
+		/// <summary>
+		/// ;PLCD;
+		/// Get the keypad display entries only: group names and display rows
+		/// </summary>
+		public const string READ_LCD = ";PLCD;";
+
+		/// <summary>
+		/// ;RST;
+		/// Reboot the system
+		/// </summary>
+		public const string REBOOT_SYSTEM = ";RST;";
+
+		/// <summary>
+		/// ;GSMRST;
+		/// Reboot the GSM module; answered once the module is back
+		/// </summary>
+		public const string REBOOT_GSM = ";GSMRST;";
+
+		/// <summary>
+		/// ;SDCLR;
+		/// Clear the SD card
+		/// </summary>
+		public const string CLEAR_SD = ";SDCLR;";
 	}
 }

@@ -15,6 +15,7 @@ namespace Obmelor.Tests
         public readonly List<string> Terminal = new List<string>();
         public int ReadConfigPrompts;
         public bool Connectivity = true;
+        public IDeviceModel Model;
 
         public void ChangeConnectivity(bool enable) { Connectivity = enable; }
         public void EnableDeviceOperations() { }
@@ -22,6 +23,7 @@ namespace Obmelor.Tests
         public void DisableDeviceOperations() { }
         public bool ShowModel(IDeviceModel modelDevice)
         {
+            Model = modelDevice;
             ShowTabs(modelDevice);
             modelDevice.PropertyChanged += (s, e) => { if (e.PropertyName == "Configuration") ShowTabs(modelDevice); };
             return true;

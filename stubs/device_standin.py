@@ -1,0 +1,196 @@
+#!/usr/bin/env python3
+"""Stand-in for a GSM alarm / intercom / access-control device on a USB serial line.
+
+Not the real device: it answers the program's wire protocol (README, "Wire protocol") over a
+pseudo-terminal whose slave end the program opens as a serial port (with stubs/ptyshim.so
+preloaded; --link makes it appear as /dev/ttyUSB<n> in the program's port list).
+
+It plays the device type given at its start: the info text, a NAME=value store seeded from a
+configuration file of that type saved by the program (--config), set commands stored, an event
+log, reboot, GSM reboot and SD clear.
+
+    python3 stubs/device_standin.py --type "SYLATO2 Plus" --fw 3.5.2 --config plus.xml --link /dev/ttyUSB0
+
+It prints "port: <path>" once the line is ready, then one line per request it answers.
+"""
+import argparse
+import datetime
+import os
+import re
+import select
+import sys
+import time
+import tty
+import xml.etree.ElementTree as ET
+
+REPLY_END = "\r\nOK\r\n"
+XSI_TYPE = "{http://www.w3.org/2001/XMLSchema-instance}type"
+
+
+def field(entry, tag):
+    node = entry.find(tag)
+    return node.text or "" if node is not None else ""
+
+
+def wire_field(entry):
+    """(key, value) of one <ConfigurationData> of a saved configuration, as the program sends it."""
+    kind = entry.get(XSI_TYPE, "")
+    name, value = field(entry, "Name"), field(entry, "Value")
+    if kind == "ValuesArrayConfigurationData":
+        values = [v.text or "" for v in entry.findall("ValuesArray/string")]
+        return name, ",".join(values) if entry.find("ValuesArray") is not None else value
+    if kind == "PinCodeData":
+        notification = field(entry, "NotificationEnabled")
+        return name, value + ("," + notification if notification else "")
+    if kind == "ExtendedValuesConfigurationData":
+        return name, ",".join([value, field(entry, "BaseModuleAppendix"), field(entry, "ModuleFlag"),
+                               field(entry, "ExtendedModulesAppendix")])
+    if kind == "ZeusAdminNumberConfigurationData":
+        return name + field(entry, "NameSuffix"), value
+    if kind == "InputsConfigurationData":
+        number = field(entry, "NumberValue")
+        return name, value + ("," + number if number else "")
+    if kind == "LcdInfoData":
+        return name, "1.0,20240101"
+    return name, value
+
+
+class Device:
+    """The device's state and its answer to each request."""
+
+    def __init__(self, type_name, fw, log_count, modules, timer, config):
+        self.type_name = type_name
+        self.fw = fw
+        self.modules = modules
+        self.timer = timer
+        self.store = {}
+        self.log = ["%s,%s" % ((datetime.datetime(2024, 1, 1, 8, 0) + datetime.timedelta(minutes=17 * i))
+                              .strftime("%d.%m.%y %H:%M"), ("Input %d alarm" % (i % 4 + 1)) if i % 2 else "System start")
+                    for i in range(log_count)]
+        if config:
+            for entry in ET.parse(config).getroot().iter("ConfigurationData"):
+                key, value = wire_field(entry)
+                self.store[key] = value
+
+    def info(self):
+        lines = [self.type_name, "FW:" + self.fw, "FWDATE:20240115", "IMEI:356938035643809", "CSQ:21",
+                 "TIME:" + datetime.datetime.now().strftime("%d.%m.%y %H:%M:%S"), "STATUS:Ready"]
+        if self.modules:
+            lines += ["SCS Support:YES", "EXIO:" + self.modules]
+        if self.timer:
+            lines.append("TIMER:YES")
+        spins = [int(k[4:]) for k in self.store if re.fullmatch(r"SPIN\d+", k)]
+        if spins:
+            lines.append("SPIN:%d" % max(spins))
+        lines.append(self.log_count())
+        return "\r\n".join(lines)
+
+    def log_count(self):
+        return "Num. of LOG Entries:%d;" % len(self.log) if self.log else "NO LOG Entries"
+
+    def events(self, first, last):
+        return "".join(";EVN%d=%s;\r\n" % (i, self.log[i - 1]) for i in range(max(first, 1), min(last, len(self.log)) + 1))
+
+    def dump(self, keys=None):
+        keys = self.store.keys() if keys is None else keys
+        return "".join(";%s=%s" % (k, self.store[k]) if not k.startswith("NAME=") else ";%s,%s" % (k, self.store[k])
+                       for k in keys) + ";"
+
+    def group(self, prefix):
+        """The entries of a read group P<prefix>: every name that starts with prefix."""
+        return [k for k in self.store if k.startswith(prefix)]
+
+    def set(self, token):
+        name, value = token.split("=", 1)
+        if name == "NAME" and "," in value:
+            number, value = value.split(",", 1)
+            name = "NAME=" + number
+        admin = re.fullmatch(r"(TN\d+)[VM]?", name)
+        if admin:
+            for suffix in ("", "V", "M"):
+                self.store.pop(admin.group(1) + suffix, None)
+        self.store[name] = value
+
+    def handle(self, request):
+        """The reply to one request line (without the end marker), and whether it reboots."""
+        tokens = [t for t in request.strip().split(";") if t]
+        if tokens == ["INFO"]:
+            return self.info(), False
+        if tokens == ["PALL"]:
+            return self.dump() + "\r\n" + self.log_count(), False
+        if tokens == ["PLCD"]:
+            return self.dump([k for k in self.store if k.startswith("NAME=") or re.fullmatch(r"110\d", k)]), False
+        if tokens in (["RST"], ["GSMRST"], ["SDCLR"]):
+            if tokens == ["SDCLR"]:
+                self.log = []
+            return "", tokens == ["RST"]
+        out = []
+        for token in tokens:
+            log_range = re.fullmatch(r"PLOG=(\d+),(\d+)", token)
+            read_range = re.fullmatch(r"P([A-Z#]+)=(\d+),(\d+)", token)
+            if token == "PLOG=?":
+                out.append(self.log_count())
+            elif log_range:
+                out.append(self.events(int(log_range.group(1)), int(log_range.group(2))))
+            elif token == "PLOG":
+                last = int(self.store.get("LOGN", "1") or "1")
+                out.append(self.events(len(self.log) - last + 1, len(self.log)))
+            elif read_range and self.group(read_range.group(1)):
+                family, first, last = read_range.group(1), int(read_range.group(2)), int(read_range.group(3))
+                out.append(self.dump([family + str(i) for i in range(first, last + 1) if family + str(i) in self.store]))
+            elif "=" in token:
+                self.set(token)
+            elif token.startswith("P"):
+                out.append(self.dump(self.group(token[1:])))
+        return "\r\n".join(o for o in out if o), False
+
+
+def serve_serial(device, link, reboot_seconds):
+    master, slave = os.openpty()
+    tty.setraw(slave)
+    path = os.ttyname(slave)
+    if link:
+        if os.path.lexists(link):
+            os.remove(link)
+        os.symlink(path, link)
+    print("port: %s" % (link or path), flush=True)
+    pending = b""
+    try:
+        while True:
+            select.select([master], [], [])
+            pending += os.read(master, 4096)
+            while b"\n" in pending:
+                line, pending = pending.split(b"\n", 1)
+                request = line.decode("ascii", "replace").strip()
+                if not request:
+                    continue
+                reply, reboot = device.handle(request)
+                print("%s -> %d chars" % (request[:60], len(reply)), flush=True)
+                os.write(master, (reply + REPLY_END).encode("ascii", "replace"))
+                if reboot:
+                    time.sleep(reboot_seconds)
+                    while select.select([master], [], [], 0)[0]:
+                        os.read(master, 4096)
+                    pending = b""
+    finally:
+        if link and os.path.islink(link):
+            os.remove(link)
+
+
+def main():
+    parser = argparse.ArgumentParser(description=__doc__.split("\n\n")[0])
+    parser.add_argument("--type", required=True, help='device type name as the device reports it, e.g. "SYLATO2 Plus" or Z4MC')
+    parser.add_argument("--fw", default="3.5.2", help="firmware version")
+    parser.add_argument("--config", help="configuration file of this type saved by the program: seeds the NAME=value store")
+    parser.add_argument("--log", type=int, default=12, help="number of events in the log")
+    parser.add_argument("--modules", default="", help="connected extension modules, e.g. AB (reports SCS support)")
+    parser.add_argument("--timer", action="store_true", help="report timer support")
+    parser.add_argument("--link", help="symlink to create for the port, e.g. /dev/ttyUSB0")
+    parser.add_argument("--reboot-seconds", type=float, default=2.0, help="silence after a reboot")
+    args = parser.parse_args()
+    device = Device(args.type, args.fw, args.log, args.modules, args.timer, args.config)
+    serve_serial(device, args.link, args.reboot_seconds)
+
+
+if __name__ == "__main__":
+    main()
