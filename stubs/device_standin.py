@@ -1,15 +1,19 @@
 #!/usr/bin/env python3
-"""Stand-in for a GSM alarm / intercom / access-control device on a USB serial line.
+"""Stand-in for a GSM alarm / intercom / access-control device on a USB serial line, or (--modem)
+for a GSM modem with such a device far away, reached by SMS.
 
-Not the real device: it answers the program's wire protocol (README, "Wire protocol") over a
-pseudo-terminal whose slave end the program opens as a serial port (with stubs/ptyshim.so
-preloaded; --link makes it appear as /dev/ttyUSB<n> in the program's port list).
+Not the real device nor a real modem: it answers the program's wire protocol (README, "Wire
+protocol") over a pseudo-terminal whose slave end the program opens as a serial port (with
+stubs/ptyshim.so preloaded; --link makes it appear as /dev/ttyUSB<n> in the program's port list).
 
 It plays the device type given at its start: the info text, a NAME=value store seeded from a
 configuration file of that type saved by the program (--config), set commands stored, an event
-log, reboot, GSM reboot and SD clear.
+log, reboot, GSM reboot and SD clear. With --modem it answers the AT commands of text-mode SMS
+(AT+CMGF=1, AT+CMGS, AT+CMGL="ALL", AT+CMGD) and the device behind it answers each request SMS
+with reply messages from its number (--phone).
 
     python3 stubs/device_standin.py --type "SYLATO2 Plus" --fw 3.5.2 --config plus.xml --link /dev/ttyUSB0
+    python3 stubs/device_standin.py --modem --phone +38640111222 --type SOLO --config solo.xml --link /dev/ttyUSB1
 
 It prints "port: <path>" once the line is ready, then one line per request it answers.
 """
@@ -145,7 +149,94 @@ class Device:
         return "\r\n".join(o for o in out if o), False
 
 
-def serve_serial(device, link, reboot_seconds):
+SMS_LENGTH = 160
+
+
+def messages(reply):
+    """A reply as SMS texts: each event on its own, other lines packed up to SMS_LENGTH characters,
+    longer lines cut between fields."""
+    texts, current = [], ""
+    for line in reply.split("\r\n"):
+        if not line:
+            continue
+        if line.startswith(";EVN"):
+            texts += [t for t in (current, line) if t]
+            current = ""
+            continue
+        for part in re.findall(r"(?:[^;]*;){1,}?|[^;]+$", line) if len(line) > SMS_LENGTH else [line]:
+            if current and len(current) + len(part) + 2 > SMS_LENGTH:
+                texts.append(current)
+                current = ";" if current.endswith(";") else ""
+            current = current + ("\r\n" if current and not current.endswith(";") else "") + part
+    if current:
+        texts.append(current)
+    return texts
+
+
+class Modem:
+    """A GSM modem in text mode with the device far away: request messages to any number reach the
+    device, its replies are stored as received messages from phone."""
+
+    def __init__(self, device, phone):
+        self.device = device
+        self.phone = phone
+        self.inbox = []
+        self.next_index = 1
+        self.sms_to = None
+
+    def receive(self, text):
+        """The device's reply messages to one request message."""
+        reply, _ = self.device.handle(text)
+        for message in messages(reply):
+            self.inbox.append((self.next_index, message))
+            self.next_index += 1
+
+    def handle(self, line):
+        """The answer to one AT command line."""
+        if line == "AT+CMGF=1" or line == "AT":
+            return REPLY_END
+        send = re.fullmatch(r'AT\+CMGS="([^"]*)"', line)
+        if send:
+            self.sms_to = send.group(1)
+            return "\r\n> "
+        if line == 'AT+CMGL="ALL"':
+            listed = "\r\n".join('+CMGL: %d,"REC UNREAD","%s",,"24/01/15,10:22:05+04"\r\n%s' % (i, self.phone, text)
+                                 for i, text in self.inbox)
+            return listed + REPLY_END
+        delete = re.fullmatch(r"AT\+CMGD=(\d+)", line)
+        if delete:
+            self.inbox = [(i, t) for i, t in self.inbox if i != int(delete.group(1))]
+            return REPLY_END
+        return "\r\nERROR\r\n"
+
+
+def serve_modem(modem, master):
+    pending = b""
+    while True:
+        select.select([master], [], [])
+        pending += os.read(master, 4096)
+        while True:
+            if modem.sms_to is not None:
+                if b"\x1a" not in pending:
+                    break
+                text, pending = pending.split(b"\x1a", 1)
+                text = text.decode("ascii", "replace")
+                print("SMS to %s: %s" % (modem.sms_to, text[:60]), flush=True)
+                modem.sms_to = None
+                os.write(master, ("\r\n+CMGS: %d" % modem.next_index + REPLY_END).encode())
+                modem.receive(text)
+                continue
+            if b"\r" not in pending:
+                break
+            line, pending = pending.split(b"\r", 1)
+            line = line.decode("ascii", "replace").strip()
+            if line:
+                print(line[:60], flush=True)
+                os.write(master, modem.handle(line).encode("ascii", "replace"))
+
+
+def open_line(link):
+    """A pseudo-terminal; prints the port the program opens."""
     master, slave = os.openpty()
     tty.setraw(slave)
     path = os.ttyname(slave)
@@ -154,27 +245,27 @@ def serve_serial(device, link, reboot_seconds):
             os.remove(link)
         os.symlink(path, link)
     print("port: %s" % (link or path), flush=True)
+    return master, slave
+
+
+def serve_serial(device, master, reboot_seconds):
     pending = b""
-    try:
-        while True:
-            select.select([master], [], [])
-            pending += os.read(master, 4096)
-            while b"\n" in pending:
-                line, pending = pending.split(b"\n", 1)
-                request = line.decode("ascii", "replace").strip()
-                if not request:
-                    continue
-                reply, reboot = device.handle(request)
-                print("%s -> %d chars" % (request[:60], len(reply)), flush=True)
-                os.write(master, (reply + REPLY_END).encode("ascii", "replace"))
-                if reboot:
-                    time.sleep(reboot_seconds)
-                    while select.select([master], [], [], 0)[0]:
-                        os.read(master, 4096)
-                    pending = b""
-    finally:
-        if link and os.path.islink(link):
-            os.remove(link)
+    while True:
+        select.select([master], [], [])
+        pending += os.read(master, 4096)
+        while b"\n" in pending:
+            line, pending = pending.split(b"\n", 1)
+            request = line.decode("ascii", "replace").strip()
+            if not request:
+                continue
+            reply, reboot = device.handle(request)
+            print("%s -> %d chars" % (request[:60], len(reply)), flush=True)
+            os.write(master, (reply + REPLY_END).encode("ascii", "replace"))
+            if reboot:
+                time.sleep(reboot_seconds)
+                while select.select([master], [], [], 0)[0]:
+                    os.read(master, 4096)
+                pending = b""
 
 
 def main():
@@ -187,9 +278,19 @@ def main():
     parser.add_argument("--timer", action="store_true", help="report timer support")
     parser.add_argument("--link", help="symlink to create for the port, e.g. /dev/ttyUSB0")
     parser.add_argument("--reboot-seconds", type=float, default=2.0, help="silence after a reboot")
+    parser.add_argument("--modem", action="store_true", help="be a GSM modem with the device far away")
+    parser.add_argument("--phone", default="+38640111222", help="the far device's phone number (with --modem)")
     args = parser.parse_args()
     device = Device(args.type, args.fw, args.log, args.modules, args.timer, args.config)
-    serve_serial(device, args.link, args.reboot_seconds)
+    master, slave = open_line(args.link)
+    try:
+        if args.modem:
+            serve_modem(Modem(device, args.phone), master)
+        else:
+            serve_serial(device, master, args.reboot_seconds)
+    finally:
+        if args.link and os.path.islink(args.link):
+            os.remove(args.link)
 
 
 if __name__ == "__main__":
