@@ -477,6 +477,7 @@ namespace Obmelor
             // external resource is fetched.
             readerSettings.DtdProcessing = DtdProcessing.Prohibit;
             readerSettings.XmlResolver = null;
+            readerSettings.IgnoreWhitespace = true;
             using (Stream r = File.OpenRead(fileName))
             using (XmlReader reader = XmlReader.Create(r, readerSettings))
             {

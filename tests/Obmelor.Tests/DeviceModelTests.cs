@@ -65,6 +65,8 @@ namespace Obmelor.Tests
                     Assert.DoesNotContain("CLP4=", sent);
 
                     Entry(model, "CLP3").Value = "0";
+                    // Saved, so reading again asks nothing about unsaved changes.
+                    controller.SaveConfiguration(Path.GetTempFileName());
                     controller.ReadConfiguration();
                     ui.Until(() => controller.OperationsEnabled && Entry(model, "CLP3").Value == "0999");
 

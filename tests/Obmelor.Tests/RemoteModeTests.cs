@@ -68,6 +68,8 @@ namespace Obmelor.Tests
                     controller.SendConfiguration(new[] { "#1" }, false);
                     ui.Until(() => !model.OperationInProgress);
                     Entry(model, "#1").Value = "";
+                    // Saved, so reading again asks nothing about unsaved changes.
+                    controller.SaveConfiguration(Path.GetTempFileName());
                     controller.ReadConfiguration(new SmsReadOperation("", ConfigRequestCommand.INPUTS, "CLP1"));
                     ui.Until(() => !model.OperationInProgress && Entry(model, "#1").Value == "Back door");
 

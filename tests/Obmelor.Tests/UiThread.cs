@@ -20,6 +20,9 @@ namespace Obmelor.Tests
             var thread = new Thread(() =>
             {
                 var context = new UiThread();
+                // Controls made on this thread would otherwise install WinForms' own context,
+                // which Mono serves only on the first thread that made one.
+                WindowsFormsSynchronizationContext.AutoInstall = false;
                 SynchronizationContext.SetSynchronizationContext(context);
                 try { test(context); }
                 catch (Exception e) { error = ExceptionDispatchInfo.Capture(e); }
@@ -47,7 +50,6 @@ namespace Obmelor.Tests
             {
                 if (DateTime.Now > end)
                     throw new TimeoutException("condition not met");
-                SynchronizationContext.SetSynchronizationContext(this);
                 Action action;
                 if (_queue.TryTake(out action, 20))
                     action();
