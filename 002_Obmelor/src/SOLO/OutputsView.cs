@@ -62,7 +62,7 @@ namespace Obmelor.SOLO
 
         public void RefreshView()
         {
-            ViewLayout.Refresh(this, _bindings);
+            Refresh();
         }
 
         public ConfigurationModelView CreateModelView(IList<ConfigurationData> model)

@@ -118,7 +118,7 @@ namespace Obmelor.SYLATO
 
         public void RefreshView()
         {
-            ViewLayout.Refresh(this, _bindings);
+            Refresh();
         }
 
         public ConfigurationModelView CreateModelView(IList<ConfigurationData> model)

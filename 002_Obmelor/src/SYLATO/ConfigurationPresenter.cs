@@ -75,8 +75,34 @@ namespace Obmelor.SYLATO
                 b.ResumeBinding();
             }
 
+            // Resuming alone leaves Mono's bound controls showing the old values.
+            ReadBoundValues(_view as Control);
             // Refresh the view now.
             _view.RefreshView();
+        }
+
+        /// <summary>
+        /// Shows the current values in the controls bound to this view's binding sources; a value
+        /// a control refuses (outside its range) leaves that control as it was.
+        /// </summary>
+        private void ReadBoundValues(Control control)
+        {
+            if (control == null)
+                return;
+            foreach (Binding binding in control.DataBindings)
+            {
+                if (!_view.Bindings.Contains(binding.DataSource as BindingSource))
+                    continue;
+                try
+                {
+                    binding.ReadValue();
+                }
+                catch (ArgumentException)
+                {
+                }
+            }
+            foreach (Control child in control.Controls)
+                ReadBoundValues(child);
         }
 
         public virtual IEnumerable<string> GetConfigParameterNames(params object[] args)

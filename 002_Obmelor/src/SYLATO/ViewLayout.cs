@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -11,17 +10,6 @@ namespace Obmelor.SYLATO
     /// </summary>
     public static class ViewLayout
     {
-        /// <summary>
-        /// What a view's RefreshView does: re-reads every bound value, since resuming a binding
-        /// source after the data changed does not do that on Mono, then repaints.
-        /// </summary>
-        public static void Refresh(Control view, IEnumerable<BindingSource> bindings)
-        {
-            foreach (BindingSource source in bindings)
-                source.ResetBindings(false);
-            view.Refresh();
-        }
-
         /// <summary>
         /// A one-column table that fills the view; the groups added to it stack from the top, and
         /// the view scrolls when they don't fit.

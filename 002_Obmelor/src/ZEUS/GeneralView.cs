@@ -91,7 +91,7 @@ namespace Obmelor.ZEUS
 
         public void RefreshView()
         {
-            ViewLayout.Refresh(this, _bindings);
+            Refresh();
         }
 
         public ConfigurationModelView CreateModelView(IList<ConfigurationData> model)

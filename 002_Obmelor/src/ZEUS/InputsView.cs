@@ -66,7 +66,7 @@ namespace Obmelor.ZEUS
 
         public void RefreshView()
         {
-            ViewLayout.Refresh(this, _bindings);
+            Refresh();
         }
 
         /// <summary>
