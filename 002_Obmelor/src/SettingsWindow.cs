@@ -13,7 +13,7 @@ namespace Obmelor
         /// Entries are added in display order; the first entry is the fallback selection when the
         /// saved language matches none.
         /// </summary>
-        readonly IList<LanguageOption> _options = new List<LanguageOption>();
+        readonly IList<LanguageOption> _options = LanguageOption.All();
 
         public SettingsWindow()
         {
@@ -24,12 +24,6 @@ namespace Obmelor
 
         void FillLanguageOptions()
         {
-            _options.Add(new LanguageOption() { Language = Resources.English, UICultureName = "" });
-            _options.Add(new LanguageOption() { Language = Resources.German, UICultureName = "de" });
-            _options.Add(new LanguageOption() { Language = Resources.Slovenian, UICultureName = "sl" });
-            _options.Add(new LanguageOption() { Language = Resources.Spanish, UICultureName = "es" });
-            _options.Add(new LanguageOption() { Language = Resources.Italian, UICultureName = "it" });
-            _options.Add(new LanguageOption() { Language = Resources.Danish, UICultureName = "da" });
             // Mono fills a combo box from its binding source only once the combo box has a
             // BindingContext, which a form makes on first use; handing it the form's one here lets
             // the list below reach the combo box at once.

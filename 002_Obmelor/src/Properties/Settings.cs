@@ -20,6 +20,7 @@ namespace Obmelor.Properties {
 		public Settings()
 			: base() {
 			SetMarsContextSettings();
+			this.SettingsSaving += this.SettingsSavingEventHandler;
 		}
 		
 		[Conditional("IXRORA")]
@@ -112,7 +113,17 @@ namespace Obmelor.Properties {
 		private void SettingChangingEventHandler(object sender, System.Configuration.SettingChangingEventArgs e) {
 		}
 
+		/// <summary>
+		/// Mono writes a user setting that still has its default value as an empty value, which
+		/// reads back as "" (ApplicationName, UrlVersionFile, ...); assigning every user setting to
+		/// itself first makes it write the value.
+		/// </summary>
 		private void SettingsSavingEventHandler(object sender, System.ComponentModel.CancelEventArgs e) {
+			foreach (SettingsProperty property in this.Properties) {
+				if (property.Attributes[typeof(UserScopedSettingAttribute)] != null) {
+					this[property.Name] = this[property.Name];
+				}
+			}
 		}
 
 		public static Settings Default {
