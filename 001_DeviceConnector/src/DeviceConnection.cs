@@ -1,5 +1,6 @@
 using System;
 using System.IO.Ports;
+using System.Text;
 
 namespace DeviceConnector
 {
@@ -9,6 +10,7 @@ namespace DeviceConnector
     public class DeviceConnection : IDisposable
     {
         private readonly SerialPort _port;
+        private readonly StringBuilder _received = new StringBuilder();
 
         public DeviceConnection(string portName)
         {
@@ -38,13 +40,26 @@ namespace DeviceConnector
         }
 
         /// <summary>
-        /// Returns the text before value; throws TimeoutException when value hasn't arrived
-        /// within timeout milliseconds.
+        /// Returns the text before value and keeps what follows it for the next read; throws
+        /// TimeoutException when nothing arrives for timeout milliseconds before value has come.
+        /// Reads what has arrived at once, not byte by byte.
         /// </summary>
         public string ReadTo(string value, int timeout)
         {
+            byte[] buffer = new byte[4096];
             _port.ReadTimeout = timeout;
-            return _port.ReadTo(value);
+            while (true)
+            {
+                int end = _received.ToString().IndexOf(value, StringComparison.Ordinal);
+                if (end >= 0)
+                {
+                    string text = _received.ToString(0, end);
+                    _received.Remove(0, end + value.Length);
+                    return text;
+                }
+                int count = _port.Read(buffer, 0, buffer.Length);
+                _received.Append(_port.Encoding.GetString(buffer, 0, count));
+            }
         }
 
         /// <summary>
@@ -53,6 +68,7 @@ namespace DeviceConnector
         public void DiscardInBuffer()
         {
             _port.DiscardInBuffer();
+            _received.Clear();
         }
 
         public void Close()

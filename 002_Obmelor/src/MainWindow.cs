@@ -23,6 +23,12 @@ namespace Obmelor
     {
         /// <summary>The terminal is cleared when it grows past this many characters.</summary>
         private const int TerminalLimit = 200000;
+
+        /// <summary>
+        /// Long replies are shown broken after the first field end past this many characters
+        /// (the terminal box slows down badly on very long lines).
+        /// </summary>
+        private const int TerminalLineLength = 100;
         private static readonly Color SentColor = Color.RoyalBlue;
         private static readonly Color ReceivedColor = Color.DarkGreen;
         private static readonly Color RemoteColor = Color.LightGoldenrodYellow;
@@ -329,8 +335,8 @@ namespace Obmelor
 
         public void PrintToTerminal(string text, bool sent)
         {
-            Post(() => AppendToTerminal((sent ? "> " : "< ") + text.Replace("\r\n", "\n").TrimEnd('\n') + "\n",
-                sent ? SentColor : ReceivedColor));
+            string lines = Regex.Replace(text.Replace("\r\n", "\n").TrimEnd('\n'), "[^\n]{" + TerminalLineLength + "}[^;\n]*;", "$0\n");
+            Post(() => AppendToTerminal((sent ? "> " : "< ") + lines.TrimEnd('\n') + "\n", sent ? SentColor : ReceivedColor));
         }
 
         public void PrinToTerminal(string substr)
@@ -737,7 +743,10 @@ namespace Obmelor
             deviceTabs.SuspendLayout();
             deviceTabs.TabPages.Clear();
             foreach (TabPage page in _model.Tabs)
+            {
                 deviceTabs.TabPages.Add(page);
+                ControlBindings.BindUnbound(page);
+            }
             deviceTabs.ResumeLayout();
             ShowDeviceType();
             RefreshInfo();

@@ -55,6 +55,11 @@ namespace Obmelor.Tests
             return window.Controls.Find(name, true).OfType<T>().Single();
         }
 
+        static IEnumerable<Binding> Bindings(Control control)
+        {
+            return control.DataBindings.Cast<Binding>().Concat(control.Controls.Cast<Control>().SelectMany(Bindings));
+        }
+
         static TabPage[] Pages(Form window)
         {
             return Child<TabControl>(window, "deviceTabs").TabPages.Cast<TabPage>().ToArray();
@@ -80,6 +85,8 @@ namespace Obmelor.Tests
                     Assert.Equal(DeviceConfiguration.SYLATO2_PLUS, model.DeviceTypeName);
                     Assert.Equal(model.Tabs, Pages(window));
                     Assert.Empty(before.Intersect(Pages(window)));
+                    // Every bound control of the new tabs shows its value.
+                    Assert.All(Pages(window).SelectMany(Bindings), binding => Assert.NotNull(binding.BindingManagerBase));
                     Assert.Empty(window.Asked);
                 }
             });

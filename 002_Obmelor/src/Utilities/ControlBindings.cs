@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Windows.Forms;
 
 namespace Obmelor.Utilities
@@ -21,6 +22,22 @@ namespace Obmelor.Utilities
                 }
                 control.DataBindings.Clear();
             }
+        }
+
+        /// <summary>
+        /// Binds the bindings of root and its children that never found their data. Mono binds a
+        /// control only when it gets its binding context, which some controls built before they
+        /// join a form never do; adding the binding again binds it.
+        /// </summary>
+        public static void BindUnbound(Control root)
+        {
+            foreach (Binding binding in root.DataBindings.Cast<Binding>().Where(b => b.BindingManagerBase == null).ToList())
+            {
+                root.DataBindings.Remove(binding);
+                root.DataBindings.Add(binding);
+            }
+            foreach (Control child in root.Controls)
+                BindUnbound(child);
         }
     }
 }
