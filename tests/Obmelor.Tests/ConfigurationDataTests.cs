@@ -47,6 +47,10 @@ namespace Obmelor.Tests
 
             Assert.Equal("0999", clip.Value);
             Assert.Equal(new[] { "1", "2" }, spin.ValuesArray);
+
+            // A shorter value list fills the first slots and keeps the rest.
+            spin.ParseConfigurationData(";SPIN1=9;");
+            Assert.Equal(new[] { "9", "2" }, spin.ValuesArray);
             Assert.Equal(new[] { "1111", "1" }, new[] { pin.Value, pin.NotificationEnabled });
         }
 

@@ -23,7 +23,7 @@ namespace Obmelor
         {
             Match m = MatchField(reply, Name);
             if (m.Success)
-                ValuesArray = m.Groups[1].Value.Split(',');
+                ValuesArray = Overlay(m.Groups[1].Value.Split(','));
         }
 
         public override ConfigurationCommand GetCommand()
@@ -36,7 +36,18 @@ namespace Obmelor
             base.CopyData(source);
             ValuesArrayConfigurationData other = source as ValuesArrayConfigurationData;
             if (other != null)
-                ValuesArray = other.ValuesArray == null ? null : (string[])other.ValuesArray.Clone();
+                ValuesArray = other.ValuesArray == null ? null : Overlay(other.ValuesArray);
+        }
+
+        /// <summary>
+        /// The given values in place of the current ones; slots they don't reach keep theirs, so
+        /// the array never gets shorter than the model views use it.
+        /// </summary>
+        private string[] Overlay(string[] values)
+        {
+            string[] result = ValuesArray == null || ValuesArray.Length <= values.Length ? new string[values.Length] : (string[])ValuesArray.Clone();
+            values.CopyTo(result, 0);
+            return result;
         }
     }
 }
