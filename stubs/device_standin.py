@@ -100,8 +100,12 @@ class Device:
         return "".join(";%s=%s" % (k, self.store[k]) if not k.startswith("NAME=") else ";%s,%s" % (k, self.store[k])
                        for k in keys) + ";"
 
+    GROUP_PREFIX = {"WG": "W"}
+
     def group(self, prefix):
-        """The entries of a read group P<prefix>: every name that starts with prefix."""
+        """The entries of a read group P<prefix>: every name that starts with prefix (the Wiegand
+        group PWG: with W)."""
+        prefix = self.GROUP_PREFIX.get(prefix, prefix)
         return [k for k in self.store if k.startswith(prefix)]
 
     def set(self, token):

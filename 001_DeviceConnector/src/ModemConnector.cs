@@ -67,7 +67,7 @@ namespace DeviceConnector
         /// <summary>
         /// Sends command.Command to the device, then collects its reply messages until one holds
         /// command.ExpMessage, or command.ExpMessagesCount have arrived, or SmsTimeout passes; the
-        /// collected text is in Response.
+        /// collected text, a line a message, is in Response.
         /// </summary>
         public void ReadConfiguration(SendCommand command)
         {
@@ -81,7 +81,7 @@ namespace DeviceConnector
             {
                 foreach (string message in ReadMessages())
                 {
-                    reply.Append(message);
+                    reply.Append(message).Append("\r\n");
                     count++;
                 }
                 bool markerArrived = !string.IsNullOrEmpty(command.ExpMessage) && reply.ToString().Contains(command.ExpMessage);

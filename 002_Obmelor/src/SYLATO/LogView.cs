@@ -273,11 +273,12 @@ namespace Obmelor.SYLATO
         private void LogView_Paint(object sender, PaintEventArgs e)
         {
             // The remote-mode notice is shown once per instance of this control, on the first
-            // paint while remote mode is on.
+            // paint while remote mode is on. The flag is set first: the view is painted again
+            // while the notice is open.
             if (_presenter.Controller.RemoteModeEnabled && !_confirmed)
             {
-                MessageBox.Show(Obmelor.Properties.Resources.LogRemoteMessage, Obmelor.Properties.Resources.LogLimit, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 _confirmed = true;
+                MessageBox.Show(Obmelor.Properties.Resources.LogRemoteMessage, Obmelor.Properties.Resources.LogLimit, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }
 
