@@ -233,12 +233,13 @@ namespace Obmelor
             if (SupportsScs)
                 ConnectedModules = new[] { "A", "B", "C", "D" };
         }
-        // Constructor for a model's default capabilities.
+        // Constructor for a solo model's default capabilities.
         public DeviceType(int pins, int spins, int clips)
         {
             PinsCount = pins;
             SPinCodesCount = spins;
             ClipsCount = clips;
+            SetIntercomButtons(false);
         }
         //Constructor for sylato.
         public DeviceType(int pins, int clips, int intercomGroups, int fwType, bool supportsTemp = false)
