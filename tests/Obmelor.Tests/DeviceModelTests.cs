@@ -10,16 +10,6 @@ namespace Obmelor.Tests
     {
         const string Type = DeviceConfiguration.SYLATO2_PLUS;
 
-        /// <summary>
-        /// Receives the log replies as the log tab does.
-        /// </summary>
-        class LogReader : IOperationRequester
-        {
-            public readonly List<string> Replies = new List<string>();
-            public void OperationResponse(string response) { Replies.Add(response); }
-            public void OperationResponseLogInfo(string response) { Replies.Add(response); }
-            public void OperationResponseLogInfoRemote(string response) { Replies.Add(response); }
-        }
 
         static string SavedConfiguration(string typeName, string clip3)
         {

@@ -13,13 +13,6 @@ namespace Obmelor.Tests
         const string Type = DeviceConfiguration.SOLO;
         const string Phone = "+38640111222";
 
-        class LogReader : IOperationRequester
-        {
-            public readonly List<string> Replies = new List<string>();
-            public void OperationResponse(string response) { Replies.Add(response); }
-            public void OperationResponseLogInfo(string response) { Replies.Add(response); }
-            public void OperationResponseLogInfoRemote(string response) { Replies.Add(response); }
-        }
 
         static string SavedConfiguration()
         {

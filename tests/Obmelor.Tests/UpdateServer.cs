@@ -18,7 +18,7 @@ namespace Obmelor.Tests
 
         public UpdateServer(params string[] options)
         {
-            var info = new ProcessStartInfo("python3", "\"" + Script() + "\" --port 0 " + string.Join(" ", options))
+            var info = new ProcessStartInfo("python3", "\"" + DeviceStandIn.Stub("update_server.py") + "\" --port 0 " + string.Join(" ", options))
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
@@ -57,17 +57,6 @@ namespace Obmelor.Tests
                 _process.WaitForExit(5000);
             }
             _process.Dispose();
-        }
-
-        static string Script()
-        {
-            for (var dir = new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory); dir != null; dir = dir.Parent)
-            {
-                string path = Path.Combine(dir.FullName, "stubs", "update_server.py");
-                if (File.Exists(path))
-                    return path;
-            }
-            throw new FileNotFoundException("stubs/update_server.py");
         }
     }
 }
