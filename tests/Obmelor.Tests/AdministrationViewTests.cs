@@ -14,30 +14,12 @@ namespace Obmelor.Tests
     /// </summary>
     public class AdministrationViewTests
     {
-        /// <summary>
-        /// A configuration whose only tab is the view made by the factory given as its argument.
-        /// </summary>
-        class OneViewConfiguration : DeviceConfiguration
-        {
-            public OneViewConfiguration(Func<DeviceConfiguration, UserControl> factory) : base(factory) { }
 
-            protected override List<UserControl> CreateControls(params object[] args)
-            {
-                return new List<UserControl> { ((Func<DeviceConfiguration, UserControl>)args[0])(this) };
-            }
-        }
-
-        public AdministrationViewTests()
-        {
-            // The views read MainController.Instance when they are made.
-            typeof(MainController).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static)
-                .SetValue(null, FormatterServices.GetUninitializedObject(typeof(MainController)));
-        }
 
         [Fact]
         public void ZeusGeneralTabSendsAnEditedNumber()
         {
-            var config = new OneViewConfiguration(c => new ZEUS.GeneralView(c, true, true));
+            var config = OneViewConfiguration.Create(c => new ZEUS.GeneralView(c, true, true));
             config.SetInitialData();
             using (var form = new Form())
             {

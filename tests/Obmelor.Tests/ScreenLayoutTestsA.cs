@@ -19,27 +19,16 @@ namespace Obmelor.Tests
     /// </summary>
     public class ScreenLayoutTestsA
     {
-        /// <summary>Hosts one view as the only tab of a configuration.</summary>
-        class OneViewConfiguration : DeviceConfiguration
-        {
-            public static Func<DeviceConfiguration, UserControl> Factory;
-            protected override List<UserControl> CreateControls(params object[] args)
-            {
-                return new List<UserControl> { Factory(this) };
-            }
-        }
 
         static readonly Dictionary<string, Func<Control>> Screens = new Dictionary<string, Func<Control>>
         {
             { "LogView", () => Hosted(dc => new LogView(dc, true, true, true)) },
             { "InputsView", () => Hosted(dc => new SYLATO.InputsView(dc, true)) },
             { "TemperatureView", () => Hosted(dc => new TemperatureView(dc, 2)) },
-            { "IntercomButtonView", () => Hosted(dc => new SYLATO.IntercomButtonView(IntercomPresenterFor(dc), "A", 1)) },
-            // Their real constructors need classes that are still placeholders in this branch
-            // (SingleTimerGridView, SingleOutputModelView), so only their designer part is created.
-            { "SingleOutputView", () => DesignerOnly<SingleOutputView>() },
-            { "SYLATOTimerView", () => DesignerOnly<SYLATOTimerView>() },
-            { "SingleTimerView", () => DesignerOnly<SingleTimerView>() },
+            { "IntercomButtonView", () => Descendant<SYLATO.IntercomButtonView>(Hosted(dc => new SYLATO.IntercomView(dc))) },
+            { "SingleOutputView", () => Hosted(dc => new SingleOutputView(dc, 1, "", false)) },
+            { "SYLATOTimerView", () => Hosted(dc => new SYLATOTimerView(dc, 2, true)) },
+            { "SingleTimerView", () => Hosted(dc => new SingleTimerView(dc, 1, 2, true)) },
             { "SettingsWindow", () => new SettingsWindow() },
             { "DatePickerDialog", () => new DatePickerDialog(new DateTime(2024, 5, 17)) },
         };
@@ -53,8 +42,6 @@ namespace Obmelor.Tests
         [MemberData(nameof(ScreenNames))]
         public void ScreenOpensWithEveryVisibleControlSized(string screen)
         {
-            typeof(MainController).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static)
-                .SetValue(null, FormatterServices.GetUninitializedObject(typeof(MainController)));
             Control control = Screens[screen]();
             Form form = control as Form;
             if (form == null)
@@ -113,29 +100,12 @@ namespace Obmelor.Tests
 
         static Control Hosted(Func<DeviceConfiguration, UserControl> factory)
         {
-            OneViewConfiguration.Factory = factory;
-            return (Control)new OneViewConfiguration().Tabs[0].Controls[0];
+            return OneViewConfiguration.Create(factory).Tabs[0].Controls[0];
         }
 
-        /// <summary>
-        /// An intercom presenter carrying a model view, as the intercom tab hands its buttons.
-        /// </summary>
-        static IntercomPresenter IntercomPresenterFor(DeviceConfiguration dc)
+        static T Descendant<T>(Control root) where T : Control
         {
-            var presenter = new IntercomPresenter(dc, new IntercomView(dc));
-            typeof(ConfigurationPresenter).GetField("_modelView", BindingFlags.NonPublic | BindingFlags.Instance)
-                .SetValue(presenter, new IntercomModelView(dc.Data));
-            return presenter;
-        }
-
-        /// <summary>Runs only UserControl's constructor and the screen's InitializeComponent.</summary>
-        static T DesignerOnly<T>() where T : UserControl
-        {
-            var control = (T)FormatterServices.GetUninitializedObject(typeof(T));
-            typeof(UserControl).GetConstructor(Type.EmptyTypes).Invoke(control, null);
-            typeof(T).GetMethod("InitializeComponent", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(control, null);
-            return control;
+            return root as T ?? root.Controls.Cast<Control>().Select(Descendant<T>).FirstOrDefault(c => c != null);
         }
     }
 }

@@ -17,15 +17,6 @@ namespace Obmelor.Tests
     /// </summary>
     public class ScreenLayoutTestsB
     {
-        /// <summary>Hosts one view as the only tab of a configuration.</summary>
-        class OneViewConfiguration : DeviceConfiguration
-        {
-            public static Func<DeviceConfiguration, UserControl> Factory;
-            protected override List<UserControl> CreateControls(params object[] args)
-            {
-                return new List<UserControl> { Factory(this) };
-            }
-        }
 
         static readonly string[] Modules = { "A", "B" };
 
@@ -55,8 +46,6 @@ namespace Obmelor.Tests
         [MemberData(nameof(ScreenNames))]
         public void ScreenOpensWithEveryVisibleControlSizedAndApart(string screen)
         {
-            typeof(MainController).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static)
-                .SetValue(null, FormatterServices.GetUninitializedObject(typeof(MainController)));
             Control view = Screens[screen]();
             using (var form = new Form { ClientSize = new Size(900, 640) })
             {
@@ -105,8 +94,7 @@ namespace Obmelor.Tests
 
         static Control Hosted(Func<DeviceConfiguration, UserControl> factory)
         {
-            OneViewConfiguration.Factory = factory;
-            return new OneViewConfiguration().Tabs[0].Controls[0];
+            return OneViewConfiguration.Create(factory).Tabs[0].Controls[0];
         }
 
         /// <summary>The first button page's view, taken out of the intercom tab that made it.</summary>

@@ -11,17 +11,11 @@ namespace Obmelor.Tests
 {
     public class SoloViewTests
     {
-        public SoloViewTests()
-        {
-            typeof(MainController).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static)
-                .SetValue(null, FormatterServices.GetUninitializedObject(typeof(MainController)));
-        }
 
         [Fact]
         public void SpinCodeEditedInTheGridReachesItsEntryAndCommand()
         {
-            OneViewConfiguration.Factory = c => new SpinCodeView(c, 3, 2);
-            var configuration = new OneViewConfiguration();
+            var configuration = OneViewConfiguration.Create(c => new SpinCodeView(c, 3, 2));
             configuration.SetInitialData();
 
             using (Form form = Show(configuration))
@@ -36,8 +30,7 @@ namespace Obmelor.Tests
         [Fact]
         public void CounterAccessModeOpensTheCounterCellOnly()
         {
-            OneViewConfiguration.Factory = c => new ExtendedSpinAccessView(c, 2);
-            using (Form form = Show(new OneViewConfiguration()))
+            using (Form form = Show(OneViewConfiguration.Create(c => new ExtendedSpinAccessView(c, 2))))
             {
                 DataGridViewRow row = Grid(form).Rows[1];
                 Assert.True(row.Cells["Counter"].ReadOnly);
@@ -53,8 +46,7 @@ namespace Obmelor.Tests
         [Fact]
         public void CancelledOutputsDialogRestoresTheCodesOutputs()
         {
-            OneViewConfiguration.Factory = c => new ExioSpinCodesView(c, 2, new[] { "A" });
-            var configuration = new OneViewConfiguration();
+            var configuration = OneViewConfiguration.Create(c => new ExioSpinCodesView(c, 2, new[] { "A" }));
             var code = (ValuesArrayConfigurationData)configuration.Data.Single(d => d.Name == "SPIN1");
             string before = string.Join(",", code.ValuesArray);
 
@@ -103,16 +95,6 @@ namespace Obmelor.Tests
         private static DataGridView Grid(Control root)
         {
             return root as DataGridView ?? root.Controls.Cast<Control>().Select(Grid).FirstOrDefault(g => g != null);
-        }
-
-        private class OneViewConfiguration : DeviceConfiguration
-        {
-            public static Func<DeviceConfiguration, UserControl> Factory;
-
-            protected override List<UserControl> CreateControls(params object[] args)
-            {
-                return new List<UserControl> { Factory(this) };
-            }
         }
     }
 }
