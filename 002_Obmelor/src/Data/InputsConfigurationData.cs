@@ -1,4 +1,3 @@
-using System.Text.RegularExpressions;
 using DeviceConnector;
 
 namespace Obmelor
@@ -23,12 +22,9 @@ namespace Obmelor
 
         public override void ParseConfigurationData(string reply)
         {
-            Match m = MatchField(reply, Name);
-            if (!m.Success)
-                return;
-            string[] parts = m.Groups[1].Value.Split(new[] { ',' }, 2);
-            Value = parts[0];
-            NumberValue = parts.Length > 1 ? parts[1] : "";
+            string number;
+            if (ParseValueAndRest(reply, out number))
+                NumberValue = number;
         }
 
         public override ConfigurationCommand GetCommand()
