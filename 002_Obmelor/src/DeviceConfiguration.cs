@@ -339,6 +339,7 @@ namespace Obmelor
 
         public List<DeviceConnector.ConfigurationCommand> GetConfigurationCommands(IEnumerable<string> parameterNames, bool changedOnly)
         {
+            OnDataEndEdit();
             List<DeviceConnector.ConfigurationCommand> commands = new List<DeviceConnector.ConfigurationCommand>();
 
             foreach (var name in parameterNames)

@@ -130,6 +130,10 @@ namespace Obmelor.SOLO
 
         public void RefreshView()
         {
+            // The rows' codes may have changed under the grids (import, reset), so both reread.
+            pinAccessModelViewBindingSource.ResetBindings(false);
+            output1PinsBindingSource.ResetBindings(false);
+            output2PinsBindingSource.ResetBindings(false);
             Refresh();
         }
 

@@ -46,6 +46,9 @@ namespace Obmelor.SYLATO
         // its all editing is done.
         protected virtual void model_DataEndEdit(Object sender, EventArgs e)
         {
+            // What the controls hold goes to the data first: a value still in its box, which
+            // nothing validated because a tool-bar or menu click takes no focus.
+            ForEachBoundValue(_view as Control, WriteValue);
             foreach (BindingSource b in _view.Bindings)
             {
                 // Edits still pending in a binding source are committed here, before the model
@@ -58,6 +61,8 @@ namespace Obmelor.SYLATO
         // change.
         protected virtual void model_DataChanging(Object sender, EventArgs e)
         {
+            // A value typed but not yet taken is taken now, so the box shows the new data after.
+            ForEachBoundValue(_view as Control, WriteValue);
             foreach (BindingSource b in _view.Bindings)
             {
                 // Each call must be matched by the ResumeBinding in model_DataChanged, otherwise
@@ -76,16 +81,16 @@ namespace Obmelor.SYLATO
             }
 
             // Resuming alone leaves Mono's bound controls showing the old values.
-            ReadBoundValues(_view as Control);
+            ForEachBoundValue(_view as Control, binding => binding.ReadValue());
             // Refresh the view now.
             _view.RefreshView();
         }
 
         /// <summary>
-        /// Shows the current values in the controls bound to this view's binding sources; a value
+        /// Reads or writes the values of the controls bound to this view's binding sources; a value
         /// a control refuses (outside its range) leaves that control as it was.
         /// </summary>
-        private void ReadBoundValues(Control control)
+        private void ForEachBoundValue(Control control, Action<Binding> readOrWrite)
         {
             if (control == null)
                 return;
@@ -95,14 +100,27 @@ namespace Obmelor.SYLATO
                     continue;
                 try
                 {
-                    binding.ReadValue();
+                    readOrWrite(binding);
                 }
                 catch (ArgumentException)
                 {
                 }
             }
             foreach (Control child in control.Controls)
-                ReadBoundValues(child);
+                ForEachBoundValue(child, readOrWrite);
+        }
+
+        /// <summary>
+        /// Takes a control's value into the data. Mono's number box leaves the first edit after a
+        /// value was shown as text alone, so the box's text is taken first.
+        /// </summary>
+        private static void WriteValue(Binding binding)
+        {
+            NumericUpDown number = binding.Control as NumericUpDown;
+            decimal typed;
+            if (number != null && decimal.TryParse(number.Text, out typed))
+                number.Value = Math.Max(number.Minimum, Math.Min(number.Maximum, typed));
+            binding.WriteValue();
         }
 
         public virtual IEnumerable<string> GetConfigParameterNames(params object[] args)
