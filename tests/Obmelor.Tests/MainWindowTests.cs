@@ -1,5 +1,7 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Obmelor.Properties;
 using Xunit;
@@ -116,6 +118,17 @@ namespace Obmelor.Tests
                     Item<ToolStripButton>(window, "disconnectButton").PerformClick();
                     Assert.False(window.DeviceModel.Connected);
                 }
+            });
+        }
+
+        [Fact]
+        public void BuiltUnderGermanTheWindowShowsGermanMenus()
+        {
+            UiThread.Run(ui =>
+            {
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo("de");
+                using (var window = new ObservedWindow())
+                    Assert.Equal(new[] { "&Datei", "&Gerät" }, window.Controls.OfType<MenuStrip>().Single().Items.Cast<ToolStripItem>().Take(2).Select(item => item.Text));
             });
         }
     }
