@@ -57,6 +57,11 @@ namespace DeviceConnector
         public Func<bool> SendPermission { get; set; }
 
         /// <summary>
+        /// True ends the wait for reply messages at once; set by the caller to cancel it.
+        /// </summary>
+        public Func<bool> Cancelled { get; set; }
+
+        /// <summary>
         /// Puts the modem into text mode; throws when it doesn't answer.
         /// </summary>
         public void Initialize()
@@ -66,8 +71,8 @@ namespace DeviceConnector
 
         /// <summary>
         /// Sends command.Command to the device, then collects its reply messages until one holds
-        /// command.ExpMessage, or command.ExpMessagesCount have arrived, or SmsTimeout passes; the
-        /// collected text, a line a message, is in Response.
+        /// command.ExpMessage, or command.ExpMessagesCount have arrived, or SmsTimeout passes, or
+        /// Cancelled is true; the collected text, a line a message, is in Response.
         /// </summary>
         public void ReadConfiguration(SendCommand command)
         {
@@ -77,7 +82,8 @@ namespace DeviceConnector
             StringBuilder reply = new StringBuilder();
             int count = 0;
             DateTime end = DateTime.Now.AddMilliseconds(SmsTimeout);
-            while (DateTime.Now < end)
+            Func<bool> cancelled = Cancelled ?? (() => false);
+            while (DateTime.Now < end && !cancelled())
             {
                 foreach (string message in ReadMessages())
                 {
@@ -88,7 +94,7 @@ namespace DeviceConnector
                 bool countArrived = command.ExpMessagesCount > 0 && count >= command.ExpMessagesCount;
                 if (markerArrived || countArrived)
                     break;
-                Thread.Sleep(PollInterval);
+                SpinWait.SpinUntil(cancelled, PollInterval);
             }
             Response = reply.ToString();
         }

@@ -149,7 +149,7 @@ namespace Obmelor
 
 		/// <summary>
 		/// ;GSMRST;
-		/// Reboot the GSM module; answered once the module is back
+		/// Reboot the GSM module
 		/// </summary>
 		public const string REBOOT_GSM = ";GSMRST;";
 

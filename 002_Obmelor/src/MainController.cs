@@ -69,7 +69,16 @@ namespace Obmelor
             }
         }
 
-        public bool RemoteModeEnabled { get; set; }
+        private bool _remoteModeEnabled;
+        public bool RemoteModeEnabled
+        {
+            get { return _remoteModeEnabled; }
+            set
+            {
+                _remoteModeEnabled = value;
+                OnPropertyChanged("RemoteModeEnabled");
+            }
+        }
 
         public Connector Connector
         {
@@ -186,6 +195,8 @@ namespace Obmelor
 
         public void ReadConfiguration(SmsReadOperation smsReadOperation)
         {
+            if (!SmsAllowed())
+                return;
             _mainView.DisableDeviceOperations(Resources.ReadingConfigurationFromDevice);
             OperationsEnabled = false;
             if (!_modelDevice.OperationInProgress)
@@ -199,6 +210,8 @@ namespace Obmelor
 
         public void ReadLogEventsRemote(IOperationRequester requester, SmsReadOperation op)    // from device
         {
+            if (!SmsAllowed())
+                return;
             _operationRequester = requester;
 
             _mainView.DisableDeviceOperations(Resources.ReadingConfigurationFromDevice);
@@ -223,6 +236,8 @@ namespace Obmelor
 
         public void ReadLogInfoRemote(IOperationRequester requester)
         {
+            if (!SmsAllowed())
+                return;
             _operationRequester = requester;
             _mainView.DisableDeviceOperations(Resources.ReadingConfigurationFromDevice);
             if (!_modelDevice.OperationInProgress)
@@ -264,12 +279,25 @@ namespace Obmelor
         /// </summary>
         public void SendConfiguration(IEnumerable<string> parameterNames, bool changedOnly = false)
         {
+            if (!SmsAllowed())
+                return;
             _mainView.DisableDeviceOperations(Resources.SendingConfigurationToDevice);
             if (!_modelDevice.OperationInProgress)
             {
                 TabsLocked(true);
                 _modelDevice.SendConfiguration(parameterNames, changedOnly);
             }
+        }
+
+        /// <summary>
+        /// Over SMS, false once the day's messages are used up, after telling the user so.
+        /// </summary>
+        private bool SmsAllowed()
+        {
+            if (_connectionProtocol != Protocol.SMS || _sw.RemotePermission())
+                return true;
+            _mainView.ShowWarning(Resources.SmsLimitReached);
+            return false;
         }
 
         public void RebootSystem()

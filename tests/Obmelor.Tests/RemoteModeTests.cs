@@ -2,8 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using DeviceConnector;
 using Obmelor.Properties;
+using Obmelor.SYLATO;
 using Xunit;
 
 namespace Obmelor.Tests
@@ -97,12 +99,64 @@ namespace Obmelor.Tests
                     controller.SendConfiguration(new[] { "#1" }, false);
                     ui.Until(() => !model.OperationInProgress);
                     Assert.DoesNotContain(window.Terminal, t => t.Contains("AT+CMGS"));
+                    Assert.Equal(new[] { Resources.SmsLimitReached }, window.Warnings);
 
                     controller.ResetSMSCounter();
                     controller.SendConfiguration(new[] { "#1" }, false);
                     ui.Until(() => !model.OperationInProgress);
                     Assert.Contains(window.Terminal, t => t.Contains("AT+CMGS"));
                     Assert.Equal(1, Settings.Default.SentMessages);
+                }
+            });
+        }
+
+        static IEnumerable<Control> Controls(Control control)
+        {
+            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
+        }
+
+        [Fact]
+        public void TheTabsRemoteBoxesFollowRemoteModeWhenTheTypeIsAlreadyChosen()
+        {
+            UiThread.Run(ui =>
+            {
+                Settings.Default.RemotePhoneNumber = Phone;
+                var window = new TestWindow();
+                var controller = new MainController(window);
+                controller.DeviceTypeChanged(Type, null, null, false);
+                RemoteReadSendBox box = Controls(window.Tabs).OfType<RemoteReadSendBox>().First();
+                Assert.False(box.Enabled);
+                using (var modem = new DeviceStandIn("--modem", "--phone", Phone, "--type", Type))
+                {
+                    controller.Connect(modem.Port, Protocol.SMS);
+                    ui.Until(() => controller.RemoteModeEnabled && !window.Model.OperationInProgress);
+                    Assert.Same(box, Controls(window.Tabs).OfType<RemoteReadSendBox>().First());
+                    Assert.True(box.Enabled);
+
+                    controller.Disconnect();
+                    Assert.False(box.Enabled);
+                }
+            });
+        }
+
+        [Fact]
+        public void CancelEndsTheWaitForAnSmsReplyAtOnce()
+        {
+            UiThread.Run(ui =>
+            {
+                SetSmsCount(0);
+                Settings.Default.RemotePhoneNumber = Phone;
+                var window = new TestWindow();
+                var controller = new MainController(window);
+                using (var modem = new DeviceStandIn("--modem", "--phone", Phone, "--type", Type))
+                {
+                    controller.Connect(modem.Port, Protocol.SMS);
+                    ui.Until(() => controller.RemoteModeEnabled && !window.Model.OperationInProgress);
+                    controller.ReadConfiguration(new SmsReadOperation("", ConfigRequestCommand.INPUTS, "a marker no reply holds"));
+                    Assert.True(window.Model.OperationInProgress);
+
+                    controller.DeviceOperationCancel();
+                    ui.Until(() => !window.Model.OperationInProgress, 3000);
                 }
             });
         }

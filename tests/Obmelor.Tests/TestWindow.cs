@@ -13,6 +13,7 @@ namespace Obmelor.Tests
     {
         public readonly TabControl Tabs = new TabControl();
         public readonly List<string> Terminal = new List<string>();
+        public readonly List<string> Warnings = new List<string>();
         public int ReadConfigPrompts;
         public bool Connectivity = true;
         public IDeviceModel Model;
@@ -36,7 +37,7 @@ namespace Obmelor.Tests
         public void WindowStyle(bool remote) { }
         public void StatusStripShow(bool enable) { }
         public void ShowSmsWarningDialog(MethodInvoker d) { d(); }
-        public void ShowWarning(string text) { }
+        public void ShowWarning(string text) { Warnings.Add(text); }
         public void MainFocus() { }
         public void EnableRefreshTimer(bool start) { }
         public void DisableAllControls(bool p) { }
