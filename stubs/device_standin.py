@@ -7,8 +7,9 @@ protocol") over a pseudo-terminal whose slave end the program opens as a serial 
 stubs/ptyshim.so preloaded; --link makes it appear as /dev/ttyUSB<n> in the program's port list).
 
 It plays the device type given at its start: the info text, a NAME=value store seeded from a
-configuration file of that type saved by the program (--config), set commands stored, an event
-log, reboot, GSM reboot and SD clear. With --modem it answers the AT commands of text-mode SMS
+configuration file of that type saved by the program (--config), each read group of a request
+answered with the stored fields it stands for (Device.GROUPS), set commands stored, an event log,
+reboot, GSM reboot and SD clear. With --modem it answers the AT commands of text-mode SMS
 (AT+CMGF=1, AT+CMGS, AT+CMGL="ALL", AT+CMGD) and the device behind it answers each request SMS
 with reply messages from its number (--phone).
 
@@ -75,6 +76,10 @@ class Device:
             for entry in ET.parse(config).getroot().iter("ConfigurationData"):
                 key, value = wire_field(entry)
                 self.store[key] = value
+        # Fields the intercom reads wait for (their markers: SPO after PPA, OP after PDEWM) and that
+        # the program keeps no entry of.
+        self.store.setdefault("SPO", "0")
+        self.store.setdefault("OP", "0")
 
     def info(self):
         lines = [self.type_name, "FW:" + self.fw, "FWDATE:20240115", "IMEI:356938035643809", "CSQ:21",
@@ -100,13 +105,46 @@ class Device:
         return "".join(";%s=%s" % (k, self.store[k]) if not k.startswith("NAME=") else ";%s,%s" % (k, self.store[k])
                        for k in keys) + ";"
 
-    GROUP_PREFIX = {"WG": "W"}
+    # The stored fields each read group of the requests (ConfigRequestCommand) answers, as a pattern
+    # of names; a group not here answers every name that starts with its letters after the P. A
+    # range P<family>=a,b answers the entries <family>a..<family>b and the fields of group P<family>.
+    DOOR = r"{0}TN\d|(RTN|SDD|SDN|TZS|TZE){0}"  # intercom button {0}
+    GROUPS = {
+        "PPA": r"SPO|UDC|MIC\d*|SPK|LOT|MUT|BUZ|COUT|CIN|ADF|TSTT?|CIDM?|GPR|DRC|LAN|OPR|CRE|STST|MNF|TN1[12]",
+        "PDEA": DOOR.format("A"), "PDEB": DOOR.format("B"), "PDEC": DOOR.format("C"), "PDED": DOOR.format("D"),
+        "PDEWM": r"MIC|SPK|LOT|MUT|BUZ|OP",
+        "PSL": r"SL",
+        "PLN": r"LN(O?\d+|P)",
+        "PTN": r"TN\d+[VM]?",
+        "PIN": r"IN\d+|ION|CLP(I|RI|RT)",
+        "PID": r"ID\d+|DON",
+        "PDD": r"DD\d+|DDN",
+        "PIF": r"(IT|AR|IB)\d+",
+        "P#": r"#\d+",
+        "PWG": r"W\w+|RSBAUD|MMODE|MADD",
+        "POD": r"OD\d+",
+        "POS": r"OS\d+",
+        "PTB": r"TB\w+",
+        "PTMP": r"T(MOD|OA|OH|OL|AMB|MIN|MAX|TIM|LOG)|LNT",
+        "PTIM": r"[TH]\d+[A-Z]+",
+        "PIP": r"IP\w+|ALADD\d|ALPORT",
+        "PCLP": r"CLPEN|CLPOU",
+        "PPIN": r"PINN|POUT\d|PMODE",
+    }
 
-    def group(self, prefix):
-        """The entries of a read group P<prefix>: every name that starts with prefix (the Wiegand
-        group PWG: with W)."""
-        prefix = self.GROUP_PREFIX.get(prefix, prefix)
-        return [k for k in self.store if k.startswith(prefix)]
+    def group(self, token):
+        """The names the read group token (P<group>) answers."""
+        pattern = self.GROUPS.get(token, re.escape(token[1:]) + ".*")
+        return [k for k in self.store if re.fullmatch(pattern, k)]
+
+    def entries(self, family, first, last):
+        """The names the range P<family>=first,last answers: <family><n>, or <family><letter><n> (KPA3,
+        KPB3, ... of keypad group 3), for n in first..last, and the fields of group P<family>."""
+        def number(name):
+            numbered = re.fullmatch(re.escape(family) + r"[A-Z]?(\d+)", name)
+            return int(numbered.group(1)) if numbered else -1
+        return [k for k in self.store if first <= number(k) <= last] + \
+            (self.group("P" + family) if "P" + family in self.GROUPS else [])
 
     def set(self, token):
         name, value = token.split("=", 1)
@@ -132,10 +170,11 @@ class Device:
             if tokens == ["SDCLR"]:
                 self.log = []
             return "", tokens == ["RST"]
-        out = []
+        out, answered = [], set()
         for token in tokens:
             log_range = re.fullmatch(r"PLOG=(\d+),(\d+)", token)
             read_range = re.fullmatch(r"P([A-Z#]+)=(\d+),(\d+)", token)
+            names = []
             if token == "PLOG=?":
                 out.append(self.log_count())
             elif log_range:
@@ -143,13 +182,17 @@ class Device:
             elif token == "PLOG":
                 last = int(self.store.get("LOGN", "1") or "1")
                 out.append(self.events(len(self.log) - last + 1, len(self.log)))
-            elif read_range and self.group(read_range.group(1)):
-                family, first, last = read_range.group(1), int(read_range.group(2)), int(read_range.group(3))
-                out.append(self.dump([family + str(i) for i in range(first, last + 1) if family + str(i) in self.store]))
+            elif read_range:
+                names = self.entries(read_range.group(1), int(read_range.group(2)), int(read_range.group(3)))
             elif "=" in token:
                 self.set(token)
             elif token.startswith("P"):
-                out.append(self.dump(self.group(token[1:])))
+                names = self.group(token)
+            # A field goes once into a reply, whichever groups hold it.
+            names = [k for k in names if k not in answered]
+            if names:
+                answered.update(names)
+                out.append(self.dump(names))
         return "\r\n".join(o for o in out if o), False
 
 
