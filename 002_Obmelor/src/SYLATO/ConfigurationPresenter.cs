@@ -61,8 +61,8 @@ namespace Obmelor.SYLATO
         // change.
         protected virtual void model_DataChanging(Object sender, EventArgs e)
         {
-            // A value typed but not yet taken is taken now, so the box shows the new data after.
-            ForEachBoundValue(_view as Control, WriteValue);
+            // A number typed but not yet taken is taken now, so the box shows the new data after.
+            ForEachBoundValue(_view as Control, TakeTypedNumber);
             foreach (BindingSource b in _view.Bindings)
             {
                 // Each call must be matched by the ResumeBinding in model_DataChanged, otherwise
@@ -111,16 +111,24 @@ namespace Obmelor.SYLATO
         }
 
         /// <summary>
-        /// Takes a control's value into the data. Mono's number box leaves the first edit after a
-        /// value was shown as text alone, so the box's text is taken first.
+        /// Takes a control's value into the data, a number box's typed text first.
         /// </summary>
         private static void WriteValue(Binding binding)
+        {
+            TakeTypedNumber(binding);
+            binding.WriteValue();
+        }
+
+        /// <summary>
+        /// Mono's number box leaves the first edit after a value was shown as text alone; the
+        /// text becomes the box's value.
+        /// </summary>
+        private static void TakeTypedNumber(Binding binding)
         {
             NumericUpDown number = binding.Control as NumericUpDown;
             decimal typed;
             if (number != null && decimal.TryParse(number.Text, out typed))
                 number.Value = Math.Max(number.Minimum, Math.Min(number.Maximum, typed));
-            binding.WriteValue();
         }
 
         public virtual IEnumerable<string> GetConfigParameterNames(params object[] args)
