@@ -741,6 +741,9 @@ namespace Obmelor
                 _shownConfiguration.PropertyChanged += Configuration_PropertyChanged;
 
             deviceTabs.SuspendLayout();
+            // Mono moves the focus of a removed page into the tab control while its pages go.
+            if (deviceTabs.Contains(split.ActiveControl))
+                split.ActiveControl = deviceTabs;
             deviceTabs.TabPages.Clear();
             foreach (TabPage page in _model.Tabs)
             {
