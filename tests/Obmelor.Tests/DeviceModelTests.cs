@@ -75,6 +75,29 @@ namespace Obmelor.Tests
         }
 
         [Fact]
+        public void ALogRangeReadsTheEventsFromTheFirstToTheLastAsked()
+        {
+            UiThread.Run(ui =>
+            {
+                var window = new TestWindow();
+                var controller = new MainController(window);
+                using (var device = new DeviceStandIn("--type", "\"" + Type + "\"", "--log", "12"))
+                {
+                    controller.Connect(device.Port, Protocol.USB);
+                    ui.Until(() => window.ReadConfigPrompts == 1);
+                    window.Terminal.Clear();
+
+                    window.Model.Configuration.LogPresenter.ReadLog(3, 8);
+                    ui.Until(() => controller.OperationsEnabled && window.Terminal.Any(t => t.Contains(";EVN")));
+
+                    Assert.Contains(window.Terminal, t => t.StartsWith("> ;PLOG=3,8;"));
+                    string events = string.Concat(window.Terminal.Where(t => t.StartsWith("< ")));
+                    Assert.Equal(6, events.Split(new[] { ";EVN" }, System.StringSplitOptions.None).Length - 1);
+                }
+            });
+        }
+
+        [Fact]
         public void SavedConfigurationLoadsBackWithItsTypeAndValues()
         {
             UiThread.Run(ui =>

@@ -37,6 +37,9 @@ namespace Obmelor.SYLATO
             _controller = MainController.Instance as MainController;
             _controller.PropertyChanged += new PropertyChangedEventHandler(controller_PropertyChanged);
             _logView = view;
+            // A log tab made after the controller's last change starts as that change left the others.
+            if (!_controller.RemoteModeEnabled)
+                _logView.EnableOperations(_controller.OperationsEnabled);
         }
 
         public MainController Controller
@@ -102,8 +105,7 @@ namespace Obmelor.SYLATO
                 else
                 {
                     // An explicit range keeps its start and only clips the end to the entries the
-                    // device holds. ReadLog(from, to) builds from..to+1, so max is one past the
-                    // requested end unless clipped.
+                    // device holds.
                     if(nrLogEntries <= max)
                     {
                         max = nrLogEntries;
@@ -233,9 +235,9 @@ namespace Obmelor.SYLATO
 
         public void ReadLog(int from, int to)
         {
-            // Yields from..to+1 (to - from + 2 values), so Min() is from and Max() is to+1; to
-            // must be at least from - 1 or Range throws.
-            _logRange = Enumerable.Range(from, to - from + 2);
+            // Yields from..to, so Min() is from and Max() is to; to must be at least from - 1 or
+            // Range throws.
+            _logRange = Enumerable.Range(from, to - from + 1);
             
             ReadLogInfo();
         }

@@ -56,7 +56,7 @@ namespace Obmelor.SYLATO
             ViewLayout.AddToNewRow(layout, ViewLayout.Group(Resources.OutputsSwitchedByEvents, events));
             if (!zeus)
                 layout.Controls.Add(new RemoteReadSendBox(ConfigRequestCommand.OUTPUTS_SYLATO2, "OS" + _outputViews.Count, GetConfigParameterNames), 1, 0);
-            ViewLayout.AddToNewRow(layout, ViewLayout.Group(Resources.OutputSettings, outputs), 0, 2);
+            ViewLayout.AddToNewRow(layout, ViewLayout.Group(Resources.OutputSettings, outputs));
             Controls.Add(layout);
 
             _bindings.Add(_bindingSource);

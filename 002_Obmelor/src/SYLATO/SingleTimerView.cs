@@ -145,9 +145,9 @@ namespace Obmelor.SYLATO
 
         private void comboBoxTimerMode_SelectedIndexChanged(object sender, EventArgs e)
         {
-           // Commits the selection to the model at once instead of waiting for the binding to
+           // Writes the selection to the model at once instead of waiting for the binding to
            // validate on focus loss.
-           timerModelViewBindingSource.EndEdit();
+           comboBoxTimerMode.DataBindings[0].WriteValue();
         }
 
         #endregion Field validations

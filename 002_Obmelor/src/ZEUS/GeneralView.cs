@@ -65,8 +65,9 @@ namespace Obmelor.ZEUS
             // Each label has a text and a number; inputs 3 and 4 exist on the full model only.
             ViewLayout.AddToPage(page, ViewLayout.CreateGroup(Resources.IdentificationLabels, out rows));
             rows.ColumnCount = 3;
-            foreach (string header in new[] { "", Resources.Name, Resources.Number })
-                rows.Controls.Add(new Label { Text = header, AutoSize = true });
+            ViewLayout.AddToNewRow(rows, ViewLayout.Label(""));
+            rows.Controls.Add(ViewLayout.Label(Resources.Name), 1, rows.RowCount - 1);
+            rows.Controls.Add(ViewLayout.Label(Resources.Number), 2, rows.RowCount - 1);
             AddLabelRow(rows, Resources.Location, "LocationID");
             for (int input = 1; input <= inputs; input++)
                 AddLabelRow(rows, Resources.Input + " " + input, "Input" + input + "ID");
@@ -114,7 +115,7 @@ namespace Obmelor.ZEUS
         private void AddLabelRow(TableLayoutPanel rows, string label, string property)
         {
             ViewLayout.AddRow(rows, label, ViewLayout.BoundText(_source, property));
-            rows.Controls.Add(ViewLayout.BoundText(_source, property + "Number", 80));
+            rows.Controls.Add(ViewLayout.BoundText(_source, property + "Number", 80), 2, rows.RowCount - 1);
         }
     }
 }
