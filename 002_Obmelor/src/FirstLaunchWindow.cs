@@ -18,8 +18,8 @@ namespace Obmelor
         private readonly RadioButton _usbButton = new RadioButton();
         private readonly RadioButton _smsButton = new RadioButton();
 
-        /// <param name="canCancel">Offers Cancel; at the first start there is nothing to go back
-        /// to, so only OK.</param>
+        /// <param name="canCancel">Its one caller, the first start, passes false: there is nothing to
+        /// go back to, so only OK is offered.</param>
         public FirstLaunchWindow(bool canCancel)
         {
             Text = Settings.Default.ApplicationName + " - " + Resources.FirstLaunchCaption;
@@ -51,17 +51,7 @@ namespace Obmelor
             okButton.Click += okButton_Click;
             AcceptButton = okButton;
             Controls.AddRange(new Control[] { intro, languageLabel, _languageBox, protocolGroup, okButton });
-            if (canCancel)
-            {
-                var cancelButton = new Button { Text = Resources.Cancel, Size = new Size(90, 27), Location = new Point(314, 206), DialogResult = DialogResult.Cancel };
-                CancelButton = cancelButton;
-                Controls.Add(cancelButton);
-                okButton.Location = new Point(218, 206);
-            }
-            else
-            {
-                okButton.Location = new Point(314, 206);
-            }
+            okButton.Location = new Point(314, 206);
 
             Load += (s, e) => ShowSettings();
         }

@@ -117,11 +117,8 @@ namespace Obmelor
                 Font = new Font(FontFamily.GenericMonospace, 9f),
                 WordWrap = false,
             };
-            clearTerminalButton = new Button { Name = "clearTerminalButton", Text = Resources.ClearTerminal, Dock = DockStyle.Right, Width = 80 };
-            clearTerminalButton.Click += clearTerminalButton_Click;
             var terminalHeader = new Panel { Dock = DockStyle.Top, Height = 26, Padding = new Padding(0, 1, 0, 1) };
             terminalHeader.Controls.Add(new Label { Text = Resources.Terminal, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft });
-            terminalHeader.Controls.Add(clearTerminalButton);
 
             split = new SplitContainer
             {
@@ -225,7 +222,6 @@ namespace Obmelor
         private SplitContainer split;
         private TabControl deviceTabs;
         private RichTextBox terminalBox;
-        private Button clearTerminalButton;
         private Panel infoPanel;
         private GroupBox localInfoGroup, remoteInfoGroup;
         private TableLayoutPanel localInfoTable, remoteInfoTable;

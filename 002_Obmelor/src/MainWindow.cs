@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 using DeviceConnector;
@@ -21,14 +20,6 @@ namespace Obmelor
     /// </summary>
     public partial class MainWindow : Form, IMainWindow
     {
-        /// <summary>The terminal is cleared when it grows past this many characters.</summary>
-        private const int TerminalLimit = 200000;
-
-        /// <summary>
-        /// Long replies are shown broken after the first field end past this many characters
-        /// (the terminal box slows down badly on very long lines).
-        /// </summary>
-        private const int TerminalLineLength = 100;
         private static readonly Color SentColor = Color.RoyalBlue;
         private static readonly Color ReceivedColor = Color.DarkGreen;
         private static readonly Color RemoteColor = Color.LightGoldenrodYellow;
@@ -335,8 +326,8 @@ namespace Obmelor
 
         public void PrintToTerminal(string text, bool sent)
         {
-            string lines = Regex.Replace(text.Replace("\r\n", "\n").TrimEnd('\n'), "[^\n]{" + TerminalLineLength + "}[^;\n]*;", "$0\n");
-            Post(() => AppendToTerminal((sent ? "> " : "< ") + lines.TrimEnd('\n') + "\n", sent ? SentColor : ReceivedColor));
+            Post(() => AppendToTerminal((sent ? "> " : "< ") + text.Replace("\r\n", "\n").TrimEnd('\n') + "\n",
+                sent ? SentColor : ReceivedColor));
         }
 
         public void PrinToTerminal(string substr)
@@ -424,8 +415,8 @@ namespace Obmelor
             if (_protocol == Protocol.SMS)
             {
                 // The controller reads the remote device at the saved number once the modem answers.
-                if (RemotePhoneNumber() != null)
-                    ShowSmsWarningDialog(() => _controller.Connect(port, _protocol));
+                RemotePhoneNumber();
+                ShowSmsWarningDialog(() => _controller.Connect(port, _protocol));
             }
             else
             {
@@ -482,27 +473,23 @@ namespace Obmelor
 
         private void rebootSystemItem_Click(object sender, EventArgs e)
         {
-            if (Confirm(Resources.RebootSystemQuestion))
-                _controller.RebootSystem();
+            _controller.RebootSystem();
         }
 
         private void rebootGsmItem_Click(object sender, EventArgs e)
         {
-            if (Confirm(Resources.RebootGsmQuestion))
-                _controller.RebootGsm();
+            _controller.RebootGsm();
         }
 
         private void clearSdItem_Click(object sender, EventArgs e)
         {
-            if (Confirm(Resources.ClearSDQuestion))
-                _controller.ClearDeviceSD();
+            _controller.ClearDeviceSD();
         }
 
         private void remoteInfo_Click(object sender, EventArgs e)
         {
             string phone = RemotePhoneNumber();
-            if (phone != null)
-                ShowSmsWarningDialog(() => _controller.ReadRemoteDeviceInfo(phone));
+            ShowSmsWarningDialog(() => _controller.ReadRemoteDeviceInfo(phone));
         }
 
         private void resetSmsItem_Click(object sender, EventArgs e)
@@ -626,11 +613,6 @@ namespace Obmelor
         {
             ShowTerminal(terminalItem.Checked);
             ObmelorContext.SaveTerminalWindowSettings(terminalItem.Checked);
-        }
-
-        private void clearTerminalButton_Click(object sender, EventArgs e)
-        {
-            terminalBox.Clear();
         }
 
         private void refreshTimer_Tick(object sender, EventArgs e)
@@ -847,8 +829,6 @@ namespace Obmelor
 
         private void AppendToTerminal(string text, Color color)
         {
-            if (terminalBox.TextLength > TerminalLimit)
-                terminalBox.Clear();
             terminalBox.SelectionStart = terminalBox.TextLength;
             terminalBox.SelectionLength = 0;
             terminalBox.SelectionColor = color;
@@ -877,19 +857,12 @@ namespace Obmelor
         }
 
         /// <summary>
-        /// The number in the phone box, saved as the remote device's number and in the number
-        /// list; null, after a warning, when it is no phone number.
+        /// The number in the phone box, used as given, saved as the remote device's number and in
+        /// the number list.
         /// </summary>
         private string RemotePhoneNumber()
         {
-            string phone = Regex.Replace(phoneBox.Text, @"[\s\-/()]", "");
-            if (!Regex.IsMatch(phone, @"^\+?[0-9]{3,20}$"))
-            {
-                Ask(Resources.InvalidPhoneNumber, Resources.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                phoneBox.Focus();
-                return null;
-            }
-            phoneBox.Text = phone;
+            string phone = phoneBox.Text;
             Settings.Default.RemotePhoneNumber = phone;
             Settings.Default.Save();
             PhoneLister.SaveXml(phone);

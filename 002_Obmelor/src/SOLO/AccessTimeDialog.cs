@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using Obmelor.Properties;
+using Obmelor.SYLATO;
 
 namespace Obmelor.SOLO
 {
@@ -23,7 +24,7 @@ namespace Obmelor.SOLO
             if (current == null)
                 current = dateMode ? new TimerRange() : new TimerRange(DateTime.Today, DateTime.Today.AddMinutes(23 * 60 + 59), false);
 
-            FormLayout.SetUpDialog(this, Resources.AccessTime);
+            ViewLayout.SetUpDialog(this, Resources.AccessTime);
             AutoSize = true;
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
 
@@ -35,7 +36,7 @@ namespace Obmelor.SOLO
             layout.Controls.Add(_start, 1, 0);
             layout.Controls.Add(new Label { Text = Resources.TimeTo, AutoSize = true, Anchor = AnchorStyles.Left }, 0, 1);
             layout.Controls.Add(_end, 1, 1);
-            FlowLayoutPanel buttons = FormLayout.CreateOkCancel(this, DockStyle.Fill);
+            FlowLayoutPanel buttons = ViewLayout.CreateOkCancel(this, DockStyle.Fill);
             layout.Controls.Add(buttons, 0, 2);
             layout.SetColumnSpan(buttons, 2);
             Controls.Add(layout);

@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Obmelor.Properties;
+using Obmelor.SYLATO;
 
 namespace Obmelor.SOLO
 {
@@ -17,7 +18,7 @@ namespace Obmelor.SOLO
         /// binding list would turn into a list reset in the middle of the grid's commit.
         /// </summary>
         private readonly List<SingleExioSpinCodeOutputModelView> _modules = new List<SingleExioSpinCodeOutputModelView>();
-        private readonly DataGridView _grid = new DataGridView();
+        private DataGridView _grid;
         private readonly ValuesArrayConfigurationData _code;
         private readonly ValuesArrayConfigurationData _saved = new ValuesArrayConfigurationData();
 
@@ -39,26 +40,21 @@ namespace Obmelor.SOLO
 
         private void BuildLayout(int codeNumber)
         {
-            FormLayout.SetUpDialog(this, string.Format(Resources.CodeOutputs, codeNumber));
+            ViewLayout.SetUpDialog(this, string.Format(Resources.CodeOutputs, codeNumber));
             ClientSize = new Size(480, 90 + 24 * _modules.Count);
 
-            FormLayout.SetUpGrid(_grid);
-            _grid.Columns.Add(new DataGridViewTextBoxColumn { DataPropertyName = "ModuleName", HeaderText = Resources.Name, ReadOnly = true, FillWeight = 160 });
-            _grid.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = "Output1", HeaderText = Resources.Output1 });
-            _grid.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = "Output2", HeaderText = Resources.Output2 });
-            _grid.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = "Output3", HeaderText = Resources.Output3 });
-            _grid.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = "Output4", HeaderText = Resources.Output4 });
-            _grid.DataSource = _modules;
-            _grid.DataBindingComplete += (s, e) => DisableMainUnitOutputs3And4();
             // Ticks take effect at once, not when the cell is left.
-            _grid.CurrentCellDirtyStateChanged += (s, e) =>
-            {
-                if (_grid.IsCurrentCellDirty)
-                    _grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
-            };
+            _grid = ViewLayout.CreateGrid(new BindingSource { DataSource = _modules }, true);
+            // The name column is 1.6 times as wide as an output column (weight 60).
+            ViewLayout.AddTextColumn(_grid, "ModuleName", Resources.Name, true, weight: 96);
+            ViewLayout.AddCheckColumn(_grid, "Output1", Resources.Output1);
+            ViewLayout.AddCheckColumn(_grid, "Output2", Resources.Output2);
+            ViewLayout.AddCheckColumn(_grid, "Output3", Resources.Output3);
+            ViewLayout.AddCheckColumn(_grid, "Output4", Resources.Output4);
+            _grid.DataBindingComplete += (s, e) => DisableMainUnitOutputs3And4();
 
             Controls.Add(_grid);
-            Controls.Add(FormLayout.CreateOkCancel(this, DockStyle.Bottom));
+            Controls.Add(ViewLayout.CreateOkCancel(this, DockStyle.Bottom));
         }
 
         /// <summary>

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using Obmelor.Properties;
+using Obmelor.SYLATO;
 
 namespace Obmelor.SOLO
 {
@@ -15,7 +16,7 @@ namespace Obmelor.SOLO
 
         public LcdSettingsView(LcdSettingsData data)
         {
-            FormLayout.SetUpDialog(this, Resources.LcdSettings);
+            ViewLayout.SetUpDialog(this, Resources.LcdSettings);
             AutoSize = true;
             AutoSizeMode = AutoSizeMode.GrowAndShrink;
 
@@ -29,7 +30,7 @@ namespace Obmelor.SOLO
             for (int row = 1; row <= 4; row++)
                 AddRow(string.Format(Resources.LcdWelcomeRow, row), data, "WelcomeRow" + row, false);
 
-            FlowLayoutPanel buttons = FormLayout.CreateOkCancel(this, DockStyle.Fill);
+            FlowLayoutPanel buttons = ViewLayout.CreateOkCancel(this, DockStyle.Fill);
             ((Button)AcceptButton).Click += (s, e) => _textBindings.ForEach(b => b.WriteValue());
             _layout.Controls.Add(buttons, 0, _layout.RowCount);
             _layout.SetColumnSpan(buttons, 2);

@@ -18,7 +18,7 @@ namespace Obmelor.SOLO
         protected readonly MainController _main = MainController.Instance as MainController;
         protected readonly BindingSource _modelViewSource = new BindingSource();
         protected readonly BindingSource _codesSource = new BindingSource();
-        protected readonly DataGridView _grid = new DataGridView();
+        protected readonly DataGridView _grid;
 
         private readonly List<BindingSource> _bindings = new List<BindingSource>();
         private readonly HashSet<DataGridViewColumn> _digitColumns = new HashSet<DataGridViewColumn>();
@@ -28,6 +28,7 @@ namespace Obmelor.SOLO
 
         protected SpinCodesViewBase()
         {
+            _grid = ViewLayout.CreateGrid(_codesSource, true);
             BuildLayout();
             _bindings.Add(_modelViewSource);
             _bindings.Add(_codesSource);
@@ -160,10 +161,6 @@ namespace Obmelor.SOLO
             _outputRow.Controls.Add(new Label { Text = Resources.ServiceCodesOutput, AutoSize = true, Margin = new Padding(3, 7, 3, 3) });
             _outputRow.Controls.Add(_outputChoice);
 
-            FormLayout.SetUpGrid(_grid);
-            _grid.ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize;
-            _grid.DataSource = _codesSource;
-            _grid.CurrentCellDirtyStateChanged += Grid_CurrentCellDirtyStateChanged;
             _grid.CellContentClick += Grid_CellContentClick;
             _grid.EditingControlShowing += Grid_EditingControlShowing;
             _grid.DataError += Grid_DataError;
@@ -217,7 +214,7 @@ namespace Obmelor.SOLO
 
         private void ImportClick(object sender, EventArgs e)
         {
-            using (OpenFileDialog dialog = new OpenFileDialog { Filter = Resources.SpreadsheetFilter })
+            using (OpenFileDialog dialog = new OpenFileDialog { Filter = Resources.ExcelFilesFilter })
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                     LoadCodesFromFile(dialog.FileName);
@@ -226,7 +223,7 @@ namespace Obmelor.SOLO
 
         private void ExportClick(object sender, EventArgs e)
         {
-            using (SaveFileDialog dialog = new SaveFileDialog { Filter = Resources.SpreadsheetFilter, DefaultExt = "xlsx" })
+            using (SaveFileDialog dialog = new SaveFileDialog { Filter = Resources.ExcelFilesFilter, DefaultExt = "xlsx" })
             {
                 if (dialog.ShowDialog(this) == DialogResult.OK)
                     SaveCodesToFile(dialog.FileName);
@@ -237,15 +234,6 @@ namespace Obmelor.SOLO
         {
             _modelView.ResetToDefaultData();
             RefreshView();
-        }
-
-        /// <summary>
-        /// Check boxes and drop-downs take effect at once, not when the cell is left.
-        /// </summary>
-        private void Grid_CurrentCellDirtyStateChanged(object sender, EventArgs e)
-        {
-            if (_grid.IsCurrentCellDirty && (_grid.CurrentCell is DataGridViewCheckBoxCell || _grid.CurrentCell is DataGridViewComboBoxCell))
-                _grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 
         private void Grid_CellContentClick(object sender, DataGridViewCellEventArgs e)

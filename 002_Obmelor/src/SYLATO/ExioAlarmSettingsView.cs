@@ -69,7 +69,7 @@ namespace Obmelor.SYLATO
                 return;
             if (_mv.GetCheckedOutputsCount(e.RowIndex) > _mv.MaxAllowedOutputs)
             {
-                ViewBuilder.SetBoundValue(_outputGrid, e.RowIndex, _outputGrid.Columns[e.ColumnIndex].Name, false);
+                ViewLayout.SetBoundValue(_outputGrid, e.RowIndex, _outputGrid.Columns[e.ColumnIndex].Name, false);
                 MessageBox.Show(this, Resources.MaxOutputsSelected, TabName, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
         }
@@ -94,17 +94,17 @@ namespace Obmelor.SYLATO
 
         private void InitializeComponent()
         {
-            var adminColumns = new List<DataGridViewColumn> { ViewBuilder.Text("InputTitle", Resources.Input, true) };
+            DataGridView adminGrid = ViewLayout.CreateGrid(_adminSource, true);
+            ViewLayout.AddTextColumn(adminGrid, "InputTitle", Resources.Input, true);
             for (int i = 1; i <= ADMINISTRATORS; i++)
-                adminColumns.Add(ViewBuilder.Check("Administrator" + i, string.Format(Resources.AdministratorNumber, i)));
-            DataGridView adminGrid = ViewBuilder.Grid(_adminSource, adminColumns.ToArray());
+                ViewLayout.AddCheckColumn(adminGrid, "Administrator" + i, string.Format(Resources.AdministratorNumber, i));
 
-            _outputGrid = ViewBuilder.Grid(_outputSource,
-                ViewBuilder.Text("InputTitle", Resources.Input, true),
-                ViewBuilder.Check("Output1", Resources.Output1),
-                ViewBuilder.Check("Output2", Resources.Output2),
-                ViewBuilder.Text("CheckedOutputs", Resources.OutputsUsed, true, 60),
-                ViewBuilder.ButtonColumn(MODULES_COLUMN, Resources.ModuleOutputs, Resources.Settings, 80));
+            _outputGrid = ViewLayout.CreateGrid(_outputSource, true);
+            ViewLayout.AddTextColumn(_outputGrid, "InputTitle", Resources.Input, true);
+            ViewLayout.AddCheckColumn(_outputGrid, "Output1", Resources.Output1);
+            ViewLayout.AddCheckColumn(_outputGrid, "Output2", Resources.Output2);
+            ViewLayout.AddTextColumn(_outputGrid, "CheckedOutputs", Resources.OutputsUsed, true, weight: 60);
+            ViewLayout.AddButtonColumn(_outputGrid, MODULES_COLUMN, Resources.ModuleOutputs, Resources.Settings, 80);
             _outputGrid.Columns[MODULES_COLUMN].Visible = _modules.Length > 0;
             _outputGrid.CellValueChanged += OutputGrid_CellValueChanged;
             _outputGrid.CellContentClick += OutputGrid_CellContentClick;
@@ -112,8 +112,8 @@ namespace Obmelor.SYLATO
             var layout = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 1, RowCount = 2 };
             layout.RowStyles.Add(new RowStyle(SizeType.Percent, 50));
             layout.RowStyles.Add(new RowStyle(SizeType.Percent, 50));
-            layout.Controls.Add(ViewBuilder.Group(Resources.AdministratorsNotified, adminGrid, false), 0, 0);
-            layout.Controls.Add(ViewBuilder.Group(Resources.OutputsSwitchedByInput, _outputGrid, false), 0, 1);
+            layout.Controls.Add(ViewLayout.Group(Resources.AdministratorsNotified, adminGrid, true), 0, 0);
+            layout.Controls.Add(ViewLayout.Group(Resources.OutputsSwitchedByInput, _outputGrid, true), 0, 1);
             Controls.Add(layout);
         }
     }

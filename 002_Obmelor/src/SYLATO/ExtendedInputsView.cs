@@ -15,7 +15,7 @@ namespace Obmelor.SYLATO
         public ExtendedInputsView(DeviceConfiguration model, string appendix)
         {
             _appendix = appendix;
-            TableLayoutPanel panel = ViewBuilder.Quarters();
+            TableLayoutPanel panel = ViewLayout.Quarters();
             Controls.Add(panel);
             _presenter = new ExtendedInputsPresenter(model, appendix, this, panel);
         }

@@ -64,32 +64,23 @@ namespace Obmelor.SYLATO
 
         private void InitializeComponent(string title, IBindingList rows)
         {
-            Text = title + " - " + Resources.OutputSettings;
-            FormBorderStyle = FormBorderStyle.FixedDialog;
-            StartPosition = FormStartPosition.CenterParent;
-            MinimizeBox = false;
-            MaximizeBox = false;
-            ShowInTaskbar = false;
+            ViewLayout.SetUpDialog(this, title + " - " + Resources.OutputSettings);
             ClientSize = new Size(520, 260);
 
-            var columns = new List<DataGridViewColumn> { ViewBuilder.Text("ModuleName", Resources.Name, true, 120) };
+            _grid = ViewLayout.CreateGrid(new BindingSource { DataSource = rows }, true);
+            ViewLayout.AddTextColumn(_grid, "ModuleName", Resources.Name, true, weight: 120);
             string[] headers = { Resources.Output1, Resources.Output2, Resources.Output3, Resources.Output4 };
             for (int i = 0; i < OutputProperties.Length; i++)
-                columns.Add(ViewBuilder.Check(OutputProperties[i], headers[i]));
-            _grid = ViewBuilder.Grid(new BindingSource { DataSource = rows }, columns.ToArray());
+                ViewLayout.AddCheckColumn(_grid, OutputProperties[i], headers[i]);
             _grid.DataBindingComplete += (s, e) => DisableMissingOutputs();
             _grid.CellValueChanged += Grid_CellValueChanged;
 
             _labelCount = new Label { AutoSize = true, Margin = new Padding(3, 8, 3, 3) };
 
-            Button ok = ViewBuilder.Button(Resources.OK);
-            ok.DialogResult = DialogResult.OK;
-            Button cancel = ViewBuilder.Button(Resources.Cancel);
-            cancel.DialogResult = DialogResult.Cancel;
-            FlowLayoutPanel buttons = ViewBuilder.Flow(FlowDirection.RightToLeft, cancel, ok);
+            FlowLayoutPanel buttons = ViewLayout.CreateOkCancel(this, DockStyle.None);
             buttons.Anchor = AnchorStyles.Right;
             if (_copyToAll != null)
-                buttons.Controls.Add(ViewBuilder.Button(Resources.CopyToAll, ButtonCopyToAll_Click));
+                buttons.Controls.Add(ViewLayout.Button(Resources.CopyToAll, CopyToAll));
 
             var layout = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 1, RowCount = 3, Padding = new Padding(6) };
             layout.RowStyles.Add(new RowStyle(SizeType.Percent, 100));
@@ -99,9 +90,6 @@ namespace Obmelor.SYLATO
             layout.Controls.Add(_labelCount, 0, 1);
             layout.Controls.Add(buttons, 0, 2);
             Controls.Add(layout);
-
-            AcceptButton = ok;
-            CancelButton = cancel;
         }
 
         /// <summary>
@@ -130,7 +118,7 @@ namespace Obmelor.SYLATO
                 return;
             if (_checkedOutputsCount() > _maxAllowedOutputs)
             {
-                ViewBuilder.SetBoundValue(_grid, e.RowIndex, _grid.Columns[e.ColumnIndex].DataPropertyName, false);
+                ViewLayout.SetBoundValue(_grid, e.RowIndex, _grid.Columns[e.ColumnIndex].DataPropertyName, false);
                 _grid.InvalidateRow(e.RowIndex);
                 MessageBox.Show(this, Resources.MaxOutputsSelected, Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -142,7 +130,7 @@ namespace Obmelor.SYLATO
             _labelCount.Text = string.Format(Resources.SelectedOutputs, _checkedOutputsCount(), _maxAllowedOutputs);
         }
 
-        private void ButtonCopyToAll_Click(object sender, EventArgs e)
+        private void CopyToAll()
         {
             if (MessageBox.Show(this, Resources.CopyToAllQuestion, Text, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 _copyToAll();

@@ -13,7 +13,7 @@ namespace Obmelor.SYLATO
 
         public ExtendedOutputsView(DeviceConfiguration model, string appendix)
         {
-            TableLayoutPanel panel = ViewBuilder.Quarters();
+            TableLayoutPanel panel = ViewLayout.Quarters();
             Controls.Add(panel);
             _presenter = new ExtendedOutputsPresenter(model, appendix, this, panel);
         }

@@ -37,7 +37,6 @@ namespace Obmelor.SYLATO
         private RadioButton _radioSendAll;
         private RadioButton _radioSendChanged;
         private GroupBox _groupSendOptions;
-        private GroupBox _groupRemote;
         private DataGridView _grid;
 
         /// <summary>
@@ -102,7 +101,6 @@ namespace Obmelor.SYLATO
         {
             // Send options apply to a local send; remote mode sends the chosen users itself.
             _groupSendOptions.Enabled = !enabled;
-            _groupRemote.Enabled = enabled;
         }
 
         private void MainController_PropertyChanged(object sender, PropertyChangedEventArgs e)
@@ -122,7 +120,7 @@ namespace Obmelor.SYLATO
             get { return Math.Min(_mv.ClipList.Count, REMOTE_CLIPS); }
         }
 
-        private void ButtonRead_Click(object sender, EventArgs e)
+        private void ReadRemote()
         {
             if (MessageBoxHelper.ConfirmRemoteRead())
             {
@@ -132,13 +130,13 @@ namespace Obmelor.SYLATO
             }
         }
 
-        private void ButtonSend_Click(object sender, EventArgs e)
+        private void SendRemote()
         {
             if (MessageBoxHelper.ConfirmRemoteSend())
                 _main.SendConfiguration(_mv.GetConfigParameterNames(1, LastRemoteClip), false);
         }
 
-        private void ButtonImport_Click(object sender, EventArgs e)
+        private void Import()
         {
             using (var dialog = new OpenFileDialog { Filter = Resources.ExcelFilesFilter })
             {
@@ -147,7 +145,7 @@ namespace Obmelor.SYLATO
             }
         }
 
-        private void ButtonExport_Click(object sender, EventArgs e)
+        private void Export()
         {
             using (var dialog = new SaveFileDialog { Filter = Resources.ExcelFilesFilter, DefaultExt = "xlsx" })
             {
@@ -156,7 +154,7 @@ namespace Obmelor.SYLATO
             }
         }
 
-        private void ButtonReset_Click(object sender, EventArgs e)
+        private void ResetUsers()
         {
             _mv.ResetUserClips();
             RefreshView();
@@ -271,39 +269,38 @@ namespace Obmelor.SYLATO
         {
             _comboSecurityMode = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Description", Width = 260 };
             _comboOutputMode = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Description", Width = 260 };
-            GroupBox groupCallerId = ViewBuilder.Group(Resources.CallerIDSettings, ViewBuilder.FieldTable(
-                ViewBuilder.Label(Resources.CallerIDMode), _comboSecurityMode,
-                ViewBuilder.Label(Resources.CallerIDOutput), _comboOutputMode));
+            TableLayoutPanel callerIdRows = ViewLayout.Table(2);
+            ViewLayout.AddRow(callerIdRows, Resources.CallerIDMode, _comboSecurityMode);
+            ViewLayout.AddRow(callerIdRows, Resources.CallerIDOutput, _comboOutputMode);
+            GroupBox groupCallerId = ViewLayout.Group(Resources.CallerIDSettings, callerIdRows, true);
 
             _radioSendAll = new RadioButton { Text = Resources.SendAll, AutoSize = true };
             _radioSendChanged = new RadioButton { Text = Resources.SendChanged, AutoSize = true };
-            _groupSendOptions = ViewBuilder.Group(Resources.SendOptions, ViewBuilder.Flow(FlowDirection.TopDown, _radioSendAll, _radioSendChanged));
+            _groupSendOptions = ViewLayout.Group(Resources.SendOptions, ViewLayout.Flow(FlowDirection.TopDown, _radioSendAll, _radioSendChanged), true);
 
-            _grid = ViewBuilder.Grid(_clipsSource,
-                ViewBuilder.Text("Name", Resources.Name, true, 60),
-                ViewBuilder.Text("PhoneNumber", Resources.PhoneNumber, false, 130),
-                ViewBuilder.Text("UserName", Resources.UserName, false, 130),
-                ViewBuilder.Check("Output1", Resources.Output1),
-                ViewBuilder.Check("Output2", Resources.Output2),
-                ViewBuilder.Check("NotificationEnabled", Resources.AdminNotification, 70),
-                ViewBuilder.Check("ClipEnabled", Resources.CallerID),
-                ViewBuilder.Check("SmsPermissionEnabled", Resources.SmsPermission, 70),
-                ViewBuilder.ButtonColumn(MODULES_COLUMN, Resources.OutputSettings, Resources.Settings, 70));
+            _grid = ViewLayout.CreateGrid(_clipsSource, true);
+            ViewLayout.AddTextColumn(_grid, "Name", Resources.Name, true, weight: 60);
+            ViewLayout.AddTextColumn(_grid, "PhoneNumber", Resources.PhoneNumber, weight: 130);
+            ViewLayout.AddTextColumn(_grid, "UserName", Resources.UserName, weight: 130);
+            ViewLayout.AddCheckColumn(_grid, "Output1", Resources.Output1);
+            ViewLayout.AddCheckColumn(_grid, "Output2", Resources.Output2);
+            ViewLayout.AddCheckColumn(_grid, "NotificationEnabled", Resources.AdminNotification, 70);
+            ViewLayout.AddCheckColumn(_grid, "ClipEnabled", Resources.CallerID);
+            ViewLayout.AddCheckColumn(_grid, "SmsPermissionEnabled", Resources.SmsPermission, 70);
+            ViewLayout.AddButtonColumn(_grid, MODULES_COLUMN, Resources.OutputSettings, Resources.Settings, 70);
             _grid.Columns["PhoneNumber"].DefaultCellStyle.NullValue = "";
             _grid.CellValueChanged += Grid_CellValueChanged;
             _grid.CellContentClick += Grid_CellContentClick;
             _grid.ColumnHeaderMouseClick += Grid_ColumnHeaderMouseClick;
             _grid.EditingControlShowing += Grid_EditingControlShowing;
-            GroupBox groupUsers = ViewBuilder.Group(Resources.Users, _grid, false);
+            GroupBox groupUsers = ViewLayout.Group(Resources.Users, _grid, true);
 
-            Button read = ViewBuilder.Button(Resources.Read, ButtonRead_Click);
-            Button send = ViewBuilder.Button(Resources.Send, ButtonSend_Click);
-            _groupRemote = ViewBuilder.Group(Resources.RemoteSms, ViewBuilder.Flow(FlowDirection.LeftToRight, read, send));
+            var groupRemote = new RemoteReadSendBox(ReadRemote, SendRemote) { Dock = DockStyle.Fill };
 
-            Button import = ViewBuilder.Button(Resources.ImporFromFile, ButtonImport_Click);
-            Button export = ViewBuilder.Button(Resources.ExportToFile, ButtonExport_Click);
-            Button reset = ViewBuilder.Button(Resources.ResetUsers, ButtonReset_Click);
-            GroupBox groupFile = ViewBuilder.Group(Resources.File, ViewBuilder.Flow(FlowDirection.LeftToRight, import, export, reset));
+            Button import = ViewLayout.Button(Resources.ImporFromFile, Import);
+            Button export = ViewLayout.Button(Resources.ExportToFile, Export);
+            Button reset = ViewLayout.Button(Resources.ResetUsers, ResetUsers);
+            GroupBox groupFile = ViewLayout.Group(Resources.File, ViewLayout.Flow(FlowDirection.LeftToRight, import, export, reset), true);
 
             var layout = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, RowCount = 3 };
             layout.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
@@ -315,7 +312,7 @@ namespace Obmelor.SYLATO
             layout.Controls.Add(_groupSendOptions, 1, 0);
             layout.Controls.Add(groupUsers, 0, 1);
             layout.SetColumnSpan(groupUsers, 2);
-            layout.Controls.Add(_groupRemote, 0, 2);
+            layout.Controls.Add(groupRemote, 0, 2);
             layout.Controls.Add(groupFile, 1, 2);
 
             Controls.Add(layout);

@@ -41,14 +41,7 @@ namespace Obmelor.SYLATO
         {
             Text = Resources.RemoteSms;
             Padding = new Padding(6);
-            var flow = new FlowLayoutPanel
-            {
-                FlowDirection = FlowDirection.TopDown,
-                AutoSize = true,
-                AutoSizeMode = AutoSizeMode.GrowAndShrink,
-                WrapContents = false
-            };
-            flow.Controls.AddRange(extra);
+            FlowLayoutPanel flow = ViewLayout.Flow(FlowDirection.TopDown, extra);
             flow.Controls.Add(ViewLayout.Button(Resources.RemoteRead, read));
             flow.Controls.Add(ViewLayout.Button(Resources.RemoteSend, send));
             ViewLayout.Fit(this, flow);

@@ -22,9 +22,10 @@ namespace Obmelor.SYLATO
         {
             _input = input;
             _appendix = appendix;
-            GroupBox group = ViewBuilder.Group(Resources.Input + " " + input, ViewBuilder.FieldTable(
-                ViewBuilder.Label(Resources.Mode), _comboMode,
-                ViewBuilder.Label(Resources.DelaySeconds), _numericDelay));
+            TableLayoutPanel rows = ViewLayout.Table(2);
+            ViewLayout.AddRow(rows, Resources.Mode, _comboMode);
+            ViewLayout.AddRow(rows, Resources.DelaySeconds, _numericDelay);
+            GroupBox group = ViewLayout.Group(Resources.Input + " " + input, rows);
             group.Dock = DockStyle.Top;
             Controls.Add(group);
             _bindings.Add(_source);

@@ -17,7 +17,7 @@ namespace Obmelor.SYLATO
         public SingleExtendedModuleView(DeviceConfiguration model, string appendix)
         {
             _appendix = appendix;
-            GroupBox group = ViewBuilder.Group(string.Format(Resources.ModuleName, appendix), ViewBuilder.Flow(FlowDirection.TopDown, _checkInstalled));
+            GroupBox group = ViewLayout.Group(string.Format(Resources.ModuleName, appendix), ViewLayout.Flow(FlowDirection.TopDown, _checkInstalled));
             group.Dock = DockStyle.Top;
             Controls.Add(group);
             _bindings.Add(_source);

@@ -108,7 +108,7 @@ namespace Obmelor.SYLATO
 
         private void Import()
         {
-            using (var dialog = new OpenFileDialog { Filter = FileFilter })
+            using (var dialog = new OpenFileDialog { Filter = Resources.ExcelFilesFilter })
             {
                 if (dialog.ShowDialog() == DialogResult.OK)
                     _presenter.LoadUserClipsDataFromFile(dialog.FileName);
@@ -117,14 +117,12 @@ namespace Obmelor.SYLATO
 
         private void Export()
         {
-            using (var dialog = new SaveFileDialog { Filter = FileFilter, DefaultExt = "xlsx" })
+            using (var dialog = new SaveFileDialog { Filter = Resources.ExcelFilesFilter, DefaultExt = "xlsx" })
             {
                 if (dialog.ShowDialog() == DialogResult.OK)
                     _presenter.SaveUserClipsToFile(dialog.FileName);
             }
         }
-
-        private const string FileFilter = "Excel (*.xlsx)|*.xlsx|All files (*.*)|*.*";
 
         private void ReadRemote()
         {

@@ -1,12 +1,14 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
+using Obmelor.Properties;
 
 namespace Obmelor.SYLATO
 {
     /// <summary>
-    /// Builds the plain code-only layouts of the tabs: a page of stacked groups, self-sizing tables,
-    /// label/control rows, controls bound to a model view's property and grid columns.
+    /// Builds the plain code-only layouts of the tabs and dialogs: a page of stacked groups,
+    /// self-sizing tables and flows, label/control rows, controls bound to a model view's property,
+    /// grids and their columns, and a dialog's frame and OK/Cancel buttons.
     /// </summary>
     public static class ViewLayout
     {
@@ -80,36 +82,71 @@ namespace Obmelor.SYLATO
 
         /// <summary>
         /// A grid of the source's rows with only the columns added to it; ticks and drop-down
-        /// choices reach the row at once, not when the cell is left.
+        /// choices reach the row at once, not when the cell is left. Its columns are as wide as
+        /// their cells, or with fill share the grid's width by their weights.
         /// </summary>
-        public static DataGridView CreateGrid(BindingSource source)
+        public static DataGridView CreateGrid(BindingSource source, bool fill = false)
         {
             var grid = new DataGridView
             {
                 AutoGenerateColumns = false,
                 AllowUserToAddRows = false,
                 AllowUserToDeleteRows = false,
+                AllowUserToResizeRows = false,
                 RowHeadersVisible = false,
                 Dock = DockStyle.Fill,
-                AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.AllCells,
+                AutoSizeColumnsMode = fill ? DataGridViewAutoSizeColumnsMode.Fill : DataGridViewAutoSizeColumnsMode.AllCells,
                 BackgroundColor = SystemColors.Window,
                 ColumnHeadersHeightSizeMode = DataGridViewColumnHeadersHeightSizeMode.AutoSize,
                 DataSource = source
             };
+            // A tick is committed where the grid reports it: as a dirty cell (.NET) or only as a
+            // content click (Mono, which raises no dirty state for check boxes).
             grid.CurrentCellDirtyStateChanged += (s, e) =>
             {
-                if (grid.IsCurrentCellDirty && !(grid.CurrentCell is DataGridViewTextBoxCell))
+                if (!grid.IsCurrentCellDirty || grid.CurrentCell is DataGridViewTextBoxCell)
+                    return;
+                if (grid.CurrentCell is DataGridViewCheckBoxCell)
+                    CommitCheckBox(grid, source, () => grid.CommitEdit(DataGridViewDataErrorContexts.Commit));
+                else
                     grid.CommitEdit(DataGridViewDataErrorContexts.Commit);
+            };
+            grid.CellContentClick += (s, e) =>
+            {
+                if (grid.IsCurrentCellInEditMode && grid.CurrentCell is DataGridViewCheckBoxCell)
+                    CommitCheckBox(grid, source, () => grid.EndEdit());
             };
             return grid;
         }
 
         /// <summary>
-        /// A column as wide as its cells, or of a fixed width when one is given.
+        /// The row's change events wait until the commit is over: Mono's grid, told of a change
+        /// while it commits, pushes the value again, without end when the item reports every set.
         /// </summary>
-        public static void AddTextColumn(DataGridView grid, string property, string header, bool readOnly = false, int width = 0)
+        private static void CommitCheckBox(DataGridView grid, BindingSource source, Action commit)
         {
-            var column = new DataGridViewTextBoxColumn { DataPropertyName = property, HeaderText = header, ReadOnly = readOnly };
+            int row = grid.CurrentCell.RowIndex;
+            source.RaiseListChangedEvents = false;
+            try
+            {
+                commit();
+            }
+            finally
+            {
+                source.RaiseListChangedEvents = true;
+            }
+            if (row < source.Count)
+                source.ResetItem(row);
+        }
+
+        /// <summary>
+        /// A column named after its property, as wide as its cells, or of a fixed width when one
+        /// is given; in a filling grid weight is its share of the width.
+        /// </summary>
+        public static void AddTextColumn(DataGridView grid, string property, string header, bool readOnly = false, int width = 0, float weight = 100)
+        {
+            var column = new DataGridViewTextBoxColumn { Name = property, DataPropertyName = property, HeaderText = header, ReadOnly = readOnly,
+                                                         FillWeight = weight, SortMode = DataGridViewColumnSortMode.NotSortable };
             if (width > 0)
             {
                 column.AutoSizeMode = DataGridViewAutoSizeColumnMode.None;
@@ -118,9 +155,26 @@ namespace Obmelor.SYLATO
             grid.Columns.Add(column);
         }
 
-        public static void AddCheckColumn(DataGridView grid, string property, string header)
+        public static void AddCheckColumn(DataGridView grid, string property, string header, float weight = 60)
         {
-            grid.Columns.Add(new DataGridViewCheckBoxColumn { DataPropertyName = property, HeaderText = header });
+            grid.Columns.Add(new DataGridViewCheckBoxColumn { Name = property, DataPropertyName = property, HeaderText = header, FillWeight = weight });
+        }
+
+        /// <summary>
+        /// A column of buttons that all show text; its clicks are told apart by name.
+        /// </summary>
+        public static void AddButtonColumn(DataGridView grid, string name, string header, string text, float weight = 60)
+        {
+            grid.Columns.Add(new DataGridViewButtonColumn { Name = name, HeaderText = header, Text = text, UseColumnTextForButtonValue = true, FillWeight = weight });
+        }
+
+        /// <summary>
+        /// Sets a property of the item bound to a row, e.g. to undo a tick the rules refuse.
+        /// </summary>
+        public static void SetBoundValue(DataGridView grid, int row, string property, object value)
+        {
+            object item = grid.Rows[row].DataBoundItem;
+            System.ComponentModel.TypeDescriptor.GetProperties(item)[property].SetValue(item, value);
         }
 
         /// <summary>
@@ -139,6 +193,30 @@ namespace Obmelor.SYLATO
             for (int i = 0; i < columns; i++)
                 table.ColumnStyles.Add(new ColumnStyle(SizeType.AutoSize));
             return table;
+        }
+
+        /// <summary>
+        /// A 2x2 table of equal cells that fills its parent, for four inputs or outputs.
+        /// </summary>
+        public static TableLayoutPanel Quarters()
+        {
+            var panel = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, RowCount = 2 };
+            for (int i = 0; i < 2; i++)
+            {
+                panel.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50));
+                panel.RowStyles.Add(new RowStyle(SizeType.Percent, 50));
+            }
+            return panel;
+        }
+
+        /// <summary>
+        /// A panel that sizes itself to controls, laid out in one line in direction.
+        /// </summary>
+        public static FlowLayoutPanel Flow(FlowDirection direction, params Control[] controls)
+        {
+            var flow = new FlowLayoutPanel { FlowDirection = direction, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false };
+            flow.Controls.AddRange(controls);
+            return flow;
         }
 
         /// <summary>
@@ -196,6 +274,34 @@ namespace Obmelor.SYLATO
             var button = new Button { Text = text, AutoSize = true, UseVisualStyleBackColor = true };
             button.Click += (s, e) => click();
             return button;
+        }
+
+        /// <summary>
+        /// A fixed dialog titled title, centred on its owner.
+        /// </summary>
+        public static void SetUpDialog(Form form, string title)
+        {
+            form.Text = title;
+            form.FormBorderStyle = FormBorderStyle.FixedDialog;
+            form.StartPosition = FormStartPosition.CenterParent;
+            form.MaximizeBox = false;
+            form.MinimizeBox = false;
+            form.ShowIcon = false;
+            form.ShowInTaskbar = false;
+        }
+
+        /// <summary>
+        /// The form's OK and Cancel buttons (Enter and Esc), right-aligned in a panel.
+        /// </summary>
+        public static FlowLayoutPanel CreateOkCancel(Form form, DockStyle dock)
+        {
+            var ok = new Button { Text = Resources.OK, DialogResult = DialogResult.OK, AutoSize = true };
+            var cancel = new Button { Text = Resources.Cancel, DialogResult = DialogResult.Cancel, AutoSize = true };
+            form.AcceptButton = ok;
+            form.CancelButton = cancel;
+            FlowLayoutPanel buttons = Flow(FlowDirection.RightToLeft, cancel, ok);
+            buttons.Dock = dock;
+            return buttons;
         }
     }
 }

@@ -26,7 +26,7 @@ namespace Obmelor.Utilities
         /// <summary>
         /// Brings an old-firmware file to the current layout. Both firmware models name their
         /// entries alike in this program, so the entries stay as they are and the file keeps its
-        /// version, which still selects the old firmware model when it is loaded.
+        /// version.
         /// </summary>
         public static void ConvertXmlFile(string fileName)
         {
