@@ -5,6 +5,7 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml;
 using DeviceConnector;
@@ -20,6 +21,11 @@ namespace Obmelor
     /// </summary>
     public partial class MainWindow : Form, IMainWindow
     {
+        /// <summary>
+        /// Long replies are shown broken after the first field end past this many characters:
+        /// Mono's terminal box takes tens of seconds to lay out a line of a whole configuration.
+        /// </summary>
+        private const int TerminalLineLength = 100;
         private static readonly Color SentColor = Color.RoyalBlue;
         private static readonly Color ReceivedColor = Color.DarkGreen;
         private static readonly Color RemoteColor = Color.LightGoldenrodYellow;
@@ -326,8 +332,8 @@ namespace Obmelor
 
         public void PrintToTerminal(string text, bool sent)
         {
-            Post(() => AppendToTerminal((sent ? "> " : "< ") + text.Replace("\r\n", "\n").TrimEnd('\n') + "\n",
-                sent ? SentColor : ReceivedColor));
+            string lines = Regex.Replace(text.Replace("\r\n", "\n").TrimEnd('\n'), "[^\n]{" + TerminalLineLength + "}[^;\n]*;", "$0\n");
+            Post(() => AppendToTerminal((sent ? "> " : "< ") + lines.TrimEnd('\n') + "\n", sent ? SentColor : ReceivedColor));
         }
 
         public void PrinToTerminal(string substr)

@@ -1,4 +1,3 @@
-using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
@@ -12,8 +11,6 @@ namespace Obmelor.Tests
     /// </summary>
     public class AdministrationViewTests
     {
-
-
         [Fact]
         public void ZeusGeneralTabSendsAnEditedNumber()
         {
@@ -23,7 +20,7 @@ namespace Obmelor.Tests
             {
                 form.Controls.Add(config.Tabs[0]);
                 form.Show();
-                TextBox primary = AllControls(form).OfType<TextBox>()
+                TextBox primary = TestWindow.All(form).OfType<TextBox>()
                     .Single(t => t.DataBindings.Cast<Binding>().Any(b => b.BindingMemberInfo.BindingField == "PhoneNumberPrimary"));
                 primary.Text = "0888123456";
             }
@@ -62,16 +59,6 @@ namespace Obmelor.Tests
             Assert.False(single.Administrators[0].Input2);
             Assert.Equal(new[] { "SL", "LN1", "LNO1" }.Concat(numbers), single.GetConfigParameterNames());
             Assert.Equal(new[] { "SL", "LN1", "LN2", "LNO1", "LNO2", "LNP" }.Concat(numbers), full.GetConfigParameterNames());
-        }
-
-        private static IEnumerable<Control> AllControls(Control parent)
-        {
-            foreach (Control child in parent.Controls)
-            {
-                yield return child;
-                foreach (Control descendant in AllControls(child))
-                    yield return descendant;
-            }
         }
     }
 }

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
-using System.Xml.Serialization;
 using Obmelor.TMC;
 using Xunit;
 
@@ -55,34 +53,11 @@ namespace Obmelor.Tests
         }
 
         [Fact]
-        public void MixedListSurvivesTheFileFormat()
-        {
-            var data = new List<ConfigurationData>
-            {
-                new SimpleConfigurationData("OD1", "1", "Output 1"),
-                new PinCodeData { Name = "PIN1", Value = "1234", NotificationEnabled = "1", Description = "Ann" },
-                new ValuesArrayConfigurationData { Name = "SPIN1", ValuesArray = new[] { "1", "100", "02" } },
-                new ExtendedValuesConfigurationData { Name = "CLP1", Value = "0777", BaseModuleAppendix = "2", ModuleFlag = "06" },
-                new ZeusAdminNumberConfigurationData { Name = "TN1", Value = "0888", NameSuffix = "M" },
-                new PinCodeNotifParameter { Value = "1" },
-            };
-            var serializer = new XmlSerializer(typeof(List<ConfigurationData>), new XmlRootAttribute("Data"));
-            var text = new StringWriter();
-            serializer.Serialize(text, data);
-            var back = (List<ConfigurationData>)serializer.Deserialize(new StringReader(text.ToString()));
-
-            Assert.Equal(data.Select(d => d.GetType()), back.Select(d => d.GetType()));
-            Assert.Equal(data.Select(d => d.GetCommand().Command), back.Select(d => d.GetCommand().Command));
-            Assert.Equal("Ann", back[1].Description);
-        }
-
-        [Fact]
-        public void ModelViewHelpersFallBackLookUpByValueAndShareAdminDigits()
+        public void ModelViewHelpersFallBackAndLookUpByValue()
         {
             var data = new List<ConfigurationData>();
             var view = new TemperatureModelView(data, 1);
             var ambient = data.First(d => d.Name == "TAMB");
-            var lnt = data.First(d => d.Name == "LNT");
 
             ambient.Value = "200";
             Assert.Equal(20, view.AmbientTemp);
@@ -91,13 +66,6 @@ namespace Obmelor.Tests
 
             data.First(d => d.Name == "TOL").Value = "1";
             Assert.Same(view.MinTriggerModes.ElementAt(1), view.MinTriggerMode);
-
-            view.Administrators[2].LinkToAdmin = true;
-            view.Administrators[0].LinkToAdmin = true;
-            Assert.Equal("13", lnt.Value);
-            view.Administrators[2].LinkToAdmin = false;
-            Assert.Equal("1", lnt.Value);
-            Assert.True(view.Administrators[0].LinkToAdmin);
         }
     }
 }

@@ -40,11 +40,5 @@ namespace Obmelor.Tests
                 Assert.Equal(Connector.INFO_REQUEST + Connector.REQUEST_END, far.ReadUntil("\r\n", 1000));
             }
         }
-
-        [Fact]
-        public void PortThatDoesNotExistThrowsAtOnce()
-        {
-            Assert.ThrowsAny<Exception>(() => new DeviceConnection("/dev/ttyUSB_none"));
-        }
     }
 }

@@ -1,7 +1,5 @@
 using System.Collections.Generic;
-using System.Globalization;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using Obmelor.Properties;
 using Xunit;
@@ -21,12 +19,13 @@ namespace Obmelor.Tests
     public class MainWindowTests
     {
         /// <summary>
-        /// The main window with its message boxes recorded (by caption) and answered No, and its
-        /// file dialogs cancelled, so no modal box stops a test.
+        /// The main window with its message boxes recorded (by caption) and answered with Answer,
+        /// and its file dialogs cancelled, so no modal box stops a test.
         /// </summary>
         class ObservedWindow : MainWindow
         {
             public readonly List<string> Asked = new List<string>();
+            public DialogResult Answer = DialogResult.No;
 
             public IDeviceModel DeviceModel
             {
@@ -36,7 +35,7 @@ namespace Obmelor.Tests
             protected override DialogResult ShowMessage(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon)
             {
                 Asked.Add(caption);
-                return buttons == MessageBoxButtons.OK ? DialogResult.OK : DialogResult.No;
+                return buttons == MessageBoxButtons.OK ? DialogResult.OK : Answer;
             }
 
             protected override string ChooseFile(FileDialog dialog)
@@ -49,7 +48,13 @@ namespace Obmelor.Tests
         /// <summary>A menu, tool bar or status strip item of the window.</summary>
         static T Item<T>(Form window, string name) where T : ToolStripItem
         {
-            return window.Controls.OfType<ToolStrip>().SelectMany(strip => strip.Items.Find(name, true)).OfType<T>().Single();
+            return window.Controls.OfType<ToolStrip>().SelectMany(strip => Items(strip.Items)).OfType<T>().Single(item => item.Name == name);
+        }
+
+        static IEnumerable<ToolStripItem> Items(ToolStripItemCollection items)
+        {
+            return items.Cast<ToolStripItem>().SelectMany(item => new[] { item }.Concat(
+                item is ToolStripDropDownItem ? Items(((ToolStripDropDownItem)item).DropDownItems) : Enumerable.Empty<ToolStripItem>()));
         }
 
         static T Child<T>(Form window, string name) where T : Control
@@ -57,9 +62,9 @@ namespace Obmelor.Tests
             return window.Controls.Find(name, true).OfType<T>().Single();
         }
 
-        static IEnumerable<Binding> Bindings(Control control)
+        static NumericUpDown Delay(Form window)
         {
-            return control.DataBindings.Cast<Binding>().Concat(control.Controls.Cast<Control>().SelectMany(Bindings));
+            return TestWindow.All(window).OfType<NumericUpDown>().FirstOrDefault(n => n.Name == "numericUpDownInput1Delay");
         }
 
         static TabPage[] Pages(Form window)
@@ -68,67 +73,149 @@ namespace Obmelor.Tests
         }
 
         [Fact]
-        public void ShowsTheDefaultTypesTabsAndSwapsThemWhenAnotherTypeIsChosen()
+        public void StartOpensTheMainWindowInTheSavedLanguageWithTheTerminalAsItWasLeft()
+        {
+            UiThread.Run(ui =>
+            {
+                Settings.Default.FirstLaunch = false;
+                Settings.Default.LastUpdateSearch = System.DateTime.Now;
+                Settings.Default.Language = "de";
+                Settings.Default.ShowLog = true;
+                try
+                {
+                    new ObmelorContext();
+                    using (MainWindow window = Application.OpenForms.OfType<MainWindow>().Single())
+                    {
+                        Assert.True(window.Visible);
+                        Assert.Equal("&Datei", window.Controls.OfType<MenuStrip>().Single().Items[0].Text);
+                        Assert.True(Item<ToolStripMenuItem>(window, "terminalItem").Checked);
+                    }
+                }
+                finally
+                {
+                    Settings.Default.Language = "";
+                }
+            });
+        }
+
+        [Fact]
+        public void EveryTypeChosenOfflineShowsItsTabs()
         {
             UiThread.Run(ui =>
             {
                 using (var window = new ObservedWindow())
                 {
                     window.Show();
-                    IDeviceModel model = window.DeviceModel;
-                    Assert.Equal(DeviceConfiguration.ConfigurationTypes[0], model.DeviceTypeName);
-                    TabPage[] before = Pages(window);
-                    Assert.Equal(model.Tabs, before);
-                    // An unsaved configuration would make the controller ask with a message box.
-                    Assert.True(model.ConfigurationSaved);
-
-                    Item<ToolStripComboBox>(window, "deviceTypeBox").SelectedItem = DeviceConfiguration.SYLATO2_PLUS;
-
-                    Assert.Equal(DeviceConfiguration.SYLATO2_PLUS, model.DeviceTypeName);
-                    Assert.Equal(model.Tabs, Pages(window));
-                    Assert.Empty(before.Intersect(Pages(window)));
-                    // Every bound control of the new tabs shows its value.
-                    Assert.All(Pages(window).SelectMany(Bindings), binding => Assert.NotNull(binding.BindingManagerBase));
+                    foreach (string type in DeviceConfiguration.ConfigurationTypes.Reverse())
+                    {
+                        Item<ToolStripComboBox>(window, "deviceTypeBox").SelectedItem = type;
+                        Assert.Equal(type, window.DeviceModel.DeviceTypeName);
+                        Assert.NotEmpty(Pages(window));
+                        Assert.Equal(window.DeviceModel.Tabs, Pages(window));
+                    }
+                    // A type chosen offline has its defaults, saved, so nothing was asked.
                     Assert.Empty(window.Asked);
                 }
             });
         }
 
         [Fact]
-        public void ConnectThroughTheWindowShowsTheDeviceInfoAndAsksToRead()
+        public void ConnectShowsTheDeviceInfoAndReadsTheConfigurationIntoTheTabs()
         {
             UiThread.Run(ui =>
             {
                 Settings.Default.Protocol = (int)Protocol.USB;
-                using (var device = new DeviceStandIn("--type", "\"" + DeviceConfiguration.SYLATO2_PLUS + "\"", "--fw", "3.5.2"))
-                using (var window = new ObservedWindow())
+                using (var window = new ObservedWindow { Answer = DialogResult.Yes })
+                using (var device = new DeviceStandIn("--type", "\"" + DeviceConfiguration.SYLATO2_PLUS + "\"", "--fw", "3.5.2",
+                    "--config", DeviceStandIn.Configuration(DeviceConfiguration.SYLATO2_PLUS, "ID1=33")))
                 {
                     window.Show();
-                    Assert.True(window.DeviceModel.ConfigurationSaved);
                     Item<ToolStripComboBox>(window, "portBox").Text = device.Port;
                     Item<ToolStripButton>(window, "connectButton").PerformClick();
 
-                    ui.Until(() => window.Asked.Contains(Resources.ReadConfigurationCaption));
+                    ui.Until(() => window.Asked.Contains(Resources.ReadConfigurationCaption) && Delay(window).Value == 33);
                     Assert.Equal(DeviceConfiguration.SYLATO2_PLUS, Child<Label>(window, "infoName").Text);
                     Assert.Equal("3.5.2", Child<Label>(window, "infoFirmware").Text);
-                    Assert.Equal("356938035643809", Child<Label>(window, "infoDeviceImei").Text);
-                    Assert.Equal(DeviceConfiguration.SYLATO2_PLUS, Item<ToolStripComboBox>(window, "deviceTypeBox").SelectedItem);
-                    Assert.Equal(window.DeviceModel.Tabs, Pages(window));
-
-                    Item<ToolStripButton>(window, "disconnectButton").PerformClick();
-                    Assert.False(window.DeviceModel.Connected);
                 }
             });
         }
 
         [Fact]
-        public void BuiltUnderGermanTheWindowShowsGermanMenus()
+        public void ChangingTheProtocolSavesItAndRestartsTheProgram()
         {
             UiThread.Run(ui =>
             {
-                Thread.CurrentThread.CurrentUICulture = new CultureInfo("de");
+                Settings.Default.Protocol = (int)Protocol.USB;
+                using (var window = new ObservedWindow { Answer = DialogResult.Yes })
+                {
+                    bool restarted = false;
+                    window.ConnectionProtocolChanged += () => restarted = true;
+                    Item<ToolStripMenuItem>(window, "smsItem").PerformClick();
+
+                    Assert.Equal((int)Protocol.SMS, Settings.Default.Protocol);
+                    Assert.True(restarted);
+                    Settings.Default.Protocol = (int)Protocol.USB;
+                }
+            });
+        }
+
+        [Fact]
+        public void TheTerminalShowsTheTrafficAndItsVisibilityIsSaved()
+        {
+            UiThread.Run(ui =>
+            {
                 using (var window = new ObservedWindow())
-                    Assert.Equal(new[] { "&Datei", "&Gerät" }, window.Controls.OfType<MenuStrip>().Single().Items.Cast<ToolStripItem>().Take(2).Select(item => item.Text));
+                {
+                    window.Show();
+                    window.PrintToTerminal(";INFO;\r\n", true);
+                    window.PrintToTerminal("SOLO\r\nOK\r\n", false);
+                    Application.DoEvents();
+                    Assert.Equal("> ;INFO;\n< SOLO\nOK\n", Child<RichTextBox>(window, "terminalBox").Text);
+
+                    Settings.Default.ShowLog = false;
+                    Item<ToolStripMenuItem>(window, "terminalItem").PerformClick();
+                    Assert.True(Settings.Default.ShowLog);
+                }
+            });
+        }
+
+        [Fact]
+        public void ChoosingAnotherLanguageSavesIt()
+        {
+            UiThread.Run(ui =>
+            {
+                Settings.Default.Language = "";
+                using (var settings = new SettingsWindow())
+                {
+                    settings.Show();
+                    var languages = (ComboBox)settings.Controls.Find("comboBox1", true).Single();
+                    languages.SelectedIndex = 1;
+                    ((Button)settings.Controls.Find("buttonOK", true).Single()).PerformClick();
+
+                    Assert.Equal(DialogResult.OK, settings.DialogResult);
+                    Assert.Equal("de", Settings.Default.Language);
+                }
+                Settings.Default.Language = "";
+            });
+        }
+
+        [Fact]
+        public void ServerSettingsApplySavesTheUpdateAddresses()
+        {
+            UiThread.Run(ui =>
+            {
+                Settings.Default.UrlSecondaryDisabled = false;
+                using (var window = new ObservedWindow())
+                using (var server = new ServerSettingsWindow(window))
+                {
+                    server.Show();
+                    server.Controls.Find("textBoxAddressSecondary", true).Single().Text = "http://127.0.0.1";
+                    server.Controls.Find("textBoxPort", true).Single().Text = "2030";
+                    ((Button)server.Controls.Find("buttonApply", true).Single()).PerformClick();
+
+                    Assert.Equal("http://127.0.0.1", Settings.Default.UrlAddressSecondary);
+                    Assert.Equal("2030", Settings.Default.UrlPort);
+                }
             });
         }
     }

@@ -17,11 +17,19 @@ namespace Obmelor.Tests
 
         public static OneViewConfiguration Create(Func<DeviceConfiguration, UserControl> factory)
         {
+            EnsureController();
+            _factory = factory;
+            return new OneViewConfiguration();
+        }
+
+        /// <summary>
+        /// The views read MainController.Instance; one that is not yet made stands in unconstructed.
+        /// </summary>
+        public static void EnsureController()
+        {
             if (MainController.Instance == null)
                 typeof(MainController).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static)
                     .SetValue(null, FormatterServices.GetUninitializedObject(typeof(MainController)));
-            _factory = factory;
-            return new OneViewConfiguration();
         }
 
         protected override List<UserControl> CreateControls(params object[] args)

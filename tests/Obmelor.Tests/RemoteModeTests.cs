@@ -1,8 +1,6 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Windows.Forms;
 using DeviceConnector;
 using Obmelor.Properties;
 using Obmelor.SYLATO;
@@ -10,27 +8,13 @@ using Xunit;
 
 namespace Obmelor.Tests
 {
+    /// <summary>
+    /// Remote mode: the device far away, reached by SMS through the modem stand-in.
+    /// </summary>
     public class RemoteModeTests
     {
         const string Type = DeviceConfiguration.SOLO;
         const string Phone = "+38640111222";
-
-
-        static string SavedConfiguration()
-        {
-            string file = Path.GetTempFileName();
-            using (DeviceConfiguration configuration = DeviceConfiguration.CreateType(new DeviceType(Type, null, null, false)))
-            {
-                configuration.Data.First(d => d.Name == "#1").Value = "Front door";
-                DeviceConfiguration.SaveDeviceConfiguration(file, configuration);
-            }
-            return file;
-        }
-
-        static ConfigurationData Entry(IDeviceModel model, string name)
-        {
-            return model.Configuration.Data.First(d => d.Name == name);
-        }
 
         static void SetSmsCount(int sent)
         {
@@ -39,125 +23,123 @@ namespace Obmelor.Tests
             Settings.Default.MessageDate = DateTime.Now;
         }
 
-        [Fact]
-        public void RemoteSessionThroughTheModem()
+        /// <summary>
+        /// Runs test with the modem stand-in (started with the options given) connected as the
+        /// tool bar connects it, by a new controller unless one is given; the remote info read is
+        /// done.
+        /// </summary>
+        static void Connected(Action<UiThread, TestWindow, MainController> test, Func<string[]> options = null, Func<TestWindow, MainController> controller = null)
         {
             UiThread.Run(ui =>
             {
-                SetSmsCount(0);
-                Settings.Default.RemotePhoneNumber = Phone;
                 var window = new TestWindow();
-                var controller = new MainController(window);
-                using (var modem = new DeviceStandIn("--modem", "--phone", Phone, "--type", Type, "--config", SavedConfiguration(), "--log", "6"))
+                MainController main = controller == null ? new MainController(window) : controller(window);
+                string[] more = options == null ? new string[0] : options();
+                using (var modem = new DeviceStandIn(new[] { "--modem", "--phone", Phone, "--type", Type }.Concat(more).ToArray()))
                 {
-                    controller.Connect(modem.Port, Protocol.SMS);
-                    ui.Until(() => controller.RemoteModeEnabled);
-                    IDeviceModel model = window.Model;
-                    Assert.Equal(Type, model.NameRemote);
-                    Assert.Equal(Type, model.DeviceTypeName);
-
-                    controller.ReadConfiguration(new SmsReadOperation("", ConfigRequestCommand.INPUTS, "CLP1"));
-                    ui.Until(() => !model.OperationInProgress && Entry(model, "#1").Value == "Front door");
-
-                    Entry(model, "#1").Value = "Back door";
-                    controller.SendConfiguration(new[] { "#1" }, false);
-                    ui.Until(() => !model.OperationInProgress);
-                    Entry(model, "#1").Value = "";
-                    // Saved, so reading again asks nothing about unsaved changes.
-                    controller.SaveConfiguration(Path.GetTempFileName());
-                    controller.ReadConfiguration(new SmsReadOperation("", ConfigRequestCommand.INPUTS, "CLP1"));
-                    ui.Until(() => !model.OperationInProgress && Entry(model, "#1").Value == "Back door");
-
-                    var log = new LogReader();
-                    controller.ReadLogInfoRemote(log);
-                    ui.Until(() => log.Replies.Count == 1);
-                    Assert.Contains("Num. of LOG Entries:6;", log.Replies[0]);
-                    controller.ReadLogEventsRemote(log, new SmsReadOperation("", string.Format(ConfigRequestCommand.FORMAT_SELECT_LOG_EVENTS, 2, 4), 4));
-                    ui.Until(() => log.Replies.Count == 2);
-                    Assert.Equal(3, log.Replies[1].Split(new[] { ";EVN" }, StringSplitOptions.None).Length - 1);
+                    SetSmsCount(0);
+                    Settings.Default.RemotePhoneNumber = Phone;
+                    main.Connect(modem.Port, Protocol.SMS);
+                    ui.Until(() => main.RemoteModeEnabled && !window.Model.OperationInProgress);
+                    test(ui, window, main);
                 }
             });
+        }
+
+        [Fact]
+        public void RemoteInfoShowsTheFarDeviceAndItsTabs()
+        {
+            Connected((ui, window, controller) =>
+            {
+                Assert.Equal(Type, window.Model.NameRemote);
+                Assert.Equal(Type, window.Model.DeviceTypeName);
+            });
+        }
+
+        [Fact]
+        public void ATabsRemoteSendAndReadCarryItsValues()
+        {
+            Connected((ui, window, controller) =>
+            {
+                window.Entry("#1").Value = "Back door";
+                controller.SendConfiguration(new[] { "#1" }, false);
+                ui.Until(() => !window.Model.OperationInProgress);
+                window.Entry("#1").Value = "";
+                // Saved, so reading again asks nothing about unsaved changes.
+                controller.SaveConfiguration(Path.GetTempFileName());
+
+                controller.ReadConfiguration(new SmsReadOperation("", ConfigRequestCommand.INPUTS, "CLP1"));
+                ui.Until(() => !window.Model.OperationInProgress && window.Entry("#1").Value == "Back door");
+            }, () => new[] { "--config", DeviceStandIn.Configuration(Type) });
+        }
+
+        [Fact]
+        public void RemoteLogReadsTheCountAndTheEvents()
+        {
+            Connected((ui, window, controller) =>
+            {
+                var log = new LogReader();
+                controller.ReadLogInfoRemote(log);
+                ui.Until(() => log.Replies.Count == 1);
+                controller.ReadLogEventsRemote(log, new SmsReadOperation("", string.Format(ConfigRequestCommand.FORMAT_SELECT_LOG_EVENTS, 2, 4), 4));
+                ui.Until(() => log.Replies.Count == 2);
+
+                Assert.Contains("Num. of LOG Entries:6;", log.Replies[0]);
+                Assert.Equal(3, log.Replies[1].Split(new[] { ";EVN" }, StringSplitOptions.None).Length - 1);
+            }, () => new[] { "--log", "6" });
         }
 
         [Fact]
         public void SmsPastTheDailyLimitIsRefusedUntilTheCounterIsReset()
         {
-            UiThread.Run(ui =>
+            Connected((ui, window, controller) =>
             {
-                SetSmsCount(0);
-                Settings.Default.RemotePhoneNumber = Phone;
-                var window = new TestWindow();
-                var controller = new MainController(window);
-                using (var modem = new DeviceStandIn("--modem", "--phone", Phone, "--type", Type, "--config", SavedConfiguration()))
-                {
-                    controller.Connect(modem.Port, Protocol.SMS);
-                    ui.Until(() => controller.RemoteModeEnabled);
-                    IDeviceModel model = window.Model;
+                SetSmsCount(100);
+                window.Terminal.Clear();
+                controller.SendConfiguration(new[] { "#1" }, false);
+                ui.Until(() => !window.Model.OperationInProgress);
+                Assert.DoesNotContain("AT+CMGS", window.Sent);
+                Assert.Equal(new[] { Resources.SmsLimitReached }, window.Warnings);
 
-                    SetSmsCount(100);
-                    window.Terminal.Clear();
-                    controller.SendConfiguration(new[] { "#1" }, false);
-                    ui.Until(() => !model.OperationInProgress);
-                    Assert.DoesNotContain(window.Terminal, t => t.Contains("AT+CMGS"));
-                    Assert.Equal(new[] { Resources.SmsLimitReached }, window.Warnings);
-
-                    controller.ResetSMSCounter();
-                    controller.SendConfiguration(new[] { "#1" }, false);
-                    ui.Until(() => !model.OperationInProgress);
-                    Assert.Contains(window.Terminal, t => t.Contains("AT+CMGS"));
-                    Assert.Equal(1, Settings.Default.SentMessages);
-                }
+                controller.ResetSMSCounter();
+                controller.SendConfiguration(new[] { "#1" }, false);
+                ui.Until(() => !window.Model.OperationInProgress);
+                Assert.Contains("AT+CMGS", window.Sent);
+                Assert.Equal(1, Settings.Default.SentMessages);
             });
-        }
-
-        static IEnumerable<Control> Controls(Control control)
-        {
-            return control.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(Controls(c)));
         }
 
         [Fact]
         public void TheTabsRemoteBoxesFollowRemoteModeWhenTheTypeIsAlreadyChosen()
         {
-            UiThread.Run(ui =>
+            RemoteReadSendBox box = null;
+            Connected((ui, window, controller) =>
             {
-                Settings.Default.RemotePhoneNumber = Phone;
-                var window = new TestWindow();
+                Assert.Same(box, TestWindow.All(window.Tabs).OfType<RemoteReadSendBox>().First());
+                Assert.True(box.Enabled);
+
+                controller.Disconnect();
+                Assert.False(box.Enabled);
+            }, null, window =>
+            {
                 var controller = new MainController(window);
                 controller.DeviceTypeChanged(Type, null, null, false);
-                RemoteReadSendBox box = Controls(window.Tabs).OfType<RemoteReadSendBox>().First();
+                box = TestWindow.All(window.Tabs).OfType<RemoteReadSendBox>().First();
                 Assert.False(box.Enabled);
-                using (var modem = new DeviceStandIn("--modem", "--phone", Phone, "--type", Type))
-                {
-                    controller.Connect(modem.Port, Protocol.SMS);
-                    ui.Until(() => controller.RemoteModeEnabled && !window.Model.OperationInProgress);
-                    Assert.Same(box, Controls(window.Tabs).OfType<RemoteReadSendBox>().First());
-                    Assert.True(box.Enabled);
-
-                    controller.Disconnect();
-                    Assert.False(box.Enabled);
-                }
+                return controller;
             });
         }
 
         [Fact]
         public void CancelEndsTheWaitForAnSmsReplyAtOnce()
         {
-            UiThread.Run(ui =>
+            Connected((ui, window, controller) =>
             {
-                SetSmsCount(0);
-                Settings.Default.RemotePhoneNumber = Phone;
-                var window = new TestWindow();
-                var controller = new MainController(window);
-                using (var modem = new DeviceStandIn("--modem", "--phone", Phone, "--type", Type))
-                {
-                    controller.Connect(modem.Port, Protocol.SMS);
-                    ui.Until(() => controller.RemoteModeEnabled && !window.Model.OperationInProgress);
-                    controller.ReadConfiguration(new SmsReadOperation("", ConfigRequestCommand.INPUTS, "a marker no reply holds"));
-                    Assert.True(window.Model.OperationInProgress);
+                controller.ReadConfiguration(new SmsReadOperation("", ConfigRequestCommand.INPUTS, "a marker no reply holds"));
+                Assert.True(window.Model.OperationInProgress);
 
-                    controller.DeviceOperationCancel();
-                    ui.Until(() => !window.Model.OperationInProgress, 3000);
-                }
+                controller.DeviceOperationCancel();
+                ui.Until(() => !window.Model.OperationInProgress, 3000);
             });
         }
     }

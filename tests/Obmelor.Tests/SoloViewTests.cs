@@ -9,7 +9,6 @@ namespace Obmelor.Tests
 {
     public class SoloViewTests
     {
-
         [Fact]
         public void SpinCodeEditedInTheGridReachesItsEntryAndCommand()
         {
@@ -92,7 +91,7 @@ namespace Obmelor.Tests
 
         private static DataGridView Grid(Control root)
         {
-            return root as DataGridView ?? root.Controls.Cast<Control>().Select(Grid).FirstOrDefault(g => g != null);
+            return TestWindow.All(root).OfType<DataGridView>().First();
         }
     }
 }

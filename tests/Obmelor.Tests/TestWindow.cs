@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Windows.Forms;
 using DeviceConnector;
 
@@ -45,6 +46,24 @@ namespace Obmelor.Tests
         public void PrintToTerminal(string text, bool sent) { Terminal.Add((sent ? "> " : "< ") + text); }
         public void PrinToTerminal(string substr) { Terminal.Add(substr); }
         public void ShowInitSmsMessage(Connector connector, string initMessage, string phoneNUmber) { }
+
+        /// <summary>The entry of the configuration shown.</summary>
+        public ConfigurationData Entry(string name)
+        {
+            return Model.Configuration.Data.First(d => d.Name == name);
+        }
+
+        /// <summary>What went to the device since the terminal was last cleared.</summary>
+        public string Sent
+        {
+            get { return string.Concat(Terminal.Where(t => t.StartsWith("> "))); }
+        }
+
+        /// <summary>Every control under root.</summary>
+        public static IEnumerable<Control> All(Control root)
+        {
+            return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        }
 
         private void ShowTabs(IDeviceModel model)
         {

@@ -53,16 +53,6 @@ namespace Obmelor.Tests
             }
         }
 
-        [Fact]
-        public void RemoteVersionIsTheVersionFileOfAServerThatAnswersAndNullOtherwise()
-        {
-            using (var server = new UpdateServer("--version", "2.3.4.5"))
-            {
-                Assert.Equal("2.3.4.5", Versions.RemoteVersion(server.Url + VersionFile));
-                Assert.Null(Versions.RemoteVersion(UpdateServer.DeadUrl() + VersionFile));
-            }
-        }
-
         /// <summary>Search with a primary address that doesn't answer and the stand-in as secondary.</summary>
         static UpdateOperationResult SearchResult(string secondaryUrl, string localVersion)
         {

@@ -4,28 +4,38 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Obmelor.SOLO;
+using Obmelor.SYLATO;
+using Obmelor.TMC;
 using Xunit;
 
 namespace Obmelor.Tests
 {
     /// <summary>
-    /// The SOLO designer screens whose layout comes from their .resx, built as the device
+    /// The designer screens whose layout comes from their .resx, built as the device
     /// configurations build them: each opens under the display without an exception, and its
     /// visible controls all have a size and do not overlap their siblings.
     /// </summary>
-    public class ScreenLayoutTestsB
+    public class ScreenLayoutTests
     {
-
         static readonly string[] Modules = { "A", "B" };
 
         static readonly Dictionary<string, Func<Control>> Screens = new Dictionary<string, Func<Control>>
         {
+            { "LogView", () => Hosted(dc => new LogView(dc, true, true, true)) },
+            { "SYLATO InputsView", () => Hosted(dc => new SYLATO.InputsView(dc, true)) },
+            { "TemperatureView", () => Hosted(dc => new TemperatureView(dc, 2)) },
+            { "SYLATO IntercomButtonView", () => FirstButtonOf<SYLATO.IntercomButtonView>(Hosted(dc => new SYLATO.IntercomView(dc))) },
+            { "SingleOutputView", () => Hosted(dc => new SingleOutputView(dc, 1, "", false)) },
+            { "SYLATOTimerView", () => Hosted(dc => new SYLATOTimerView(dc, 2, true)) },
+            { "SingleTimerView", () => Hosted(dc => new SingleTimerView(dc, 1, 2, true)) },
+            { "SettingsWindow", () => new SettingsWindow() },
+            { "DatePickerDialog", () => new DatePickerDialog(new DateTime(2024, 5, 17)) },
             { "PinAccessViewSolo", () => Hosted(dc => new PinAccessViewSolo(dc, 20, 2, true, true)) },
             { "PinAccessViewSolo SYLATO", () => Hosted(dc => new PinAccessViewSolo(dc, 20, 2, true, true, true)) },
             { "PinAccessViewSolo one output", () => Hosted(dc => new PinAccessViewSolo(dc, 20, 1, false, false, true)) },
-            { "InputsView", () => Hosted(dc => new InputsView(dc, 2, true)) },
-            { "IntercomView", () => Hosted(dc => new IntercomView(dc, 2)) },
-            { "IntercomButtonView", () => FirstButtonOf(Hosted(dc => new IntercomView(dc, 2))) },
+            { "SOLO InputsView", () => Hosted(dc => new SOLO.InputsView(dc, 2, true)) },
+            { "SOLO IntercomView", () => Hosted(dc => new SOLO.IntercomView(dc, 2)) },
+            { "SOLO IntercomButtonView", () => FirstButtonOf<SOLO.IntercomButtonView>(Hosted(dc => new SOLO.IntercomView(dc, 2))) },
             { "ExtendedPinAccessView", () => Hosted(dc => new ExtendedPinAccessView(dc, 20, 2, true, Modules)) },
             { "ServiceButtonViewSoloKp", () => Hosted(dc => new ServiceButtonViewSoloKp(dc)) },
             { "WiegandView", () => Hosted(dc => new WiegandView(dc, true, false, false, true)) },
@@ -45,14 +55,19 @@ namespace Obmelor.Tests
         public void ScreenOpensWithEveryVisibleControlSizedAndApart(string screen)
         {
             Control view = Screens[screen]();
-            using (var form = new Form { ClientSize = new Size(900, 640) })
+            Form form = view as Form;
+            if (form == null)
             {
+                form = new Form { ClientSize = new Size(900, 640) };
                 view.Dock = DockStyle.Fill;
                 form.Controls.Add(view);
+            }
+            using (form)
+            {
                 form.Show();
                 Application.DoEvents();
 
-                var shown = Shown(view).ToList();
+                var shown = Shown(form).ToList();
                 Assert.Empty(shown.Where(c => c.Width <= 0 || c.Height <= 0).Select(c => c.Name + " " + c.Size));
                 var overlaps = from c in shown
                                where c.Dock == DockStyle.None && !(c.Parent is TableLayoutPanel)
@@ -96,10 +111,9 @@ namespace Obmelor.Tests
         }
 
         /// <summary>The first button page's view, taken out of the intercom tab that made it.</summary>
-        static Control FirstButtonOf(Control intercomView)
+        static Control FirstButtonOf<T>(Control intercomView) where T : Control
         {
-            var buttons = (TabControl)intercomView.Controls.Find("tabControlButtons", true).Single();
-            Control button = buttons.TabPages[0].Controls.OfType<IntercomButtonView>().Single();
+            Control button = TestWindow.All(intercomView).OfType<T>().First();
             button.Parent.Controls.Remove(button);
             return button;
         }

@@ -1,0 +1,155 @@
+using System;
+using System.IO;
+using System.Linq;
+using DeviceConnector;
+using Xunit;
+
+namespace Obmelor.Tests
+{
+    /// <summary>
+    /// The jobs done with a device on the USB serial line, through the controller as the main
+    /// window drives it, against the device stand-in.
+    /// </summary>
+    public class DeviceTests
+    {
+        const string Type = DeviceConfiguration.SYLATO2_PLUS;
+
+        /// <summary>
+        /// Runs test with the device stand-in (started with options) connected as the tool bar
+        /// connects it; the window has offered to read, and its terminal is cleared.
+        /// </summary>
+        static void Connected(Action<UiThread, TestWindow, MainController> test, params string[] options)
+        {
+            UiThread.Run(ui =>
+            {
+                var window = new TestWindow();
+                using (var device = new DeviceStandIn(new[] { "--type", "\"" + Type + "\"" }.Concat(options).ToArray()))
+                {
+                    var controller = new MainController(window);
+                    controller.Connect(device.Port, Protocol.USB);
+                    ui.Until(() => window.ReadConfigPrompts == 1);
+                    window.Terminal.Clear();
+                    test(ui, window, controller);
+                }
+            });
+        }
+
+        [Fact]
+        public void AValueStillInItsBoxIsSent()
+        {
+            Connected((ui, window, controller) =>
+            {
+                var delay = TestWindow.All(TabValuesTests.Shown(window, Properties.Resources.Inputs)).OfType<System.Windows.Forms.NumericUpDown>()
+                    .Single(n => n.Name == "numericUpDownInput1Delay");
+
+                // Typed into the box, which is not left: the send is started from the tool bar.
+                delay.Controls.OfType<System.Windows.Forms.TextBox>().Single().Text = "7";
+                controller.SendConfiguration();
+                ui.Until(() => controller.OperationsEnabled);
+
+                Assert.Contains(";ID1=7;", window.Sent);
+            });
+        }
+
+        [Fact]
+        public void RebootingTheSystemDisconnects()
+        {
+            Connected((ui, window, controller) =>
+            {
+                controller.RebootSystem();
+                ui.Until(() => !window.Model.Connected && !window.Model.OperationInProgress);
+                Assert.Contains(";RST;", window.Sent);
+            });
+        }
+
+        [Fact]
+        public void RebootingTheGsmModuleKeepsTheDeviceConnected()
+        {
+            Connected((ui, window, controller) =>
+            {
+                controller.RebootGsm();
+                ui.Until(() => controller.OperationsEnabled);
+                Assert.Contains(";GSMRST;", window.Sent);
+                Assert.True(window.Model.Connected);
+            });
+        }
+
+        [Fact]
+        public void ClearingTheSdCardEmptiesTheLog()
+        {
+            Connected((ui, window, controller) =>
+            {
+                controller.ClearDeviceSD();
+                ui.Until(() => controller.OperationsEnabled);
+
+                var log = new LogReader();
+                controller.ReadLogInfo(log);
+                ui.Until(() => log.Replies.Count == 1);
+                Assert.Contains(";SDCLR;", window.Sent);
+                Assert.Contains("NO LOG Entries", log.Replies[0]);
+            }, "--log", "5");
+        }
+
+        [Fact]
+        public void RefreshingTheInfoAsksTheDeviceAgain()
+        {
+            Connected((ui, window, controller) =>
+            {
+                controller.ReadLocalInfo();
+                ui.Until(() => !window.Model.OperationInProgress && window.Sent != "");
+                Assert.Equal("> " + Connector.INFO_REQUEST + Connector.REQUEST_END, window.Sent);
+            });
+        }
+
+        [Fact]
+        public void ALogRangeReadsTheEventsFromTheFirstToTheLastAsked()
+        {
+            Connected((ui, window, controller) =>
+            {
+                window.Model.Configuration.LogPresenter.ReadLog(3, 8);
+                ui.Until(() => controller.OperationsEnabled && window.Terminal.Any(t => t.Contains(";EVN")));
+
+                Assert.Contains(";PLOG=3,8;", window.Sent);
+                string events = string.Concat(window.Terminal.Where(t => t.StartsWith("< ")));
+                Assert.Equal(6, events.Split(new[] { ";EVN" }, StringSplitOptions.None).Length - 1);
+            }, "--log", "12");
+        }
+
+        [Fact]
+        public void SavedConfigurationLoadsBackWithItsTypeAndValues()
+        {
+            UiThread.Run(ui =>
+            {
+                var window = new TestWindow();
+                var controller = new MainController(window);
+                controller.LoadConfiguration(DeviceStandIn.Configuration(Type, "CLP3=0777"));
+                string copy = Path.GetTempFileName();
+                controller.SaveConfiguration(copy);
+                controller.DeviceTypeChanged(DeviceConfiguration.TMC1, null, null, false);
+
+                controller.LoadConfiguration(copy);
+                Assert.Equal(Type, window.Model.DeviceTypeName);
+                Assert.Equal("0777", window.Entry("CLP3").Value);
+                Assert.True(window.Model.ConfigurationSaved);
+            });
+        }
+
+        [Fact]
+        public void DeviceThatDoesNotAnswerLeavesTheModelDisconnected()
+        {
+            UiThread.Run(ui =>
+            {
+                var window = new TestWindow();
+                var controller = new MainController(window);
+                using (var far = new PseudoTerminal())
+                {
+                    controller.Connect(far.SlaveName, Protocol.USB);
+                    ui.Until(() => !window.Model.OperationInProgress, 30000);
+                    Assert.False(window.Model.Connected);
+                    Assert.True(window.Connectivity);
+                    Assert.Equal(0, window.ReadConfigPrompts);
+                }
+            });
+        }
+    }
+}
