@@ -677,12 +677,14 @@ namespace Obmelor.SOLO
             resources.ApplyResources(this.buttonSendPins, "buttonSendPins");
             this.buttonSendPins.Name = "buttonSendPins";
             this.buttonSendPins.UseVisualStyleBackColor = true;
+            this.buttonSendPins.Click += new System.EventHandler(this.buttonSendPins_Click);
             // 
             // buttonReadPins
             // 
             resources.ApplyResources(this.buttonReadPins, "buttonReadPins");
             this.buttonReadPins.Name = "buttonReadPins";
             this.buttonReadPins.UseVisualStyleBackColor = true;
+            this.buttonReadPins.Click += new System.EventHandler(this.buttonReadPins_Click);
             // 
             // panel1
             // 

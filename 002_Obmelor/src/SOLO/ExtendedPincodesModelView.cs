@@ -2,6 +2,7 @@ using Obmelor.SYLATO;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 
 namespace Obmelor.SOLO
 {
@@ -71,9 +72,13 @@ namespace Obmelor.SOLO
             }
         }
 
+        /// <summary>
+        /// The names of codes args[0] to args[1], numbered from 1.
+        /// </summary>
         public override IEnumerable<string> GetConfigParameterNames(params object[] args)
         {
-            throw new NotSupportedException();
+            int first = (int)args[0], last = (int)args[1];
+            return PinCodes.Skip(first - 1).Take(last - first + 1).Select(code => code.Name).ToList();
         }
     }
 }
