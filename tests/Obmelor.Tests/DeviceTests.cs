@@ -116,6 +116,19 @@ namespace Obmelor.Tests
         }
 
         [Fact]
+        public void AReadThatPutsATimerInWeekModeKeepsMondayAsRead()
+        {
+            Connected((ui, window, controller) =>
+            {
+                TabValuesTests.Shown(window, Properties.Resources.TimerManagement);
+                controller.ReadConfiguration();
+                ui.Until(() => controller.OperationsEnabled && window.Entry("T1MOD").Value == "1");
+
+                Assert.Equal("07:30-09:00", window.Entry("T1MON").Value);
+            }, "--config", DeviceStandIn.Configuration(Type, "T1MOD=1", "T1MON=07:30-09:00"));
+        }
+
+        [Fact]
         public void SavedConfigurationLoadsBackWithItsTypeAndValues()
         {
             UiThread.Run(ui =>

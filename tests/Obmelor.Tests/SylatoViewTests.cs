@@ -22,6 +22,20 @@ namespace Obmelor.Tests
         }
 
         [Fact]
+        public void TimersRemoteSendLeavesOutTheWeekdaysNotTicked()
+        {
+            var configuration = OneViewConfiguration.Create(c => new SYLATOTimerView(c, 2, false));
+
+            var names = new SYLATOTimerModelView(configuration.Data).GetConfigParameterNames("MON", "WED", "THU", "FRI", "SAT", "SUN").ToList();
+
+            Assert.Contains("T1TUE", names);
+            Assert.Contains("T2DAY", names);
+            Assert.Contains("T2MOD", names);
+            Assert.DoesNotContain("T1MON", names);
+            Assert.DoesNotContain("H1DAY", names);
+        }
+
+        [Fact]
         public void ZeusLiteOutputsHaveOnlyOutputOne()
         {
             var configuration = OneViewConfiguration.Create(c => new OutputsView(c, OutputsModelView.ZeusType.VD_LITE));

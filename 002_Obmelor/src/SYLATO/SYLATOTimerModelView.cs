@@ -1,4 +1,6 @@
 using System.Collections.Generic;
+using System.Linq;
+using System.Text.RegularExpressions;
 
 namespace Obmelor.SYLATO
 {
@@ -11,6 +13,16 @@ namespace Obmelor.SYLATO
 		public SYLATOTimerModelView( IList<ConfigurationData> modelData )
 			: base( modelData, null )
 		{
+		}
+
+		/// <summary>
+		/// The timers' entries (T1EN, T1MOD, T1DAY, T1MON, ...), without the weekdays (MON..SUN)
+		/// that args names.
+		/// </summary>
+		public override IEnumerable<string> GetConfigParameterNames( params object[] args )
+		{
+			return _modelData.Select( x => x.Name )
+				.Where( name => Regex.IsMatch( name, @"^T\d+[A-Z]+$" ) && !args.Any( day => name.EndsWith( (string)day ) ) ).ToList();
 		}
 
 		public override void ResetToDefaultData()

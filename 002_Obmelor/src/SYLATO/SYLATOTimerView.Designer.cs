@@ -1,6 +1,11 @@
+using System;
 using System.Collections.Generic;
+using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
+using DeviceConnector;
 using Obmelor.Properties;
+using Obmelor.Utilities;
 
 namespace Obmelor.SYLATO
 {
@@ -11,6 +16,8 @@ namespace Obmelor.SYLATO
     {
         private SYLATOTimerPresenter _presenter;
         private readonly bool _showHolidays;
+        private readonly int _outputsCount;
+        private readonly MainController _main = MainController.Instance as MainController;
 
         readonly List<BindingSource> _bindings = new List<BindingSource>();
 
@@ -27,6 +34,12 @@ namespace Obmelor.SYLATO
             }
             else
                 _presenter = new SYLATOTimerPresenter(model, this, _showHolidays, new TabPage[] { tabTimer1, tabTimer2 });
+
+            _outputsCount = outputsCount;
+            groupBox3.Enabled = _main.RemoteModeEnabled;
+            _main.PropertyChanged += MainController_PropertyChanged;
+            buttonRead.Click += buttonRead_Click;
+            buttonSend.Click += buttonSend_Click;
         }
 
         public string TabName { get { return Resources.TimerManagement; } }
@@ -39,6 +52,33 @@ namespace Obmelor.SYLATO
         public void RefreshView()
         {
             Refresh();
+        }
+
+        /// <summary>
+        /// The reply ends with the POS group, i.e. with the last output's settings.
+        /// </summary>
+        private void buttonRead_Click(object sender, EventArgs e)
+        {
+            if (MessageBoxHelper.ConfirmRemoteRead())
+                _main.ReadConfiguration(new SmsReadOperation("", ConfigRequestCommand.TIMER_TMC, "OS" + _outputsCount));
+        }
+
+        /// <summary>
+        /// Sends the timers' entries; of the weekdays, only those ticked in "Days to send".
+        /// </summary>
+        private void buttonSend_Click(object sender, EventArgs e)
+        {
+            string[] weekdays = { "MON", "TUE", "WED", "THU", "FRI", "SAT", "SUN" };
+            CheckBox[] ticks = { checkBoxMonday, checkBoxTuesday, checkBoxWednesday, checkBoxThursday, checkBoxFriday, checkBoxSaturday, checkBoxSunday };
+            string[] leftOut = weekdays.Where((day, i) => !ticks[i].Checked).ToArray();
+            if (MessageBoxHelper.ConfirmRemoteSend())
+                _main.SendConfiguration(_presenter.GetConfigParameterNames(leftOut), false);
+        }
+
+        private void MainController_PropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName.Equals("RemoteModeEnabled"))
+                groupBox3.Enabled = _main.RemoteModeEnabled;
         }
 
         public ConfigurationModelView CreateModelView(IList<ConfigurationData> model)
@@ -61,6 +101,7 @@ namespace Obmelor.SYLATO
             {
                 components.Dispose();
             }
+            _main.PropertyChanged -= MainController_PropertyChanged;
             base.Dispose(disposing);
         }
 

@@ -10,6 +10,7 @@ namespace Obmelor.SYLATO
             {
                 components.Dispose();
             }
+            _main.PropertyChanged -= Main_PropertyChanged;
             base.Dispose(disposing);
         }
 
@@ -113,7 +114,7 @@ namespace Obmelor.SYLATO
             resources.GetString("comboBoxTimerMode.Items"),
             resources.GetString("comboBoxTimerMode.Items1")});
             this.comboBoxTimerMode.Name = "comboBoxTimerMode";
-            this.comboBoxTimerMode.SelectedIndexChanged += new System.EventHandler(this.comboBoxTimerMode_SelectedIndexChanged);
+            this.comboBoxTimerMode.SelectionChangeCommitted += new System.EventHandler(this.comboBoxTimerMode_SelectedIndexChanged);
             // 
             // label3
             // 

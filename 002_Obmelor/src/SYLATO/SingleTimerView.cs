@@ -35,6 +35,7 @@ namespace Obmelor.SYLATO
             _bindings.Add(timerModelViewBindingSource);
             if (showHolidays) { _bindings.Add(holidaysBindingSource); }
             Presenter = new SingleTimerPresenter(model, this, timerNumber, outputsCount, showHolidays, new TabPage[] { tabPage1 });
+            _main.PropertyChanged += Main_PropertyChanged;
         }
 
         public string TabName
@@ -145,8 +146,9 @@ namespace Obmelor.SYLATO
 
         private void comboBoxTimerMode_SelectedIndexChanged(object sender, EventArgs e)
         {
-           // Writes the selection to the model at once instead of waiting for the binding to
-           // validate on focus loss.
+           // Writes the user's choice to the model at once instead of waiting for the binding to
+           // validate on focus loss. Only a choice is written: a mode shown after a read is left
+           // as read, since writing a mode copies one day's times over the other's.
            comboBoxTimerMode.DataBindings[0].WriteValue();
         }
 
