@@ -50,13 +50,13 @@ namespace Obmelor.SYLATO
             _main.PropertyChanged += MainController_PropertyChanged;
         }
 
-        private static void Read(string request, string marker)
+        internal static void Read(string request, string marker)
         {
             if (MessageBoxHelper.ConfirmRemoteRead())
                 ((MainController)MainController.Instance).ReadConfiguration(new SmsReadOperation("", request, marker));
         }
 
-        private static void Send(IEnumerable<string> names)
+        internal static void Send(IEnumerable<string> names)
         {
             if (MessageBoxHelper.ConfirmRemoteSend())
                 ((MainController)MainController.Instance).SendConfiguration(names, false);

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using DeviceConnector;
 using Obmelor.Properties;
-using Obmelor.Utilities;
 
 namespace Obmelor.SYLATO
 {
@@ -59,8 +57,7 @@ namespace Obmelor.SYLATO
         /// </summary>
         private void buttonRead_Click(object sender, EventArgs e)
         {
-            if (MessageBoxHelper.ConfirmRemoteRead())
-                _main.ReadConfiguration(new SmsReadOperation("", ConfigRequestCommand.TIMER_TMC, "OS" + _outputsCount));
+            RemoteReadSendBox.Read(ConfigRequestCommand.TIMER_TMC, "OS" + _outputsCount);
         }
 
         /// <summary>
@@ -71,8 +68,7 @@ namespace Obmelor.SYLATO
             string[] weekdays = { "MON", "TUE", "WED", "THU", "FRI", "SAT", "SUN" };
             CheckBox[] ticks = { checkBoxMonday, checkBoxTuesday, checkBoxWednesday, checkBoxThursday, checkBoxFriday, checkBoxSaturday, checkBoxSunday };
             string[] leftOut = weekdays.Where((day, i) => !ticks[i].Checked).ToArray();
-            if (MessageBoxHelper.ConfirmRemoteSend())
-                _main.SendConfiguration(_presenter.GetConfigParameterNames(leftOut), false);
+            RemoteReadSendBox.Send(_presenter.GetConfigParameterNames(leftOut));
         }
 
         private void MainController_PropertyChanged(object sender, PropertyChangedEventArgs e)
