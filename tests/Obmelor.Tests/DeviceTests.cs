@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using DeviceConnector;
 using Xunit;
 
@@ -102,14 +103,24 @@ namespace Obmelor.Tests
         }
 
         [Fact]
-        public void ALogRangeReadsTheEventsFromTheFirstToTheLastAsked()
+        public void ALogRangeTypedInItsBoxesReadsTheEventsFromTheFirstToTheLast()
         {
             Connected((ui, window, controller) =>
             {
-                window.Model.Configuration.LogPresenter.ReadLog(3, 8);
-                ui.Until(() => controller.OperationsEnabled && window.Terminal.Any(t => t.Contains(";EVN")));
+                var log = TestWindow.All(TabValuesTests.Shown(window, Properties.Resources.Log)).ToList();
+                log.OfType<RadioButton>().Single(r => r.Name == "radioButtonLogFromTo").Checked = true;
+                // Typed into the boxes, which are not left: Read is clicked at once, for a second
+                // range too.
+                foreach (string[] range in new[] { new[] { "3", "8" }, new[] { "2", "7" } })
+                {
+                    window.Terminal.Clear();
+                    log.Single(c => c.Name == "numericUpDownFrom").Controls.OfType<TextBox>().Single().Text = range[0];
+                    log.Single(c => c.Name == "numericUpDownTo").Controls.OfType<TextBox>().Single().Text = range[1];
+                    log.OfType<Button>().Single(b => b.Name == "buttonRead").PerformClick();
+                    ui.Until(() => controller.OperationsEnabled && window.Terminal.Any(t => t.Contains(";EVN")));
+                }
 
-                Assert.Contains(";PLOG=3,8;", window.Sent);
+                Assert.Contains(";PLOG=2,7;", window.Sent);
                 string events = string.Concat(window.Terminal.Where(t => t.StartsWith("< ")));
                 Assert.Equal(6, events.Split(new[] { ";EVN" }, StringSplitOptions.None).Length - 1);
             }, "--log", "12");

@@ -1,5 +1,7 @@
+using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -32,7 +34,9 @@ namespace Obmelor.Tests
                 controller.DeviceTypeChanged(DeviceConfiguration.SOLO, null, null, false);
                 ComboBox input1 = TestWindow.All(Shown(window, Properties.Resources.Outputs)).OfType<ComboBox>().First(c => c.DataSource != null);
 
+                // Chosen as a user chooses: the choice is committed.
                 input1.SelectedIndex = 2;
+                typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(input1, new object[] { EventArgs.Empty });
                 Assert.Equal("2", window.Entry("OD1").Value);
                 string file = Path.GetTempFileName();
                 controller.SaveConfiguration(file);

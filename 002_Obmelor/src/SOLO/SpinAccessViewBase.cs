@@ -26,6 +26,16 @@ namespace Obmelor.SOLO
         }
 
         /// <summary>
+        /// Mono rebuilds the rows on the rebind of RefreshView without telling the binding is
+        /// complete, so the cell states are set here too.
+        /// </summary>
+        public override void RefreshView()
+        {
+            base.RefreshView();
+            ReloadAccessCells();
+        }
+
+        /// <summary>
         /// The counter cell follows counterEnabled; the weekend, time mode and access time cells
         /// follow timeEnabled. row is the code's 0-based position.
         /// </summary>

@@ -47,7 +47,7 @@ namespace Obmelor.SOLO
         /// <summary>
         /// Rereads the model view: the output choice and every grid row.
         /// </summary>
-        public void RefreshView()
+        public virtual void RefreshView()
         {
             _modelViewSource.ResetBindings(false);
             _codesSource.ResetBindings(false);

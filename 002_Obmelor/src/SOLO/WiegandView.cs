@@ -27,9 +27,10 @@ namespace Obmelor.SOLO
 			_showInput2 = showInput2;
 			_showRs385 = showRs385;
 			_showOutput = showOutput;
-			_presenter = new ConfigurationPresenter(model, this);
-			// Added after InitializeComponent, which creates this binding source.
+			// Added after InitializeComponent, which creates this binding source, and before the
+			// presenter, which takes the drop-downs bound to it.
 			_bindings.Add(wiegandModelViewBindingSorce);
+			_presenter = new ConfigurationPresenter(model, this);
             // Read once at construction; nothing in this control updates it later.
             EnableRemoteOperations(_mainController.RemoteModeEnabled);
 		}

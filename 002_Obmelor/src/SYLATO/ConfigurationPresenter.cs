@@ -1,5 +1,7 @@
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Windows.Forms;
 
 namespace Obmelor.SYLATO
@@ -28,6 +30,10 @@ namespace Obmelor.SYLATO
             // The model view is built from the model's data, so ResetToDefaultData and
             // GetConfigParameterNames act on that same data.
             _modelView = view.CreateModelView(model.Data);
+            // Mono's drop-down tells of no change of SelectedItem, so a choice reaches the data as it
+            // is made.
+            ForEachBoundValue(_view as Control, WriteOnChoice);
+            ForEachControl(_view as Control, MapChoiceColumns);
         }
 
         // Reset the database to contain original data.
@@ -46,8 +52,10 @@ namespace Obmelor.SYLATO
         // its all editing is done.
         protected virtual void model_DataEndEdit(Object sender, EventArgs e)
         {
-            // What the controls hold goes to the data first: a value still in its box, which
-            // nothing validated because a tool-bar or menu click takes no focus.
+            // What the controls hold goes to the data first: a value still in its box or in a grid
+            // cell being edited, which nothing validated because a tool-bar or menu click takes no
+            // focus.
+            ForEachControl(_view as Control, EndGridEdit);
             ForEachBoundValue(_view as Control, WriteValue);
             foreach (BindingSource b in _view.Bindings)
             {
@@ -62,7 +70,7 @@ namespace Obmelor.SYLATO
         protected virtual void model_DataChanging(Object sender, EventArgs e)
         {
             // A number typed but not yet taken is taken now, so the box shows the new data after.
-            ForEachBoundValue(_view as Control, TakeTypedNumber);
+            ForEachBoundValue(_view as Control, binding => TakeTypedNumber(binding.Control as NumericUpDown));
             foreach (BindingSource b in _view.Bindings)
             {
                 // Each call must be matched by the ResumeBinding in model_DataChanged, otherwise
@@ -92,22 +100,99 @@ namespace Obmelor.SYLATO
         /// </summary>
         private void ForEachBoundValue(Control control, Action<Binding> readOrWrite)
         {
+            ForEachControl(control, each =>
+            {
+                foreach (Binding binding in each.DataBindings)
+                {
+                    if (!_view.Bindings.Contains(binding.DataSource as BindingSource))
+                        continue;
+                    try
+                    {
+                        readOrWrite(binding);
+                    }
+                    catch (ArgumentException)
+                    {
+                    }
+                }
+            });
+        }
+
+        private static void ForEachControl(Control control, Action<Control> action)
+        {
             if (control == null)
                 return;
-            foreach (Binding binding in control.DataBindings)
-            {
-                if (!_view.Bindings.Contains(binding.DataSource as BindingSource))
-                    continue;
-                try
-                {
-                    readOrWrite(binding);
-                }
-                catch (ArgumentException)
-                {
-                }
-            }
+            action(control);
             foreach (Control child in control.Controls)
-                ForEachBoundValue(child, readOrWrite);
+                ForEachControl(child, action);
+        }
+
+        private static void WriteOnChoice(Binding binding)
+        {
+            ComboBox combo = binding.Control as ComboBox;
+            if (combo != null && binding.PropertyName == "SelectedItem")
+                combo.SelectionChangeCommitted += (s, e) => binding.WriteValue();
+        }
+
+        /// <summary>
+        /// Mono's drop-down cells of a column with a ValueMember show the cell's value instead of
+        /// its item's DisplayMember, open on the first item and store the chosen item's display
+        /// text: here a cell shows its item, opens on it and stores the chosen item's value.
+        /// </summary>
+        private void MapChoiceColumns(Control control)
+        {
+            DataGridView grid = control as DataGridView;
+            if (grid == null || !_view.Bindings.Contains(grid.DataSource as BindingSource))
+                return;
+            object chosen = null;
+            grid.CellFormatting += (s, e) =>
+            {
+                object item = ChoiceItem(grid, e.ColumnIndex, e.Value, false);
+                if (item == null)
+                    return;
+                e.Value = ChoiceMember(item, ((DataGridViewComboBoxColumn)grid.Columns[e.ColumnIndex]).DisplayMember);
+                e.FormattingApplied = true;
+            };
+            grid.EditingControlShowing += (s, e) =>
+            {
+                ComboBox combo = e.Control as ComboBox;
+                if (combo != null && !string.IsNullOrEmpty(combo.ValueMember))
+                    combo.SelectedValue = grid.CurrentCell.Value;
+            };
+            grid.CellBeginEdit += (s, e) => chosen = null;
+            // The cell is validated with the chosen text before it is stored.
+            grid.CellValidating += (s, e) => chosen = ChoiceItem(grid, e.ColumnIndex, e.FormattedValue, true);
+            grid.CellEndEdit += (s, e) =>
+            {
+                if (chosen != null)
+                    grid[e.ColumnIndex, e.RowIndex].Value = ChoiceMember(chosen, ((DataGridViewComboBoxColumn)grid.Columns[e.ColumnIndex]).ValueMember);
+            };
+        }
+
+        /// <summary>
+        /// The item of a drop-down column with a ValueMember whose value (or display text, byDisplay)
+        /// is value; null for another column or no such item.
+        /// </summary>
+        private static object ChoiceItem(DataGridView grid, int column, object value, bool byDisplay)
+        {
+            DataGridViewComboBoxColumn choices = column >= 0 ? grid.Columns[column] as DataGridViewComboBoxColumn : null;
+            if (choices == null || string.IsNullOrEmpty(choices.ValueMember) || value == null)
+                return null;
+            foreach (object item in (IList)choices.DataSource)
+                if (value.Equals(ChoiceMember(item, byDisplay ? choices.DisplayMember : choices.ValueMember)))
+                    return item;
+            return null;
+        }
+
+        private static object ChoiceMember(object item, string member)
+        {
+            return TypeDescriptor.GetProperties(item)[member].GetValue(item);
+        }
+
+        private static void EndGridEdit(Control control)
+        {
+            DataGridView grid = control as DataGridView;
+            if (grid != null && grid.IsCurrentCellInEditMode)
+                grid.EndEdit();
         }
 
         /// <summary>
@@ -115,20 +200,19 @@ namespace Obmelor.SYLATO
         /// </summary>
         private static void WriteValue(Binding binding)
         {
-            TakeTypedNumber(binding);
+            TakeTypedNumber(binding.Control as NumericUpDown);
             binding.WriteValue();
         }
 
         /// <summary>
         /// Mono's number box leaves the first edit after a value was shown as text alone; the
-        /// text becomes the box's value.
+        /// text (typed, when given: the box's text read before) becomes the box's value.
         /// </summary>
-        private static void TakeTypedNumber(Binding binding)
+        internal static void TakeTypedNumber(NumericUpDown number, string typed = null)
         {
-            NumericUpDown number = binding.Control as NumericUpDown;
-            decimal typed;
-            if (number != null && decimal.TryParse(number.Text, out typed))
-                number.Value = Math.Max(number.Minimum, Math.Min(number.Maximum, typed));
+            decimal value;
+            if (number != null && decimal.TryParse(typed ?? number.Text, out value))
+                number.Value = Math.Max(number.Minimum, Math.Min(number.Maximum, value));
         }
 
         public virtual IEnumerable<string> GetConfigParameterNames(params object[] args)

@@ -125,6 +125,7 @@ namespace Obmelor.SYLATO
         private void buttonRead_Click(object sender, EventArgs e)
         {
             richTextBox.Clear();
+            TakeTypedNumbers();
             // Operations stay disabled until the presenter re-enables them when the read ends.
             EnableOperations(false);
             if (radioButtonReadLast.Checked)
@@ -139,6 +140,18 @@ namespace Obmelor.SYLATO
                 _presenter.ReadLog(from, to);
             }
         }       
+
+        /// <summary>
+        /// The numbers typed in the boxes become their values; both ends of the range are read
+        /// before either is set, since setting one moves the other.
+        /// </summary>
+        private void TakeTypedNumbers()
+        {
+            string to = numericUpDownTo.Text;
+            ConfigurationPresenter.TakeTypedNumber(numericUpDownLastEntries);
+            ConfigurationPresenter.TakeTypedNumber(numericUpDownFrom);
+            ConfigurationPresenter.TakeTypedNumber(numericUpDownTo, to);
+        }
 
         private void numericUpDownFrom_ValueChanged(object sender, EventArgs e)
         {
@@ -334,6 +347,7 @@ namespace Obmelor.SYLATO
 
         private void buttonReadLogRemote_Click(object sender, EventArgs e)
         {
+            TakeTypedNumbers();
             int from = (int)numericUpDownFrom.Value;
             int to = (int)numericUpDownTo.Value;
 

@@ -114,7 +114,6 @@ namespace Obmelor.SYLATO
             resources.GetString("comboBoxTimerMode.Items"),
             resources.GetString("comboBoxTimerMode.Items1")});
             this.comboBoxTimerMode.Name = "comboBoxTimerMode";
-            this.comboBoxTimerMode.SelectionChangeCommitted += new System.EventHandler(this.comboBoxTimerMode_SelectedIndexChanged);
             // 
             // label3
             // 

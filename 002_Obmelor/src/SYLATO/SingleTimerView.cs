@@ -142,18 +142,6 @@ namespace Obmelor.SYLATO
             return _timerNumber == 1 ? 2 : 1;
         }
 
-        #region Field validations
-
-        private void comboBoxTimerMode_SelectedIndexChanged(object sender, EventArgs e)
-        {
-           // Writes the user's choice to the model at once instead of waiting for the binding to
-           // validate on focus loss. Only a choice is written: a mode shown after a read is left
-           // as read, since writing a mode copies one day's times over the other's.
-           comboBoxTimerMode.DataBindings[0].WriteValue();
-        }
-
-        #endregion Field validations
-      
         private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
             _modelView.RefreshTimer();

@@ -61,8 +61,6 @@ namespace Obmelor.SYLATO
         {
             var combo = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, DisplayMember = "Description", Width = 260 };
             combo.DataBindings.Add("SelectedItem", source, property, true, DataSourceUpdateMode.OnPropertyChanged);
-            // A combo box raises no change of SelectedItem, so the choice is written as it is made.
-            combo.SelectedIndexChanged += (s, e) => combo.DataBindings[0].WriteValue();
             return combo;
         }
 
