@@ -15,6 +15,11 @@ namespace Obmelor
         #region Properties
         private static Version LIMIT_VERSION = new Version("2.0.2");
         public string TypeName { get; set; }
+        /// <summary>
+        /// The firmware version the type was read for, from the device or a file; null for a type
+        /// chosen offline.
+        /// </summary>
+        public string Revision { get; private set; }
         public bool RemoteType { get; private set; }
         public int FwModelType { get; set; }
         public int ClipsCount { get; set; }
@@ -201,6 +206,7 @@ namespace Obmelor
         public DeviceType(List<ConfigurationData> data, string typeName, string revision, bool supportsTemp=false)
         {
             TypeName = typeName;
+            Revision = revision;
 
             Version v = null;
             Version.TryParse(revision, out v);
@@ -288,6 +294,7 @@ namespace Obmelor
         public DeviceType(string typeName, string revision, string data, bool remote, bool supportsTemp = false)
         {
             TypeName = typeName;
+            Revision = revision;
 
             Version v = null;
             Version.TryParse(revision, out v);

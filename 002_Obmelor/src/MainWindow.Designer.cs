@@ -195,9 +195,12 @@ namespace Obmelor
         private static Label InfoRow(TableLayoutPanel table, string name, string caption)
         {
             int row = table.RowCount++;
-            table.RowStyles.Add(new RowStyle(SizeType.Absolute, 22));
+            // A row is 22 pixels high, or as high as its caption where the caption is too long for
+            // the column's 135 pixels (less the caption's margins) and takes two lines.
+            table.RowStyles.Add(new RowStyle(SizeType.AutoSize));
             var value = new Label { Name = "info" + name, Dock = DockStyle.Fill, AutoEllipsis = true, TextAlign = ContentAlignment.MiddleLeft };
-            table.Controls.Add(new Label { Text = caption, Dock = DockStyle.Fill, TextAlign = ContentAlignment.MiddleLeft, ForeColor = SystemColors.GrayText }, 0, row);
+            table.Controls.Add(new Label { Text = caption, AutoSize = true, MinimumSize = new Size(0, 22), MaximumSize = new Size(129, 0),
+                                           TextAlign = ContentAlignment.MiddleLeft, ForeColor = SystemColors.GrayText }, 0, row);
             table.Controls.Add(value, 1, row);
             return value;
         }

@@ -159,6 +159,24 @@ namespace Obmelor.Tests
         }
 
         [Fact]
+        public void AnOpenedConfigurationSavedAgainKeepsItsVersion()
+        {
+            UiThread.Run(ui =>
+            {
+                var window = new TestWindow();
+                var controller = new MainController(window);
+                string file = Path.GetTempFileName();
+                using (DeviceConfiguration read = DeviceConfiguration.CreateType(new DeviceType(DeviceConfiguration.SOLO, "3.5.2", null, false)))
+                    DeviceConfiguration.SaveDeviceConfiguration(file, "3.5.2", read);
+
+                controller.LoadConfiguration(file);
+                controller.SaveConfiguration(file);
+                using (DeviceConfiguration saved = DeviceConfiguration.LoadDeviceConfiguration(file))
+                    Assert.Equal("3.5.2", saved.ConfigVersion);
+            });
+        }
+
+        [Fact]
         public void DeviceThatDoesNotAnswerLeavesTheModelDisconnected()
         {
             UiThread.Run(ui =>
