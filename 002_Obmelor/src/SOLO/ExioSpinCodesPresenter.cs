@@ -118,7 +118,6 @@ namespace Obmelor.SOLO
                     }
                 }
 
-                ReloadViews();
                 _view.RefreshView();
             }
         }

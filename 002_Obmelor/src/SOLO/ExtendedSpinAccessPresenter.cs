@@ -79,9 +79,8 @@ namespace Obmelor.SOLO
                         pin.Data.CopyData(cfg);
                     }
                 }
-                // CopyData changes the data without raising flag events, so the cell states are
-                // refreshed here in bulk.
-                ReloadViews();
+                // CopyData changes the data without raising flag events; the view's refresh sets the
+                // cell states again in bulk.
                 _view.RefreshView();
             }
         }

@@ -146,10 +146,10 @@ namespace Obmelor.SYLATO
             object chosen = null;
             grid.CellFormatting += (s, e) =>
             {
-                object item = ChoiceItem(grid, e.ColumnIndex, e.Value, false);
-                if (item == null)
+                object display = MapChoice(grid, e.ColumnIndex, e.Value, false);
+                if (display == null)
                     return;
-                e.Value = ChoiceMember(item, ((DataGridViewComboBoxColumn)grid.Columns[e.ColumnIndex]).DisplayMember);
+                e.Value = display;
                 e.FormattingApplied = true;
             };
             grid.EditingControlShowing += (s, e) =>
@@ -160,32 +160,33 @@ namespace Obmelor.SYLATO
             };
             grid.CellBeginEdit += (s, e) => chosen = null;
             // The cell is validated with the chosen text before it is stored.
-            grid.CellValidating += (s, e) => chosen = ChoiceItem(grid, e.ColumnIndex, e.FormattedValue, true);
+            grid.CellValidating += (s, e) => chosen = MapChoice(grid, e.ColumnIndex, e.FormattedValue, true);
             grid.CellEndEdit += (s, e) =>
             {
                 if (chosen != null)
-                    grid[e.ColumnIndex, e.RowIndex].Value = ChoiceMember(chosen, ((DataGridViewComboBoxColumn)grid.Columns[e.ColumnIndex]).ValueMember);
+                    grid[e.ColumnIndex, e.RowIndex].Value = chosen;
             };
         }
 
         /// <summary>
-        /// The item of a drop-down column with a ValueMember whose value (or display text, byDisplay)
-        /// is value; null for another column or no such item.
+        /// In a drop-down column with a ValueMember, the display text of the item whose value is
+        /// value (or, fromDisplay, the value of the item whose display text it is); null for
+        /// another column or no such item.
         /// </summary>
-        private static object ChoiceItem(DataGridView grid, int column, object value, bool byDisplay)
+        private static object MapChoice(DataGridView grid, int column, object value, bool fromDisplay)
         {
             DataGridViewComboBoxColumn choices = column >= 0 ? grid.Columns[column] as DataGridViewComboBoxColumn : null;
             if (choices == null || string.IsNullOrEmpty(choices.ValueMember) || value == null)
                 return null;
+            string from = fromDisplay ? choices.DisplayMember : choices.ValueMember;
+            string to = fromDisplay ? choices.ValueMember : choices.DisplayMember;
             foreach (object item in (IList)choices.DataSource)
-                if (value.Equals(ChoiceMember(item, byDisplay ? choices.DisplayMember : choices.ValueMember)))
-                    return item;
+            {
+                PropertyDescriptorCollection members = TypeDescriptor.GetProperties(item);
+                if (value.Equals(members[from].GetValue(item)))
+                    return members[to].GetValue(item);
+            }
             return null;
-        }
-
-        private static object ChoiceMember(object item, string member)
-        {
-            return TypeDescriptor.GetProperties(item)[member].GetValue(item);
         }
 
         private static void EndGridEdit(Control control)
