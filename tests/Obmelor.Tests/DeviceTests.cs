@@ -127,6 +127,19 @@ namespace Obmelor.Tests
         }
 
         [Fact]
+        public void TheLogTabOpensAfterAReadWhoseReplyHoldsNoEventCount()
+        {
+            Connected((ui, window, controller) =>
+            {
+                controller.ReadConfiguration();
+                ui.Until(() => controller.OperationsEnabled && window.Terminal.Any(t => t.Contains("NO LOG Entries")));
+
+                var to = TestWindow.All(TabValuesTests.Shown(window, Properties.Resources.Log)).OfType<NumericUpDown>().Single(n => n.Name == "numericUpDownTo");
+                Assert.Equal(2, to.Value);
+            }, "--log", "0");
+        }
+
+        [Fact]
         public void AReadThatPutsATimerInWeekModeKeepsMondayAsRead()
         {
             Connected((ui, window, controller) =>

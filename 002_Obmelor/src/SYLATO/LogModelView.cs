@@ -181,9 +181,10 @@ namespace Obmelor.SYLATO
         {
             _eventsCount = count;
             // Keeps a window of at most 501 entries ending at the count: 1200 gives 700..1200, 300
-            // gives 1..300, 0 gives 1..0.
+            // gives 1..300. No events give 1..2, as the To box goes no lower (Mono's binding
+            // throws below it).
             FromEvents = _eventsCount - 500 <= 0 ? 1 : _eventsCount - 500;
-            ToEvents = _eventsCount;
+            ToEvents = _eventsCount == 0 ? 2 : _eventsCount;
         }
 
         public override void ResetToDefaultData()
