@@ -31,8 +31,10 @@ namespace Obmelor.SYLATO
             // GetConfigParameterNames act on that same data.
             _modelView = view.CreateModelView(model.Data);
             // Mono's drop-down tells of no change of SelectedItem, so a choice reaches the data as it
-            // is made.
+            // is made; Mono's number box may keep a typed number as text when it is left, so it is
+            // taken then.
             ForEachBoundValue(_view as Control, WriteOnChoice);
+            ForEachBoundValue(_view as Control, binding => TakeTypedNumberOnLeave(binding.Control as NumericUpDown));
             ForEachControl(_view as Control, MapChoiceColumns);
         }
 
@@ -129,8 +131,23 @@ namespace Obmelor.SYLATO
         private static void WriteOnChoice(Binding binding)
         {
             ComboBox combo = binding.Control as ComboBox;
-            if (combo != null && binding.PropertyName == "SelectedItem")
-                combo.SelectionChangeCommitted += (s, e) => binding.WriteValue();
+            if (combo == null || binding.PropertyName != "SelectedItem")
+                return;
+            combo.SelectionChangeCommitted += (s, e) => binding.WriteValue();
+            // Mono's drop-down commits a choice made with the mouse alone: one made with the keys is
+            // written as the key is let go, where it is not the data's value already.
+            combo.KeyUp += (s, e) =>
+            {
+                object item = binding.BindingManagerBase.Current;
+                if (!Equals(combo.SelectedItem, TypeDescriptor.GetProperties(item)[binding.BindingMemberInfo.BindingField].GetValue(item)))
+                    binding.WriteValue();
+            };
+        }
+
+        private static void TakeTypedNumberOnLeave(NumericUpDown number)
+        {
+            if (number != null)
+                number.Leave += (s, e) => TakeTypedNumber(number);
         }
 
         /// <summary>
