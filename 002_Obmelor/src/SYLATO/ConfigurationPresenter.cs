@@ -33,8 +33,11 @@ namespace Obmelor.SYLATO
             // Mono's drop-down tells of no change of SelectedItem, so a choice reaches the data as it
             // is made; Mono's number box may keep a typed number as text when it is left, so it is
             // taken then.
-            ForEachBoundValue(_view as Control, WriteOnChoice);
-            ForEachBoundValue(_view as Control, binding => TakeTypedNumberOnLeave(binding.Control as NumericUpDown));
+            ForEachBoundValue(_view as Control, binding =>
+            {
+                WriteOnChoice(binding);
+                TakeTypedNumberOnLeave(binding.Control as NumericUpDown);
+            });
             ForEachControl(_view as Control, MapChoiceColumns);
         }
 
