@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Windows.Forms;
 using Obmelor.SYLATO;
 using Xunit;
 
@@ -44,6 +45,35 @@ namespace Obmelor.Tests
             Assert.Contains("OS1", names);
             Assert.DoesNotContain("OS2", names);
             Assert.DoesNotContain("OD2", names);
+        }
+
+        [Fact]
+        public void TimerGoesFromWeekToDayModeWithALaterDayTabOpen()
+        {
+            var configuration = OneViewConfiguration.Create(c => new SingleTimerView(c, 1, 2, false));
+            var view = (SingleTimerView)configuration.Tabs[0].Controls[0];
+            ComboBox mode = TestWindow.All(view).OfType<ComboBox>().First(c => c.Name == "comboBoxTimerMode");
+            using (var form = new Form())
+            {
+                form.Controls.Add(view);
+                form.Show();
+                Choose(mode, 1);
+                view.TabControl.SelectedIndex = 2;
+
+                Choose(mode, 0);
+
+                Assert.Equal(new[] { Properties.Resources.Daily }, view.TabControl.TabPages.Cast<TabPage>().Select(p => p.Text));
+                Assert.Equal("0", configuration.Data.Single(d => d.Name == "T1MOD").Value);
+            }
+        }
+
+        /// <summary>A choice in the drop-down with the focus in it, written as the presenter writes it.</summary>
+        static void Choose(ComboBox combo, int index)
+        {
+            Application.DoEvents();
+            combo.Focus();
+            combo.SelectedIndex = index;
+            combo.DataBindings[0].WriteValue();
         }
     }
 }

@@ -180,6 +180,10 @@ namespace Obmelor.SYLATO {
         public void AddRemovePages(int value, bool showHolidays) {
             // Reading Handle forces the native window to exist, which Invoke requires.
             var h = _timerView.Handle;
+            // Under Mono the tab control takes the focus whenever its selected page changes, and
+            // the mode drop-down then writes the mode again on leaving; the handler is off
+            // meanwhile, so that write cannot start a second rebuild inside this one.
+            SubscribePropertyChangedEvent(false);
             _timerView.Invoke((MethodInvoker)delegate {
                 TabControl tab = _timerView.TabControl;
                 // The Handle reads assigned to h only force native handle creation; the value is
@@ -214,6 +218,7 @@ namespace Obmelor.SYLATO {
                     }
                 }
             });
+            SubscribePropertyChangedEvent(true);
         }
 
         public void SetTimersMerged(bool enabled, SingleTimerPresenter oppositePresenter) {
