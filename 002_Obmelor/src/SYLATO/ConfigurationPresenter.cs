@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Obmelor.SYLATO
@@ -138,12 +139,13 @@ namespace Obmelor.SYLATO
                 return;
             combo.SelectionChangeCommitted += (s, e) => binding.WriteValue();
             // Mono's drop-down commits a choice made with the mouse alone: one made with the keys is
-            // written as the key is let go, where it is not the data's value already.
+            // committed as the key is let go, where it is not the data's value already, so it passes
+            // the view's own handlers and is then written as a mouse choice is.
             combo.KeyUp += (s, e) =>
             {
                 object item = binding.BindingManagerBase.Current;
                 if (!Equals(combo.SelectedItem, TypeDescriptor.GetProperties(item)[binding.BindingMemberInfo.BindingField].GetValue(item)))
-                    binding.WriteValue();
+                    typeof(ComboBox).GetMethod("OnSelectionChangeCommitted", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(combo, new object[] { EventArgs.Empty });
             };
         }
 
