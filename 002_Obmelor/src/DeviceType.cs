@@ -278,6 +278,7 @@ namespace Obmelor
             FwModelType = fwType;
             ClipsCount = clips;
             PinsCount = pins;
+            ConnectedModules = supportedModules;
             SetIntercomButtons(remote);
             SupportsTemp = supportsTemp;
         }

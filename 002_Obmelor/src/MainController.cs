@@ -21,6 +21,7 @@ namespace Obmelor
         private IMainWindow _mainView;
         private IOperationRequester _operationRequester;
         private DeviceOperation _pendingOperation;
+        private int[] _pendingEventRange;
         private Protocol _connectionProtocol;
         public static List<string> phoneNumberList = new List<string>();
         public Protocol ConnectionProtocol
@@ -190,6 +191,7 @@ namespace Obmelor
             else
             {
                 _pendingOperation = DeviceOperation.ReadLogEvents;
+                _pendingEventRange = eventRange;
             }
         }
 
@@ -372,8 +374,9 @@ namespace Obmelor
         }
 
         /// <summary>
-        /// Only ReadConfiguration, SendConfiguration and RebootSystem are replayed, and other
-        /// values do nothing. A replayed configuration read always uses lcdNamesOnly false.
+        /// Replays a queued read, send, reboot or log request, the log requests with the requester
+        /// and range they were made with; other values do nothing. A replayed configuration read
+        /// always uses lcdNamesOnly false.
         /// </summary>
         void ExecutePendingOperation(DeviceOperation pendingOperation, IDeviceModel modelDevice)
         {
@@ -387,6 +390,15 @@ namespace Obmelor
                     break;
                 case DeviceOperation.RebootSystem:
                     RebootSystem();
+                    break;
+                case DeviceOperation.RebootGsm:
+                    RebootGsm();
+                    break;
+                case DeviceOperation.ReadLogInfo:
+                    ReadLogInfo(_operationRequester);
+                    break;
+                case DeviceOperation.ReadLogEvents:
+                    ReadLogEvents(_operationRequester, _pendingEventRange);
                     break;
             }
         }

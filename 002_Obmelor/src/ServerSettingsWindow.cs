@@ -25,7 +25,7 @@ namespace Obmelor
 
             _mainView = win;
 
-            textBoxAddressPrimary.Text = Settings.Default.UrlAddressPrimaryDefault;
+            textBoxAddressPrimary.Text = Settings.Default.UrlAddressPrimary;
             textBoxAddressSecondary.Text = Settings.Default.UrlAddressSecondary;
             textBoxPort.Text = Settings.Default.UrlPort;
 

@@ -48,6 +48,19 @@ namespace Obmelor.Tests
         }
 
         [Fact]
+        public void ZeusAdministratorsNotAuthorisedCallAndLogStatusAreSeparateFlags()
+        {
+            var data = new List<ConfigurationData>();
+            var administration = new ZEUS.AdministrationModelView(data, true);
+
+            administration.Administrators[1].LogStatus = true;
+
+            Assert.False(administration.Administrators[1].NotAuthorisedCall);
+            Assert.Equal("2", data.Single(d => d.Name == "LN11").Value);
+            Assert.Equal("", data.Single(d => d.Name == "LN10").Value);
+        }
+
+        [Fact]
         public void SylatoAdministrationLinksOnlyTheEventsItsDeviceHas()
         {
             string[] numbers = { "TN1", "TN2", "TN3", "TN4", "TN5" };

@@ -69,7 +69,10 @@ namespace Obmelor.Tests
             Connected((ui, window, controller) =>
             {
                 controller.RebootGsm();
-                ui.Until(() => controller.OperationsEnabled);
+                // Asked for while the reboot is under way: read once it is done.
+                var log = new LogReader();
+                controller.ReadLogInfo(log);
+                ui.Until(() => log.Replies.Count == 1);
                 Assert.Contains(";GSMRST;", window.Sent);
                 Assert.True(window.Model.Connected);
             });

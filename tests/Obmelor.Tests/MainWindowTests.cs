@@ -205,6 +205,8 @@ namespace Obmelor.Tests
             UiThread.Run(ui =>
             {
                 Settings.Default.UrlSecondaryDisabled = false;
+                Settings.Default.UrlAddressPrimary = "http://updates.example/own/";
+                Settings.Default.UrlAddressSecondary = "";
                 using (var window = new ObservedWindow())
                 using (var server = new ServerSettingsWindow(window))
                 {
@@ -213,6 +215,7 @@ namespace Obmelor.Tests
                     server.Controls.Find("textBoxPort", true).Single().Text = "2030";
                     ((Button)server.Controls.Find("buttonApply", true).Single()).PerformClick();
 
+                    Assert.Equal("http://updates.example/own/", Settings.Default.UrlAddressPrimary);
                     Assert.Equal("http://127.0.0.1", Settings.Default.UrlAddressSecondary);
                     Assert.Equal("2030", Settings.Default.UrlPort);
                 }

@@ -90,6 +90,17 @@ namespace Obmelor.Tests
         }
 
         [Fact]
+        public void RemoteLogInfoOfADeviceWithOneEventShowsTheCount()
+        {
+            Connected((ui, window, controller) =>
+            {
+                var text = TestWindow.All(window.Tabs).OfType<System.Windows.Forms.RichTextBox>().Single(t => t.Name == "richTextBox");
+                controller.ReadLogInfoRemote(window.Model.Configuration.LogPresenter);
+                ui.Until(() => text.Text == Resources.NumberOfLOGEventsOnRemoteDevice + 1);
+            }, () => new[] { "--log", "1" });
+        }
+
+        [Fact]
         public void SmsPastTheDailyLimitIsRefusedUntilTheCounterIsReset()
         {
             Connected((ui, window, controller) =>

@@ -58,6 +58,37 @@ namespace Obmelor.Tests
             Assert.Equal(before, string.Join(",", code.ValuesArray));
         }
 
+        [Fact]
+        public void PinCodesResetKeepsTheNotificationTheDeviceTypeHas()
+        {
+            var configuration = OneViewConfiguration.Create(c => new PinAccessViewSolo(c, 10, 2, false, true));
+            Assert.Equal("1", configuration.Data.Single(d => d.Name == "PINN").Value);
+
+            using (Form form = Show(configuration))
+                TestWindow.All(form).OfType<Button>().Single(b => b.Name == "buttonReset").PerformClick();
+
+            Assert.Equal("1", configuration.Data.Single(d => d.Name == "PINN").Value);
+        }
+
+        [Fact]
+        public void TheHotLineCaptionFollowsTheSelfUpdatingClock()
+        {
+            UiThread.Run(ui =>
+            {
+                var window = new TestWindow();
+                new MainController(window).DeviceTypeChanged(DeviceConfiguration.SOLO, null, null, false);
+                GroupBox hotLine = TestWindow.All(window.Tabs).OfType<GroupBox>().First(g => g.Name == "groupBoxTimeZone");
+
+                window.Entry("UDC").Value = "1";
+                window.Entry("UDC").Value = "";
+                Assert.Equal(Properties.Resources.HotLineSettingsSelfUpdatingClock, hotLine.Text);
+                window.Entry("UDC").Value = "1";
+
+                Assert.Equal(Properties.Resources.HotLineSettings, hotLine.Text);
+                Assert.True(hotLine.Controls[0].Enabled);
+            });
+        }
+
         private static Form Show(DeviceConfiguration configuration)
         {
             var tabs = new TabControl { Dock = DockStyle.Fill };

@@ -53,6 +53,26 @@ namespace Obmelor.Tests
             Assert.Equal("Apartment twelve", ValueOf(loaded, "NAME=2"));
         }
 
+        [Fact]
+        public void AServiceCodeRowWithABlankCellLoadsAndSoDoTheRowsAfterIt()
+        {
+            UiThread.Run(ui =>
+            {
+                string file = Path.Combine(_folder, "codes.xlsx");
+                var codes = new[]
+                {
+                    new ValuesArrayConfigurationData { Name = "SPIN1", Description = "Gate", ValuesArray = new[] { "1234", "100", "", "02", "0", "0", "0" } },
+                    new ValuesArrayConfigurationData { Name = "SPIN2", Description = "Door", ValuesArray = new[] { "5678", "100", "1", "02", "0", "0", "0" } }
+                };
+                ExcelUtils.CreateExtendedSoloSPinCodesTemplate(file).SaveParametersToFile(codes);
+
+                IList<ConfigurationData> loaded = ExcelUtils.CreateExtendedSoloSPinCodesTemplate(file).LoadParametersFromFile();
+
+                Assert.Equal(new[] { "SPIN1", "SPIN2" }, loaded.Select(c => c.Name));
+                Assert.Equal("", ((ValuesArrayConfigurationData)loaded[0]).ValuesArray[2]);
+            });
+        }
+
         private static List<IntercomKeypadGroup> Groups(bool lcd)
         {
             List<ConfigurationData> data = new List<ConfigurationData>();

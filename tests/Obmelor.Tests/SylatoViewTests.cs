@@ -67,6 +67,17 @@ namespace Obmelor.Tests
             }
         }
 
+        [Fact]
+        public void AHolidayOnThe29thOfFebruaryIsReadInAnyYear()
+        {
+            var configuration = OneViewConfiguration.Create(c => new SingleTimerView(c, 1, 2, true));
+            var view = (SingleTimerView)configuration.Tabs[0].Controls[0];
+
+            configuration.ParseConfiguration(";H1DAY=24.12,29.02;", false);
+
+            Assert.Equal(new[] { "29.02", "24.12" }, view.Presenter.ModelView.Holidays.Select(h => h.Day));
+        }
+
         /// <summary>A choice in the drop-down with the focus in it, written as the presenter writes it.</summary>
         static void Choose(ComboBox combo, int index)
         {

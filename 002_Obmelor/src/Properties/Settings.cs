@@ -20,6 +20,13 @@ namespace Obmelor.Properties {
 		public Settings()
 			: base() {
 			SetMarsContextSettings();
+			SetIxroRaContextSettings();
+			SetNoLogoContextSettings();
+			SetElrotraLogoContextSettings();
+			SetGarberoLogoContextSettings();
+			SetValroTiaLogoContextSettings();
+			SetGalverenLogoContextSettings();
+			SetMeldarelLogoContextSettings();
 			this.SettingsSaving += this.SettingsSavingEventHandler;
 		}
 		

@@ -120,7 +120,7 @@ namespace Obmelor.SOLO
             }
             set
             {
-                SetConfigurationDataProperty("FacilityCode2", _inputFacilityCode, value);
+                SetConfigurationDataProperty("InputFacilityCode", _inputFacilityCode, value);
             }
         }
 

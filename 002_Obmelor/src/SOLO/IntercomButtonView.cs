@@ -154,12 +154,9 @@ namespace Obmelor.SOLO
         }
 
 
-        /// <summary>
-        /// Changes only the panel, not _timeZoneEnabled or the group box caption and colour.
-        /// </summary>
         private void EnableIntercomButtonTimeZone(bool enabled)
         {
-            this.panelTimeZone.Enabled = enabled;
+            SelfClockChanged(enabled);
         }
 
         protected override void Dispose(bool disposing)

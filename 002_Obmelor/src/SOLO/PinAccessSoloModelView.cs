@@ -104,12 +104,12 @@ namespace Obmelor.SOLO
                 return;
 
             // These are the same defaults CreateData sets: left table to output 1, right table to
-            // output 2, joint control.
+            // output 2, joint control, notification as the device type has it.
             TableLeftOutput = _commonOutputModes[1];
             TableRightOutput = _commonOutputModes[2];
             ControlMode = _controlModes[0];
             if (_globalNotifModes != null)
-                GlobalNotifEnabled = _globalNotifModes[0];
+                GlobalNotifEnabled = AdminNotification ? _globalNotifModes[1] : _globalNotifModes[0];
             foreach (var output2Modes in Output2Pins)
                 output2Modes.ResetToDefaultData();
         }

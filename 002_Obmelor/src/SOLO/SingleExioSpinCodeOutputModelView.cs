@@ -115,7 +115,7 @@ namespace Obmelor.SOLO
             }
             set
             {
-                if (_moduleAppendix == null)
+                if (string.IsNullOrEmpty(_moduleAppendix))
                 {
                     SetSharedOutputProperty("1", (bool)value);
                 }
@@ -134,7 +134,7 @@ namespace Obmelor.SOLO
             }
             set
             {
-                if (_moduleAppendix == null)
+                if (string.IsNullOrEmpty(_moduleAppendix))
                 {
                     SetSharedOutputProperty("2", (bool)value);
                 }
@@ -149,7 +149,7 @@ namespace Obmelor.SOLO
         {
             get
             {
-                if (_moduleAppendix == null)
+                if (string.IsNullOrEmpty(_moduleAppendix))
                 {
                     return null;
                 }
@@ -158,7 +158,7 @@ namespace Obmelor.SOLO
             }
             set
             {
-                if (_moduleAppendix == null)
+                if (string.IsNullOrEmpty(_moduleAppendix))
                 {
                     return;
                 }
@@ -170,7 +170,7 @@ namespace Obmelor.SOLO
         {
             get
             {
-                if (_moduleAppendix == null)
+                if (string.IsNullOrEmpty(_moduleAppendix))
                 {
                     return null;
                 }
@@ -179,7 +179,7 @@ namespace Obmelor.SOLO
             }
             set
             {
-                if (_moduleAppendix == null)
+                if (string.IsNullOrEmpty(_moduleAppendix))
                 {
                     return;
                 }
@@ -192,9 +192,10 @@ namespace Obmelor.SOLO
             string value = _data.ValuesArray[ValueIndex];
             if (set)
             {
-                // The leading digit run holds the main-unit outputs; they are taken off here and
-                // put back in front after the module entry is placed, so module entries always
-                // follow them.
+                // The "0" default is dropped first, as for a main-unit output. The leading digit
+                // run holds the main-unit outputs; they are taken off here and put back in front
+                // after the module entry is placed, so module entries always follow them.
+                value = value.Replace("0", "");
                 string leadingNumber = Regex.Match(value, @"^\d+(?=.*)").Value;
                 // Only the characters '1' and '2' are trimmed, which are the two main-unit output
                 // digits.

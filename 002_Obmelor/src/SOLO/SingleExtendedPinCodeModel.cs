@@ -51,10 +51,10 @@ namespace Obmelor.SOLO
             set
             {
                 if (value == null) value = "";
-                if (value == "") value = "0";
                 // Leading zeros are dropped, so "007" becomes "7" while "0" stays "0"; "000" trims
-                // to empty.
+                // to empty, which is stored as "0" too.
                 if (value.Length > 1) value = value.TrimStart('0');
+                if (value == "") value = "0";
                 SetStringProperty("PinCode", _data, value);
                 // Enabling follows the value: any nonzero code turns the code on, clearing it
                 // turns it off.

@@ -94,7 +94,7 @@ namespace Obmelor.SOLO {
                 return GetConfigurationDataPropertyFromList(_facilityCodeInput, _facilityInputModes);
             }
             set {
-                SetConfigurationDataProperty("FacilityCode1", _facilityCodeInput, value);
+                SetConfigurationDataProperty("FacilityCodeInput", _facilityCodeInput, value);
             }
         }
 
@@ -242,6 +242,8 @@ namespace Obmelor.SOLO {
             }
             if (_showrRs485) {
                 BaudRate = _baudRateOptions[0];
+                RsMode = _rsModeOptions[0];
+                RsAddress = _rsAddressOptions[0];
             }
         }
 

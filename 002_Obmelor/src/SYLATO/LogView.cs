@@ -227,6 +227,9 @@ namespace Obmelor.SYLATO
         internal void SetFromToNumerics(int max)
         {
             SetLastEntriesNumerics(max);
+            // A range holds at least two events, so with fewer only the last entries are set.
+            if (max < 2)
+                return;
             // Keeping From one below the To maximum leaves room for To to be at least From + 1.
             numericUpDownFrom.Maximum = max - 1;
             numericUpDownTo.Maximum = max;
@@ -326,8 +329,9 @@ namespace Obmelor.SYLATO
 
         public void NotifyRemoteLogInfo(int dvcEvnCnt)
         {
-            // With zero events the read controls stay disabled and only the count is shown.
-            if (dvcEvnCnt > 0)
+            // A range holds at least two events: with fewer the read controls stay disabled and
+            // only the count is shown.
+            if (dvcEvnCnt > 1)
             {
                 EnableLogReadNumerics(true);
                 EnableLastLogNumerics(false);

@@ -17,8 +17,7 @@ namespace Obmelor.SYLATO
 		}
 
 		/// <summary>
-		/// Builds one timer page for each tab page given. FindOppositePresenter assumes exactly two
-		/// tabs.
+		/// Builds one timer page for each tab page given, one or two.
 		/// </summary>
 		public SYLATOTimerPresenter( DeviceConfiguration model, SYLATOTimerView view, bool showHolidays, params TabPage[] args )
 			: base( model, view )
@@ -50,11 +49,12 @@ namespace Obmelor.SYLATO
 		}
 
 		/// <summary>
-		/// Index 0 pairs with 1, and any other index pairs with 0.
+		/// Index 0 pairs with 1 where there is a second timer, and any other index pairs with 0; a
+		/// sole timer pairs with itself.
 		/// </summary>
 		private SingleTimerPresenter FindOppositePresenter( int index )
 		{
-			if( index == 0 )
+			if( index == 0 && _timerPresenters.Count > 1 )
 			{
 				return _timerPresenters[1];
 			}

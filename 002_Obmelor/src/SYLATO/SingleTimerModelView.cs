@@ -397,7 +397,7 @@ namespace Obmelor.SYLATO
                 foreach (var holiday in tmpHolidays)
                     tmpHolidayList.Add(new Holiday(Holiday.ParseTime(holiday)));
                 // Sorting by the full date gives calendar order within the year, since all entries
-                // share the current year.
+                // share one year.
                 var ordered = from t in tmpHolidayList
                               orderby t.GetDay()
                               select t;               
@@ -454,6 +454,7 @@ namespace Obmelor.SYLATO
     
     public class Holiday
     {
+        const int LEAP_YEAR = 2000;
         DateTime _day;
 
         public string Day
@@ -486,14 +487,13 @@ namespace Obmelor.SYLATO
         {
             DateTime tmp;
             // Stored values are written by ToString as "dd.MM"; the exact parse covers that form,
-            // and anything else falls back to culture-dependent DateTime.Parse, which throws on
-            // unparseable text.
-            if (!DateTime.TryParseExact(value, "dd.MM", CultureInfo.InvariantCulture, DateTimeStyles.None, out tmp))
+            // read in a leap year so that 29.02 parses in any year, and anything else falls back
+            // to culture-dependent DateTime.Parse, which throws on unparseable text.
+            if (!DateTime.TryParseExact(value + "." + LEAP_YEAR, "dd.MM.yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out tmp))
                 tmp = DateTime.Parse(value);
-            // Only day and month are kept; the year is forced to the current one, so ordering and
-            // equality of holidays ignore any year in the input. A 29.02 entry throws outside leap
-            // years.
-            return new DateTime(DateTime.Now.Year, tmp.Month, tmp.Day, 0, 0, 0);
+            // Only day and month are kept; the year is forced to a leap year, so ordering and
+            // equality of holidays ignore any year in the input and 29.02 is a day.
+            return new DateTime(LEAP_YEAR, tmp.Month, tmp.Day, 0, 0, 0);
         }
 
         public static DateTime ParseTime(string time)

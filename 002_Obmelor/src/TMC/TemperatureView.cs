@@ -83,7 +83,9 @@ namespace Obmelor.TMC
         {
             // Binds by position, so the administrators list must hold at least five items or the
             // indexer throws. The binding source must be filled with the model view before this
-            // runs, which CreateModelView does.
+            // runs, which CreateModelView does. The bindings to an earlier model view go first.
+            Utilities.ControlBindings.Clear(checkBox1, checkBox2, checkBox3, checkBox4, checkBox5);
+            _bl.Clear();
             _bl.Add(checkBox1.DataBindings.Add("Checked", administratorsBindingSource[0], "LinkToAdmin", false, DataSourceUpdateMode.OnPropertyChanged));
             _bl.Add(checkBox2.DataBindings.Add("Checked", administratorsBindingSource[1], "LinkToAdmin", false, DataSourceUpdateMode.OnPropertyChanged));
             _bl.Add(checkBox3.DataBindings.Add("Checked", administratorsBindingSource[2], "LinkToAdmin", false, DataSourceUpdateMode.OnPropertyChanged));

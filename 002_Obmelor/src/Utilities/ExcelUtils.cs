@@ -104,10 +104,13 @@ namespace Obmelor.Utilities
 
         /// <summary>
         /// Quit runs before the references are released, while the application object is still
-        /// usable.
+        /// usable. The book is marked saved first, so quitting asks nothing about changes made
+        /// while it was open, such as formulas recalculated on opening.
         /// </summary>
         protected void ReleaseObjects()
         {
+            if (_workBook != null)
+                _workBook.Saved = true;
             if (_app != null)
                 _app.Quit();
             ReleaseObject(_workSheet);

@@ -41,18 +41,17 @@ namespace Obmelor.Utilities
                         ValuesArrayConfigurationData spinCode = new ValuesArrayConfigurationData();
                         spinCode.ValuesArray = new string[8];
                         spinCode.Name = name;
-                        // Columns B and D to J must hold values: an empty cell gives null here and
-                        // the exception ends the whole load.
-                        spinCode.ValuesArray[0] = values.GetValue(1, 2).ToString();
+                        // An empty cell in columns B and D to J gives an empty value.
+                        spinCode.ValuesArray[0] = values.GetValue(1, 2) == null ? "" : values.GetValue(1, 2).ToString();
                         // Column C is the description and may be blank, giving an empty string.
                         spinCode.Description = values.GetValue(1, 3) == null ? "" : values.GetValue(1, 3).ToString();
-                        spinCode.ValuesArray[1] = (values.GetValue(1, 4).ToString());
-                        spinCode.ValuesArray[2] = (values.GetValue(1, 5).ToString());
-                        spinCode.ValuesArray[3] = (values.GetValue(1, 6).ToString());
-                        spinCode.ValuesArray[4] = (values.GetValue(1, 7).ToString());
-                        spinCode.ValuesArray[5] = (values.GetValue(1, 8).ToString());
-                        spinCode.ValuesArray[6] = (values.GetValue(1, 9).ToString());
-                        spinCode.ValuesArray[7] = (values.GetValue(1, 10).ToString());
+                        spinCode.ValuesArray[1] = values.GetValue(1, 4) == null ? "" : values.GetValue(1, 4).ToString();
+                        spinCode.ValuesArray[2] = values.GetValue(1, 5) == null ? "" : values.GetValue(1, 5).ToString();
+                        spinCode.ValuesArray[3] = values.GetValue(1, 6) == null ? "" : values.GetValue(1, 6).ToString();
+                        spinCode.ValuesArray[4] = values.GetValue(1, 7) == null ? "" : values.GetValue(1, 7).ToString();
+                        spinCode.ValuesArray[5] = values.GetValue(1, 8) == null ? "" : values.GetValue(1, 8).ToString();
+                        spinCode.ValuesArray[6] = values.GetValue(1, 9) == null ? "" : values.GetValue(1, 9).ToString();
+                        spinCode.ValuesArray[7] = values.GetValue(1, 10) == null ? "" : values.GetValue(1, 10).ToString();
                         spinCodes.Add(spinCode);
                     }
                 }

@@ -38,14 +38,14 @@ namespace Obmelor.Utilities
                         ValuesArrayConfigurationData spinCode = new ValuesArrayConfigurationData();
                         spinCode.ValuesArray = new string[7];
                         spinCode.Name = name;
-                        spinCode.ValuesArray[0] = values.GetValue(1, 2).ToString();
+                        spinCode.ValuesArray[0] = values.GetValue(1, 2) == null ? "" : values.GetValue(1, 2).ToString();
                         spinCode.Description = values.GetValue(1, 3) == null ? "" : values.GetValue(1, 3).ToString();
-                        spinCode.ValuesArray[1] = (values.GetValue(1, 4).ToString());
-                        spinCode.ValuesArray[2] = (values.GetValue(1, 5).ToString());
-                        spinCode.ValuesArray[3] = (values.GetValue(1, 6).ToString());
-                        spinCode.ValuesArray[4] = (values.GetValue(1, 7).ToString());
-                        spinCode.ValuesArray[5] = (values.GetValue(1, 8).ToString());
-                        spinCode.ValuesArray[6] = (values.GetValue(1, 9).ToString());
+                        spinCode.ValuesArray[1] = values.GetValue(1, 4) == null ? "" : values.GetValue(1, 4).ToString();
+                        spinCode.ValuesArray[2] = values.GetValue(1, 5) == null ? "" : values.GetValue(1, 5).ToString();
+                        spinCode.ValuesArray[3] = values.GetValue(1, 6) == null ? "" : values.GetValue(1, 6).ToString();
+                        spinCode.ValuesArray[4] = values.GetValue(1, 7) == null ? "" : values.GetValue(1, 7).ToString();
+                        spinCode.ValuesArray[5] = values.GetValue(1, 8) == null ? "" : values.GetValue(1, 8).ToString();
+                        spinCode.ValuesArray[6] = values.GetValue(1, 9) == null ? "" : values.GetValue(1, 9).ToString();
                         spinCodes.Add(spinCode);
                     }
                 }

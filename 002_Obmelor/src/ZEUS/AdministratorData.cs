@@ -208,7 +208,7 @@ namespace Obmelor.ZEUS
 
         /// <summary>
         /// args holds the number, the shared parameter list and the full-model flag, in that order.
-        /// The parameter list must have at least 11 entries, indexes 0 to 9 plus a separate last
+        /// The parameter list must have at least 12 entries, indexes 0 to 10 plus a separate last
         /// one.
         /// </summary>
         protected override void CreateData(params object[] args)
@@ -234,8 +234,6 @@ namespace Obmelor.ZEUS
             {
                 _linkAlarmInput3 = parameterList[2];
                 _linkAlarmInput4 = parameterList[3];
-                // NotAuthorisedCall and LogStatus both point to entry 9, so they read and write
-                // the same value.
                 _notAuthorisedCall = parameterList[9];
             }
             _powerDown = parameterList[4];
@@ -243,7 +241,7 @@ namespace Obmelor.ZEUS
             _periodicTest = parameterList[6];
             _simCardRefill = parameterList[7];
             _tamperSwitch = parameterList[8];
-            _logStatus = parameterList[9];
+            _logStatus = parameterList[10];
             // SystemOnOff uses the last entry of the list, wherever it is, not a fixed index.
             _systemOnOff = (from param in parameterList
                             select param).Last();

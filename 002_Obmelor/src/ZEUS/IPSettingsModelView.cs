@@ -164,12 +164,14 @@ namespace Obmelor.ZEUS
                     _ipAddressPrimary.Name,
                     _ipAddressSecondary.Name,
                     _ipPortNumber.Name,
-                    _ipPortNumber.Name,
                     _userName.Name,
                     _password.Name,
                     _ipSendingProtocol.Name,
                     _connectionType.Name,
-                    _maxResends.Name
+                    _maxResends.Name,
+                    _alarmServerIp1.Name,
+                    _alarmServerIp2.Name,
+                    _alarmServerPort.Name
                 };
         }
         #endregion

@@ -26,7 +26,7 @@ namespace Obmelor.ZEUS
         {
             // The list index 0 is the fallback passed in, along with the stored value.
             get { return GetConfigurationDataPropertyFromList(_inputMode, _inputModes, 0); }
-            set { SetConfigurationDataProperty("InputMode", _inputMode, value); }
+            set { SetConfigurationDataProperty("Input1Mode", _inputMode, value); }
         }
         
         public int InputPulseLength
@@ -54,7 +54,7 @@ namespace Obmelor.ZEUS
         public int InputMaxEvents
         {
             get { return GetIntProperty(_inputMaxEvents, 0, 10000, 0); }
-            set { SetIntProperty("InputTimeInterval", _inputMaxEvents, value, 0, 10000); }
+            set { SetIntProperty("InputMaxEvents", _inputMaxEvents, value, 0, 10000); }
         }
 
         public int InputBlockTime
