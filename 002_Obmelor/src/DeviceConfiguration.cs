@@ -588,6 +588,13 @@ namespace Obmelor
 
         #region Serialization
 
+        /// <summary>
+        /// One serializer of the Data element for every read and write: one made with a root
+        /// attribute is not cached by the framework, so each would build a new assembly.
+        /// </summary>
+        private static readonly XmlSerializer DataSerializer =
+            new XmlSerializer(typeof(List<ConfigurationData>), new XmlRootAttribute("Data"));
+
         public XmlSchema GetSchema()
         {
             return null;
@@ -607,10 +614,7 @@ namespace Obmelor
             // Only a Data child is accepted; any other node aborts loading.
             if (r.Name == "Data")
             {
-                XmlRootAttribute xRoot = new XmlRootAttribute();
-                xRoot.ElementName = "Data";
-                XmlSerializer s = new XmlSerializer(typeof(List<ConfigurationData>), xRoot);
-                newData = (List<ConfigurationData>)s.Deserialize(r); 
+                newData = (List<ConfigurationData>)DataSerializer.Deserialize(r); 
             }
             else
                 throw new XmlException("Unexpected node: " + r.Name);
@@ -633,10 +637,7 @@ namespace Obmelor
             // lives on the document wrapper.
             OnDataEndEdit();
             //Write configuration data
-            XmlRootAttribute xRoot = new XmlRootAttribute();
-            xRoot.ElementName = "Data";
-            XmlSerializer s = new XmlSerializer(typeof(List<ConfigurationData>), xRoot);
-            s.Serialize(w, _data.ToList());
+            DataSerializer.Serialize(w, _data.ToList());
         }
 
         #endregion //Serialization

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 
@@ -66,8 +67,9 @@ namespace Obmelor
             string s = "";
 
             ipValid = IsIpValid(textBoxAddressSecondary.Text);
-            // The port must be exactly four characters, so "8080" passes and "80" fails.
-            portValid = textBoxPort.TextLength == 4;
+            // The port must be a number from 1 to 65535, digits only.
+            ushort port;
+            portValid = ushort.TryParse(textBoxPort.Text, NumberStyles.None, CultureInfo.InvariantCulture, out port) && port > 0;
 
             // Settings are written only when address and port are both valid.
             if (ipValid & portValid)
@@ -106,8 +108,8 @@ namespace Obmelor
             Uri isItWellFormed = null;
 
             string s = textBoxAddressPrimary.Text;
-            //if there is no protocol include it, if protocol is http just pass
-            string p = s.ToLower().StartsWith("http://") ? "" : "http://";
+            //if there is no protocol include it, if protocol is http or https just pass
+            string p = s.ToLower().StartsWith("http://") || s.ToLower().StartsWith("https://") ? "" : "http://";
 
             bool protocolOk = false;
 

@@ -212,12 +212,12 @@ namespace Obmelor.Tests
                 {
                     server.Show();
                     server.Controls.Find("textBoxAddressSecondary", true).Single().Text = "http://127.0.0.1";
-                    server.Controls.Find("textBoxPort", true).Single().Text = "2030";
+                    server.Controls.Find("textBoxPort", true).Single().Text = "80";
                     ((Button)server.Controls.Find("buttonApply", true).Single()).PerformClick();
 
                     Assert.Equal("http://updates.example/own/", Settings.Default.UrlAddressPrimary);
                     Assert.Equal("http://127.0.0.1", Settings.Default.UrlAddressSecondary);
-                    Assert.Equal("2030", Settings.Default.UrlPort);
+                    Assert.Equal("80", Settings.Default.UrlPort);
                 }
             });
         }

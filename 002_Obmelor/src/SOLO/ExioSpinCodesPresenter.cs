@@ -34,6 +34,7 @@ namespace Obmelor.SOLO
         {
             ExioSpinCodeOuputsView outputsView = new ExioSpinCodeOuputsView(_model, codeNumber, _connectedModules);
             outputsView.ShowDialog();
+            outputsView.Dispose();
         }
 
         public TimerRange GetCodeAccessTimeRange(int position)

@@ -144,8 +144,7 @@ namespace Obmelor.SOLO
 			}
 
 			// These guards must match ChangeInputsDisplay: only inputs that kept their binding get
-			// a mode list. A count above 4 still fills all four, because the fourth check is an
-			// equality test.
+			// a mode list. A count above 4 fills all four.
 			if (_inputsCount >= 1)
 				comboBoxInput1Mode.DataSource = InputsModelView.InputModes;
 
@@ -155,7 +154,7 @@ namespace Obmelor.SOLO
 			if (_inputsCount >= 3)
 				comboBoxInput3Mode.DataSource = InputsModelView.InputModes;
 
-			if (_inputsCount == 4)
+			if (_inputsCount >= 4)
 				comboBoxInput4Mode.DataSource = InputsModelView.InputModes;
 
 			// The combo box lists are assigned before this line so that each bound SelectedItem

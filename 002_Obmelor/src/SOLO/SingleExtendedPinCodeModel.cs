@@ -161,8 +161,7 @@ namespace Obmelor.SOLO
                 if (String.IsNullOrEmpty(_data.BaseModuleAppendix))
                 {
                     _data.BaseModuleAppendix = searchedValue;
-                    // Returns before OnPropertyChanged, so the first output assigned raises no
-                    // change notification; the insertion branch returns early the same way.
+                    OnPropertyChanged("Output" + outputNumber);
                     return;
                 }
                 else if (!_data.BaseModuleAppendix.Contains(searchedValue))
@@ -175,6 +174,7 @@ namespace Obmelor.SOLO
                         if (result < 0)
                         {
                             _data.BaseModuleAppendix = _data.BaseModuleAppendix.Insert(i, searchedValue);
+                            OnPropertyChanged("Output" + outputNumber);
                             return;
                         }
                     }

@@ -162,7 +162,7 @@ namespace Obmelor.SYLATO
         public int ClosePulseDelay
         {
             get { return GetIntProperty(_closePulseDelay, 0, 10000, 60); }
-            set { SetIntProperty("DelayClosePulse", _closePulseDelay, value, 0, 10000); }
+            set { SetIntProperty("ClosePulseDelay", _closePulseDelay, value, 0, 10000); }
         }
 
         public int Input1Delay

@@ -97,8 +97,8 @@ namespace Obmelor.SYLATO {
                 // gives 0, "SUN" gives 6, "HOL" gives 7, right after the seven weekday tabs.
                 return Array.FindIndex(APPENDIXES, x => x.Equals(appendix)) - 1;
             }
-            // Any other mode maps to the first tab.
-            return 0;
+            // Any other mode has the daily tab first and the holiday tab after it.
+            return appendix.Equals(APPENDIXES.Last()) ? 1 : 0;
         }
 
         private void CreatePages(TabPage[] args) {
@@ -190,8 +190,10 @@ namespace Obmelor.SYLATO {
                 // not used.
                 h = tab.Handle;
                 // The grids in _timers are reused, so each rebuild re-adds the same controls to
-                // fresh pages.
+                // fresh pages; the old pages let go of them and are disposed.
+                var oldPages = tab.TabPages.Cast<TabPage>().ToList();
                 tab.TabPages.Clear();
+                foreach (TabPage page in oldPages) { page.Controls.Clear(); page.Dispose(); }
                 if (value == 0) {
                     TabPage o = _timerView.AddPage(TAB_NAMES[0]);
                     o.Controls.Add(_timers[0]);

@@ -184,6 +184,7 @@ namespace Obmelor.SYLATO
                 if (_modelView.Holidays.Count > 0 && _modelView.Holidays.Count < 2)
                 { Presenter.AddRemovePages(_modelView.TimerMode, true); }
             }
+            dateDialog.Dispose();
         }
 
         private void dataGridViewHolidays_CellMouseUp(object sender, DataGridViewCellMouseEventArgs e)

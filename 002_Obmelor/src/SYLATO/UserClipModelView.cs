@@ -195,8 +195,7 @@ namespace Obmelor.SYLATO
 				if( string.IsNullOrEmpty( _data.BaseModuleAppendix ) )
 				{
 					_data.BaseModuleAppendix = outputString;
-					// This early return skips OnPropertyChanged, and so does the insert path
-					// below.
+					OnPropertyChanged( "Output" + outputNumber );
 					return;
 				}
 				else if( !_data.BaseModuleAppendix.Contains( outputString ) )
@@ -206,6 +205,7 @@ namespace Obmelor.SYLATO
 						if( string.Compare( outputString, 0, _data.BaseModuleAppendix, i, 1 ) < 0 )
 						{
 							_data.BaseModuleAppendix = _data.BaseModuleAppendix.Insert( i, outputString );
+							OnPropertyChanged( "Output" + outputNumber );
 							return;
 						}
 					}

@@ -105,15 +105,17 @@ namespace Obmelor.Utilities
                     phoneNumberList.Clear();
                     if (File.Exists(PhoneListFolder + fileName))
                     {
-                        XmlTextReader reader = new XmlTextReader(PhoneListFolder + fileName);
-                        reader.XmlResolver = null;
-                        while (reader.Read())
+                        using (XmlTextReader reader = new XmlTextReader(PhoneListFolder + fileName))
                         {
-                            if (reader.NodeType == XmlNodeType.Element)
-                                if (reader.Name == "No")
-                                    phoneNumberList.Add(reader.ReadElementContentAsString());
+                            reader.XmlResolver = null;
+                            while (reader.Read())
+                            {
+                                if (reader.NodeType == XmlNodeType.Element)
+                                    if (reader.Name == "No")
+                                        phoneNumberList.Add(reader.ReadElementContentAsString());
+                            }
+                            reader.Close();
                         }
-                        reader.Close();
 
                     }
                 }
@@ -155,22 +157,24 @@ namespace Obmelor.Utilities
 
                 try
                 {
-                    XmlTextReader reader = new XmlTextReader(PhoneListFolder + fileName);
-                    reader.XmlResolver = null;
-                    while (reader.Read())
+                    using (XmlTextReader reader = new XmlTextReader(PhoneListFolder + fileName))
                     {
-                        if (reader.NodeType == XmlNodeType.Element)
-                            if (reader.Name == "No")
-                            {
-
-                                if (reader.ReadElementString().Equals(phoneNumber))
+                        reader.XmlResolver = null;
+                        while (reader.Read())
+                        {
+                            if (reader.NodeType == XmlNodeType.Element)
+                                if (reader.Name == "No")
                                 {
-                                    reader.Close();
-                                    return true;
+
+                                    if (reader.ReadElementString().Equals(phoneNumber))
+                                    {
+                                        reader.Close();
+                                        return true;
+                                    }
                                 }
-                            }
+                        }
+                        reader.Close();
                     }
-                    reader.Close();
                 }
                 catch (XmlException xmle)
                 {

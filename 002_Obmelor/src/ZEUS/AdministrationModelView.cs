@@ -160,6 +160,7 @@ namespace Obmelor.ZEUS
 			_autoCall.Value = "0";
 			_autoTest.Value = "0";
             _securityLevel.Value = "0";
+            _testSmsSendingTime.Value = "0";
 		}
 
 		#endregion

@@ -196,14 +196,15 @@ namespace Obmelor.ZEUS
             base(modelData, number, lnParameters, fullModel)
         {}
         /// <summary>
-        /// Only the phone number entry is cleared here. The shared event flags, which other numbers
-        /// also use, are left unchanged.
+        /// Only the phone number entry is cleared here, back to the Default (both) mode. The shared
+        /// event flags, which other numbers also use, are left unchanged.
         /// </summary>
         public override void ResetToDefaultData()
         {
             _groupData.Value = "";
             _groupData.NameSuffix = "";
             _groupData.Description = "";
+            _currentState = _controlStates[0];
         }
 
         /// <summary>

@@ -69,7 +69,7 @@ namespace Obmelor.ZEUS
         /// Values are held to the range 0 to 1000 on both read and write. The last getter argument,
         /// 0, is passed alongside that range.
         /// </summary>
-        public int MaxResend { get { return GetIntProperty(_maxResends, 0, 1000, 0); } set { SetIntProperty("MaxResends", _maxResends, value, 0, 1000); } }
+        public int MaxResend { get { return GetIntProperty(_maxResends, 0, 1000, 0); } set { SetIntProperty("MaxResend", _maxResends, value, 0, 1000); } }
 
         public string AlarmServerIp1 { get { return _alarmServerIp1.Value; } set { SetStringProperty("AlarmServerIp1", _alarmServerIp1, value); } }
         public string AlarmServerIp2 { get { return _alarmServerIp2.Value; } set { SetStringProperty("AlarmServerIp2", _alarmServerIp2, value); } }

@@ -60,7 +60,7 @@ namespace Obmelor.ZEUS
         public int InputBlockTime
         {
             get { return GetIntProperty(_inputBlockTime, 0, 10000, 0); }
-            set { SetIntProperty("InputTimeInterval", _inputBlockTime, value, 0, 10000); }
+            set { SetIntProperty("InputBlockTime", _inputBlockTime, value, 0, 10000); }
         }
 
         public SingleInputModelView(IList<ConfigurationData> modelData, int inputNumber) : base(modelData, inputNumber)

@@ -127,7 +127,7 @@ namespace Obmelor.ZEUS
         public ConfigurationData SmsTekstMode
         {
              get { return GetConfigurationDataPropertyFromList(_smsTekstMode, _smsTekstModes); } 
-             set { SetConfigurationDataProperty("SmsTextMode", _smsTekstMode, value); } 
+             set { SetConfigurationDataProperty("SmsTekstMode", _smsTekstMode, value); } 
              
         }
 
