@@ -129,6 +129,14 @@ namespace Obmelor.Utilities
         }
 
         /// <summary>
+        /// The text of one cell of a row read as values[1, column]; a blank cell gives "".
+        /// </summary>
+        protected static string CellText(Array values, int column)
+        {
+            return values.GetValue(1, column) == null ? "" : values.GetValue(1, column).ToString();
+        }
+
+        /// <summary>
         /// A header row of name, the value's title and description, then one such row per entry.
         /// </summary>
         protected static List<string[]> ValueRows(IEnumerable<ConfigurationData> entries, string valueTitle)

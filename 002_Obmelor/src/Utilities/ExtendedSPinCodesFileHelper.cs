@@ -33,7 +33,7 @@ namespace Obmelor.Utilities
                     // A multi-cell range returns a one-based two-dimensional array, so column A is
                     // at (1, 1) and column J at (1, 10).
                     Array values = (Array)_workSheet.Range["A" + row, "J" + row].Cells.Value;
-                    string name = values.GetValue(1, 1) == null ? "" : values.GetValue(1, 1).ToString();
+                    string name = CellText(values, 1);
                     // Only rows whose first cell starts with "SPIN" in any case are codes; headers
                     // and notes are passed over.
                     if (name.ToUpper().StartsWith("SPIN"))
@@ -42,16 +42,16 @@ namespace Obmelor.Utilities
                         spinCode.ValuesArray = new string[8];
                         spinCode.Name = name;
                         // An empty cell in columns B and D to J gives an empty value.
-                        spinCode.ValuesArray[0] = values.GetValue(1, 2) == null ? "" : values.GetValue(1, 2).ToString();
+                        spinCode.ValuesArray[0] = CellText(values, 2);
                         // Column C is the description and may be blank, giving an empty string.
-                        spinCode.Description = values.GetValue(1, 3) == null ? "" : values.GetValue(1, 3).ToString();
-                        spinCode.ValuesArray[1] = values.GetValue(1, 4) == null ? "" : values.GetValue(1, 4).ToString();
-                        spinCode.ValuesArray[2] = values.GetValue(1, 5) == null ? "" : values.GetValue(1, 5).ToString();
-                        spinCode.ValuesArray[3] = values.GetValue(1, 6) == null ? "" : values.GetValue(1, 6).ToString();
-                        spinCode.ValuesArray[4] = values.GetValue(1, 7) == null ? "" : values.GetValue(1, 7).ToString();
-                        spinCode.ValuesArray[5] = values.GetValue(1, 8) == null ? "" : values.GetValue(1, 8).ToString();
-                        spinCode.ValuesArray[6] = values.GetValue(1, 9) == null ? "" : values.GetValue(1, 9).ToString();
-                        spinCode.ValuesArray[7] = values.GetValue(1, 10) == null ? "" : values.GetValue(1, 10).ToString();
+                        spinCode.Description = CellText(values, 3);
+                        spinCode.ValuesArray[1] = CellText(values, 4);
+                        spinCode.ValuesArray[2] = CellText(values, 5);
+                        spinCode.ValuesArray[3] = CellText(values, 6);
+                        spinCode.ValuesArray[4] = CellText(values, 7);
+                        spinCode.ValuesArray[5] = CellText(values, 8);
+                        spinCode.ValuesArray[6] = CellText(values, 9);
+                        spinCode.ValuesArray[7] = CellText(values, 10);
                         spinCodes.Add(spinCode);
                     }
                 }

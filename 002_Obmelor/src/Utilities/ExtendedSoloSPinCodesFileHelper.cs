@@ -31,21 +31,21 @@ namespace Obmelor.Utilities
                 for (int row = 1; row <= rowCount; row++)
                 {
                     Array values = (Array)_workSheet.Range["A" + row, "I" + row].Cells.Value;
-                    string name = values.GetValue(1, 1) == null ? "" : values.GetValue(1, 1).ToString();
+                    string name = CellText(values, 1);
                     // Rows count as codes only when column A starts with "SPIN", ignoring case.
                     if (name.ToUpper().StartsWith("SPIN"))
                     {
                         ValuesArrayConfigurationData spinCode = new ValuesArrayConfigurationData();
                         spinCode.ValuesArray = new string[7];
                         spinCode.Name = name;
-                        spinCode.ValuesArray[0] = values.GetValue(1, 2) == null ? "" : values.GetValue(1, 2).ToString();
-                        spinCode.Description = values.GetValue(1, 3) == null ? "" : values.GetValue(1, 3).ToString();
-                        spinCode.ValuesArray[1] = values.GetValue(1, 4) == null ? "" : values.GetValue(1, 4).ToString();
-                        spinCode.ValuesArray[2] = values.GetValue(1, 5) == null ? "" : values.GetValue(1, 5).ToString();
-                        spinCode.ValuesArray[3] = values.GetValue(1, 6) == null ? "" : values.GetValue(1, 6).ToString();
-                        spinCode.ValuesArray[4] = values.GetValue(1, 7) == null ? "" : values.GetValue(1, 7).ToString();
-                        spinCode.ValuesArray[5] = values.GetValue(1, 8) == null ? "" : values.GetValue(1, 8).ToString();
-                        spinCode.ValuesArray[6] = values.GetValue(1, 9) == null ? "" : values.GetValue(1, 9).ToString();
+                        spinCode.ValuesArray[0] = CellText(values, 2);
+                        spinCode.Description = CellText(values, 3);
+                        spinCode.ValuesArray[1] = CellText(values, 4);
+                        spinCode.ValuesArray[2] = CellText(values, 5);
+                        spinCode.ValuesArray[3] = CellText(values, 6);
+                        spinCode.ValuesArray[4] = CellText(values, 7);
+                        spinCode.ValuesArray[5] = CellText(values, 8);
+                        spinCode.ValuesArray[6] = CellText(values, 9);
                         spinCodes.Add(spinCode);
                     }
                 }
