@@ -288,6 +288,19 @@ namespace Obmelor
             String moduleName = currentProcess.MainModule.ModuleName.ToString();
             String moduleExtensionLess = Path.GetFileNameWithoutExtension(moduleName);
             Process[] pas;
+            String[] args = Environment.GetCommandLineArgs();
+            int restartedFrom;
+            if (args.Length > 1 && Int32.TryParse(args[1], out restartedFrom))
+            {
+                try
+                {
+                    Process.GetProcessById(restartedFrom).WaitForExit();
+                }
+                catch (ArgumentException)
+                {
+                    // The copy that restarted this one has already exited.
+                }
+            }
             // Matches by executable name, so any process with the same file name counts, including
             // one started from another folder. The current process is in the list too, which is
             // why more than one match means another copy is running.
@@ -340,11 +353,11 @@ namespace Obmelor
         private void MainWindow_InputLanguageChanged(object sender, InputLanguageChangedEventArgs e)
         {
             // The language and protocol changes restart the application. A new process is
-            // launched, then this message loop ends. The single-instance check in the new copy can
-            // still see this process if it hasn't exited yet.
+            // launched with this process's id, then this message loop ends. The new copy waits for
+            // this process to exit before its single-instance check.
             mainWindow.Dispose();
             Properties.Settings.Default.Reload();
-            Process.Start(Assembly.GetExecutingAssembly().Location);
+            Process.Start(Assembly.GetExecutingAssembly().Location, Process.GetCurrentProcess().Id.ToString());
             ExitThread();
         }
 
@@ -389,7 +402,7 @@ namespace Obmelor
         void mainWindow_ConnectionProtocolChanged()
         {
             this.mainWindow.Dispose();
-            Process.Start(Assembly.GetExecutingAssembly().Location);
+            Process.Start(Assembly.GetExecutingAssembly().Location, Process.GetCurrentProcess().Id.ToString());
             ExitThread();
         }
 
