@@ -137,6 +137,23 @@ namespace Obmelor.Utilities
         }
 
         /// <summary>
+        /// A code read back from a row laid out as ValuesArrayRows writes it: the first value in
+        /// column B, the description in C, the other values from D on. A blank cell gives an
+        /// empty value.
+        /// </summary>
+        protected static ValuesArrayConfigurationData ValuesArrayFromRow(Array values, string name, int valueCount)
+        {
+            ValuesArrayConfigurationData code = new ValuesArrayConfigurationData();
+            code.ValuesArray = new string[valueCount];
+            code.Name = name;
+            code.ValuesArray[0] = CellText(values, 2);
+            code.Description = CellText(values, 3);
+            for (int i = 1; i < valueCount; i++)
+                code.ValuesArray[i] = CellText(values, i + 3);
+            return code;
+        }
+
+        /// <summary>
         /// A header row of name, the value's title and description, then one such row per entry.
         /// </summary>
         protected static List<string[]> ValueRows(IEnumerable<ConfigurationData> entries, string valueTitle)

@@ -37,23 +37,7 @@ namespace Obmelor.Utilities
                     // Only rows whose first cell starts with "SPIN" in any case are codes; headers
                     // and notes are passed over.
                     if (name.ToUpper().StartsWith("SPIN"))
-                    {
-                        ValuesArrayConfigurationData spinCode = new ValuesArrayConfigurationData();
-                        spinCode.ValuesArray = new string[8];
-                        spinCode.Name = name;
-                        // An empty cell in columns B and D to J gives an empty value.
-                        spinCode.ValuesArray[0] = CellText(values, 2);
-                        // Column C is the description and may be blank, giving an empty string.
-                        spinCode.Description = CellText(values, 3);
-                        spinCode.ValuesArray[1] = CellText(values, 4);
-                        spinCode.ValuesArray[2] = CellText(values, 5);
-                        spinCode.ValuesArray[3] = CellText(values, 6);
-                        spinCode.ValuesArray[4] = CellText(values, 7);
-                        spinCode.ValuesArray[5] = CellText(values, 8);
-                        spinCode.ValuesArray[6] = CellText(values, 9);
-                        spinCode.ValuesArray[7] = CellText(values, 10);
-                        spinCodes.Add(spinCode);
-                    }
+                        spinCodes.Add(ValuesArrayFromRow(values, name, 8));
                 }
             }
             catch (Exception ex)

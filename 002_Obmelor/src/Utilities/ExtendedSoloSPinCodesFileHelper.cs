@@ -34,20 +34,7 @@ namespace Obmelor.Utilities
                     string name = CellText(values, 1);
                     // Rows count as codes only when column A starts with "SPIN", ignoring case.
                     if (name.ToUpper().StartsWith("SPIN"))
-                    {
-                        ValuesArrayConfigurationData spinCode = new ValuesArrayConfigurationData();
-                        spinCode.ValuesArray = new string[7];
-                        spinCode.Name = name;
-                        spinCode.ValuesArray[0] = CellText(values, 2);
-                        spinCode.Description = CellText(values, 3);
-                        spinCode.ValuesArray[1] = CellText(values, 4);
-                        spinCode.ValuesArray[2] = CellText(values, 5);
-                        spinCode.ValuesArray[3] = CellText(values, 6);
-                        spinCode.ValuesArray[4] = CellText(values, 7);
-                        spinCode.ValuesArray[5] = CellText(values, 8);
-                        spinCode.ValuesArray[6] = CellText(values, 9);
-                        spinCodes.Add(spinCode);
-                    }
+                        spinCodes.Add(ValuesArrayFromRow(values, name, 7));
                 }
             }
             catch (Exception ex)
