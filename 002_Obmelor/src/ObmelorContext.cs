@@ -283,11 +283,6 @@ namespace Obmelor
         private Boolean CheckAnotherInstance()
         {
             Boolean result = false;
-
-            Process currentProcess = Process.GetCurrentProcess();
-            String moduleName = currentProcess.MainModule.ModuleName.ToString();
-            String moduleExtensionLess = Path.GetFileNameWithoutExtension(moduleName);
-            Process[] pas;
             String[] args = Environment.GetCommandLineArgs();
             int restartedFrom;
             if (args.Length > 1 && Int32.TryParse(args[1], out restartedFrom))
@@ -301,6 +296,11 @@ namespace Obmelor
                     // The copy that restarted this one has already exited.
                 }
             }
+
+            Process currentProcess = Process.GetCurrentProcess();
+            String moduleName = currentProcess.MainModule.ModuleName.ToString();
+            String moduleExtensionLess = Path.GetFileNameWithoutExtension(moduleName);
+            Process[] pas;
             // Matches by executable name, so any process with the same file name counts, including
             // one started from another folder. The current process is in the list too, which is
             // why more than one match means another copy is running.

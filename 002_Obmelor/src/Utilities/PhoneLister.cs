@@ -114,7 +114,6 @@ namespace Obmelor.Utilities
                                     if (reader.Name == "No")
                                         phoneNumberList.Add(reader.ReadElementContentAsString());
                             }
-                            reader.Close();
                         }
 
                     }
@@ -167,13 +166,9 @@ namespace Obmelor.Utilities
                                 {
 
                                     if (reader.ReadElementString().Equals(phoneNumber))
-                                    {
-                                        reader.Close();
                                         return true;
-                                    }
                                 }
                         }
-                        reader.Close();
                     }
                 }
                 catch (XmlException xmle)
