@@ -214,6 +214,12 @@ namespace Obmelor.SOLO
             }
 
             _data.ValuesArray[ValueIndex] = value;
+            // As for a main-unit output, once the last output is cleared the value falls back to
+            // "0" instead of staying empty.
+            if (value == "")
+            {
+                ResetToDefaultData();
+            }
             // An empty property name signals that all bound properties may have changed, including
             // CheckedOutputs.
             OnPropertyChanged("");
