@@ -10,9 +10,9 @@ namespace DeviceConnector
         /// <summary>
         /// Both values are stored as given, and null is accepted.
         /// </summary>
-        public CommandsUploadedEventArgs(string initMesssage, string phoneNumber)
+        public CommandsUploadedEventArgs(string initMessage, string phoneNumber)
         {
-            InitMessage = initMesssage;
+            InitMessage = initMessage;
             PhoneNumber = phoneNumber;
         }
     }
