@@ -8,11 +8,7 @@ namespace MsiVersionInfo
         {
             // File.Exists returns false for null, empty, invalid or inaccessible paths, never
             // throws.
-            if (!File.Exists(path))
-                return false;
-            else
-                return true;
-            
+            return File.Exists(path);
         }
     }
 }
