@@ -63,7 +63,8 @@ namespace Obmelor
         public const string ZEUS_VD_LITE = "ZEUS4 VD Lite";
 
         /// <summary>
-        /// Hardware versions by their number of outputs: one (TMC1, WLOCK) or two (the SOLO family).
+        /// Hardware versions by their number of outputs: one (SYLATO1, TMC1, WLOCK) or two (SYLATO2,
+        /// the SOLO family).
         /// </summary>
         public const int VERSION_1 = 1;
         public const int VERSION_2 = 2;

@@ -28,7 +28,7 @@ namespace Obmelor
         {
             List<System.Windows.Forms.UserControl> controls = new List<System.Windows.Forms.UserControl>
             {
-                new UsersView(this, _deviceType.ClipsCount, 1),
+                new UsersView(this, _deviceType.ClipsCount, VERSION_1),
                 new InputsView(this, false),
                 new OutputsView(this, false),
                 new AdministrationView(this, false, false, false, false)
@@ -40,7 +40,7 @@ namespace Obmelor
             // configuration never shows it.
             if (_deviceType.SupportsTimer)
             {
-                controls.Add(new SYLATOTimerView(this, 1, _deviceType.SupportsHolidays));
+                controls.Add(new SYLATOTimerView(this, VERSION_1, _deviceType.SupportsHolidays));
             }
 
             return controls;

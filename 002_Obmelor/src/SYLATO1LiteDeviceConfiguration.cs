@@ -37,17 +37,17 @@ namespace Obmelor
         {
             if (args != null && args.Length > 0)
             {
-                DeviceType t = (DeviceType)args[0];
+                DeviceType deviceType = (DeviceType)args[0];
                 // For remote devices only the user and PIN counts are taken over, and the default
                 // special-code count and other flags stay as they are. Otherwise the passed type
                 // replaces the defaults completely.
-                if (t.RemoteType)
+                if (deviceType.RemoteType)
                 {
-                    _deviceType.ClipsCount = t.ClipsCount;
-                    _deviceType.PinsCount = t.PinsCount;
+                    _deviceType.ClipsCount = deviceType.ClipsCount;
+                    _deviceType.PinsCount = deviceType.PinsCount;
                 }
                 else
-                    _deviceType = t;
+                    _deviceType = deviceType;
             }
             return GetControls();
         }
@@ -55,8 +55,8 @@ namespace Obmelor
         {
             List<UserControl> controls = new List<UserControl>()
             {
-                new PinAccessViewSolo(this, _deviceType.PinsCount, 1, false, _deviceType.PinCodeTypeNotif, true),
-                new UsersView(this, _deviceType.ClipsCount, 1),
+                new PinAccessViewSolo(this, _deviceType.PinsCount, VERSION_1, false, _deviceType.PinCodeTypeNotif, true),
+                new UsersView(this, _deviceType.ClipsCount, VERSION_1),
                 new InputsView(this, false),
                 new OutputsView(this, false),
                 new WiegandView(this, true, false, false, false), new AdministrationView(this, false, false, false, false),
@@ -64,9 +64,9 @@ namespace Obmelor
             };
             // The special-code view is placed right after the PIN view, at index 1.
             if (_deviceType.SPinCodesCount > 0)
-                controls.Insert(1, new SpinCodeView(this, _deviceType.SPinCodesCount, 1));
+                controls.Insert(1, new SpinCodeView(this, _deviceType.SPinCodesCount, VERSION_1));
 			if (_deviceType.SupportsTimer)
-				controls.Add(new SYLATOTimerView(this, 1, _deviceType.SupportsHolidays));
+				controls.Add(new SYLATOTimerView(this, VERSION_1, _deviceType.SupportsHolidays));
 			// The log view is added last, so it always stays the final screen whether or not the
 			// timer view is present.
 			controls.Add(new LogView(this,true,true,false));

@@ -19,7 +19,7 @@ namespace Obmelor
         /// Defaults hold zero PIN codes, so the PIN page stays hidden until the unit reports a
         /// positive count.
         /// </summary>
-        private DeviceType _deviceType = new DeviceType(PINS_COUNT, CLIPS_COUNT, false, FW_TYPE, (string[]) null, false);
+        private DeviceType _deviceType = new DeviceType(PINS_COUNT, CLIPS_COUNT, false, FW_TYPE, null, false);
 
         public SYLATO2DeviceConfiguration()
         {
@@ -42,14 +42,14 @@ namespace Obmelor
             // A PIN count of zero or less hides the PIN code page entirely.
             if (_deviceType.PinsCount > 0)
             {
-                controls.Add(new PinAccessViewSolo(this, _deviceType.PinsCount, 2, true,
+                controls.Add(new PinAccessViewSolo(this, _deviceType.PinsCount, VERSION_2, true,
                     _deviceType.PinCodeTypeNotif, true));
             }
-            controls.Add(new UsersView(this, _deviceType.ClipsCount, 2));
+            controls.Add(new UsersView(this, _deviceType.ClipsCount, VERSION_2));
             controls.Add(new InputsView(this, true));
             controls.Add(new OutputsView(this, true));
             controls.Add(new AdministrationView(this, true, true, false, false));
-            controls.Add((new MiscView(this, true)));
+            controls.Add(new MiscView(this, true));
             controls.Add(new LogView(this, false, true, true));
             return controls;
         }
@@ -58,10 +58,9 @@ namespace Obmelor
         {
             if (args != null && args.Length > 0)
             {
-                var deviceType = (DeviceType) args[0];
                 // A reported DeviceType fully replaces the defaults, including the clip count of
                 // 200.
-                _deviceType = deviceType;
+                _deviceType = (DeviceType)args[0];
             }
 
             return GetControls();

@@ -21,7 +21,7 @@ namespace Obmelor
         /// Defaults allow 500 PIN codes, 50 SPIN codes and 200 clips until the unit reports its own
         /// capabilities.
         /// </summary>
-        private DeviceType _deviceType = new DeviceType(PINS_COUNT, SPINS_COUNT, CLIPS_COUNT, FW_TYPE, 0, false,
+        private DeviceType _deviceType = new DeviceType(PINS_COUNT, SPINS_COUNT, CLIPS_COUNT, 0, FW_TYPE, false,
                false, false);
 
         public SYLATO2PlusDeviceConfiguration()
@@ -47,12 +47,12 @@ namespace Obmelor
                 // the connected module list.
                 if (_deviceType.SupportsScs == false)
                 {
-                    controls.Add(new PinAccessViewSolo(this, _deviceType.PinsCount, 2, true, 
+                    controls.Add(new PinAccessViewSolo(this, _deviceType.PinsCount, VERSION_2, true, 
                         _deviceType.PinCodeTypeNotif, true));
                 }
                 else
                 {
-                    controls.Add(new ExtendedPinAccessView(this, _deviceType.PinsCount, 2, true, _deviceType.ConnectedModules));
+                    controls.Add(new ExtendedPinAccessView(this, _deviceType.PinsCount, VERSION_2, true, _deviceType.ConnectedModules));
                 }
             }
 
@@ -65,17 +65,17 @@ namespace Obmelor
                 }
                 else
                 {
-                    controls.Add(new SpinCodeView(this, _deviceType.SPinCodesCount, 2));
+                    controls.Add(new SpinCodeView(this, _deviceType.SPinCodesCount, VERSION_2));
                 }
             }
 
             if (_deviceType.SupportsScs == false)
             {
-                controls.Add(new UsersView(this, _deviceType.ClipsCount, 2));
+                controls.Add(new UsersView(this, _deviceType.ClipsCount, VERSION_2));
             }
             else
             {
-                controls.Add(new ExtendedUsersView(this, _deviceType.ClipsCount, 2, _deviceType.ConnectedModules));
+                controls.Add(new ExtendedUsersView(this, _deviceType.ClipsCount, VERSION_2, _deviceType.ConnectedModules));
                 // The modules page appears only when a module list was reported; the extended
                 // users view still receives a null list otherwise.
                 if (_deviceType.ConnectedModules != null)
@@ -87,14 +87,14 @@ namespace Obmelor
             controls.Add(new OutputsView(this, true));
             controls.Add(new WiegandView(this, true, false, true, true));
             controls.Add(new AdministrationView(this, true, true, false, _deviceType.SupportsScs));
-            controls.Add((new MiscView(this, true)));
+            controls.Add(new MiscView(this, true));
             if (_deviceType.SupportsTemp)
             {
                 controls.Add(new TemperatureView(this, 2));
             }
             // Unlike the timer check in SYLATO1, the timer page here is always added; only holiday
             // support varies.
-            controls.Add(new SYLATOTimerView(this, 2, _deviceType.SupportsHolidays));
+            controls.Add(new SYLATOTimerView(this, VERSION_2, _deviceType.SupportsHolidays));
             controls.Add(new LogView(this, true, true, true));
             return controls;
         }
@@ -103,10 +103,9 @@ namespace Obmelor
         {
             if (args != null && args.Length > 0)
             {
-                var deviceType = (DeviceType)args[0];
                 // The reported DeviceType replaces the defaults whole, so any value it leaves at
                 // zero hides the matching page.
-                _deviceType = deviceType;
+                _deviceType = (DeviceType)args[0];
             }
 
             return GetControls();

@@ -19,7 +19,7 @@ namespace Obmelor
             controls.Add(new SYLATO.OutputsView(this, false));
             // The numeric arguments are passed on unchanged to the views.
             controls.Add(new TMC.TemperatureView(this, 0));
-            controls.Add(new SYLATO.SYLATOTimerView(this, 2, false));
+            controls.Add(new SYLATO.SYLATOTimerView(this, VERSION_2, false));
             controls.Add(new SYLATO.MiscView(this, true));
             controls.Add(new SYLATO.LogView(this, false, false, false));
 

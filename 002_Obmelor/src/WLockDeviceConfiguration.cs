@@ -80,8 +80,7 @@ namespace Obmelor
             // with no separate remote handling.
             if (args != null && args.Length > 0)
             {
-                var deviceType = (DeviceType)args[0];
-                _deviceType = deviceType;
+                _deviceType = (DeviceType)args[0];
             }
             return GetControls();
         }

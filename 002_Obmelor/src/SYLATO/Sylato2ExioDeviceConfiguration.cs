@@ -10,7 +10,7 @@ namespace Obmelor.SYLATO
 		/// <summary>
 		/// These defaults apply until CreateControls receives a DeviceType in args.
 		/// </summary>
-		private DeviceType _deviceType = new DeviceType( PINS_COUNT, SPINS_COUNT, CLIPS_COUNT, FW_TYPE, 0, false, false, true );
+		private DeviceType _deviceType = new DeviceType( PINS_COUNT, SPINS_COUNT, CLIPS_COUNT, 0, FW_TYPE, false, false, true );
 
 		public Sylato2ExioDeviceConfiguration()
 			: base()
@@ -29,9 +29,9 @@ namespace Obmelor.SYLATO
 			var controls = new List<UserControl>();
 
 			controls.Add( new IntercomView( this ) );
-			controls.Add( new Obmelor.SOLO.ExtendedPinAccessView( this, _deviceType.PinsCount, INTERCOM_BUTTONS, true, _deviceType.ConnectedModules ) );
+			controls.Add( new Obmelor.SOLO.ExtendedPinAccessView( this, _deviceType.PinsCount, VERSION_2, true, _deviceType.ConnectedModules ) );
 			controls.Add( new Obmelor.SOLO.ExioSpinCodesView( this, _deviceType.SPinCodesCount, _deviceType.ConnectedModules ) );
-			controls.Add( new ExtendedUsersView( this, _deviceType.ClipsCount, INTERCOM_BUTTONS, _deviceType.ConnectedModules ) );
+			controls.Add( new ExtendedUsersView( this, _deviceType.ClipsCount, VERSION_2, _deviceType.ConnectedModules ) );
 
 			// The modules page is added only when the device type reports connected modules.
 			if( _deviceType.ConnectedModules != null )
@@ -45,7 +45,7 @@ namespace Obmelor.SYLATO
 			controls.Add( new AdministrationView( this, true, true, false, _deviceType.SupportsScs ) );
 			controls.Add( new MiscView( this, true ) );
 			if( _deviceType.SupportsTemp ) controls.Add( new Obmelor.TMC.TemperatureView( this, INTERCOM_BUTTONS ) );
-			controls.Add( new SYLATOTimerView( this, INTERCOM_BUTTONS, _deviceType.SupportsHolidays ) );
+			controls.Add( new SYLATOTimerView( this, VERSION_2, _deviceType.SupportsHolidays ) );
 			controls.Add( new LogView( this, true, true, true ) );
 
 			return controls;
@@ -58,8 +58,7 @@ namespace Obmelor.SYLATO
 		{
 			if( args != null && args.Length > 0 )
 			{
-				var deviceType = ( DeviceType )args[0];
-				_deviceType = deviceType;
+				_deviceType = ( DeviceType )args[0];
 			}
 
 			return GetControls();
