@@ -233,7 +233,7 @@ namespace Obmelor
             SupportsTemp = data.Exists(x => x.Name.Equals("TOA"));
             SupportsScs = data.Exists(x => x is ExtendedValuesConfigurationData);
             SupportsHolidays = data.Exists(x => x.Name.Equals("T1HOL"));
-            SupportsTimer = data.Exists(X => X.Name.Equals("T1EN"));
+            SupportsTimer = data.Exists(x => x.Name.Equals("T1EN"));
 
             // Configuration data does not say which modules are fitted, so all four are assumed.
             if (SupportsScs)
@@ -268,8 +268,7 @@ namespace Obmelor
             SupportsTimer = supportsTimer;
             if (showAllModules)
             {
-                string[] allModules = new[] { "A", "B", "C", "D" };
-                ConnectedModules = allModules;
+                ConnectedModules = new[] { "A", "B", "C", "D" };
             }
         }
         //Constructor for solos

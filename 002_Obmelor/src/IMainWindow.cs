@@ -31,10 +31,10 @@ namespace Obmelor
 		void ShowWarning(String text);
 		void MainFocus();
 		void EnableRefreshTimer(bool start);
-		void DisableAllControls(bool p);
+		void DisableAllControls(bool disable);
 		void ShowReadConfigPrompt();
 		void PrintToTerminal(String text, bool sent);
-		void PrinToTerminal(String substr);
+		void PrinToTerminal(String text);
 		void ShowInitSmsMessage(Connector connector, string initMessage, string phoneNUmber);
 	}
 }

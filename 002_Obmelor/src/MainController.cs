@@ -42,7 +42,7 @@ namespace Obmelor
         {
             get { return _instance; }
         }
-        private SettingsWriter _sw;
+        private SettingsWriter _settingsWriter;
         private bool _operationsEnabled;
         public static bool PreventPageSwitchError { get; set; }
 
@@ -52,7 +52,7 @@ namespace Obmelor
             _instance = this;
             _mainView = mainView;
             _modelDevice = new SYLATOModel();
-            _sw = new SettingsWriter();
+            _settingsWriter = new SettingsWriter();
             // Subscribed before the Disconnect call below, so any finish event raised during that
             // call already reaches the handler.
             _modelDevice.DeviceOperationFinished += modelDevice_DeviceOperationFinished;
@@ -296,7 +296,7 @@ namespace Obmelor
         /// </summary>
         private bool SmsAllowed()
         {
-            if (_connectionProtocol != Protocol.SMS || _sw.RemotePermission())
+            if (_connectionProtocol != Protocol.SMS || _settingsWriter.RemotePermission())
                 return true;
             _mainView.ShowWarning(Resources.SmsLimitReached);
             return false;
@@ -408,7 +408,7 @@ namespace Obmelor
         }
         public void ResetSMSCounter()
         {
-            _sw.Reset();
+            _settingsWriter.Reset();
         }
 
         public void ExitApplication()

@@ -307,13 +307,13 @@ namespace Obmelor
             Post(() => refreshTimer.Enabled = start);
         }
 
-        public void DisableAllControls(bool p)
+        public void DisableAllControls(bool disable)
         {
             Post(() =>
             {
-                menuStrip.Enabled = !p;
-                toolBar.Enabled = !p;
-                deviceTabs.Enabled = !p;
+                menuStrip.Enabled = !disable;
+                toolBar.Enabled = !disable;
+                deviceTabs.Enabled = !disable;
             });
         }
 
@@ -336,9 +336,9 @@ namespace Obmelor
             Post(() => AppendToTerminal((sent ? "> " : "< ") + lines.TrimEnd('\n') + "\n", sent ? SentColor : ReceivedColor));
         }
 
-        public void PrinToTerminal(string substr)
+        public void PrinToTerminal(string text)
         {
-            Post(() => AppendToTerminal(substr, terminalBox.ForeColor));
+            Post(() => AppendToTerminal(text, terminalBox.ForeColor));
         }
 
         /// <summary>

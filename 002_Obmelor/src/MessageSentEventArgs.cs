@@ -16,13 +16,10 @@ namespace Obmelor
             set;
         }
 
-        /// <summary>
-        /// The text argument is stored as MessageCommand.
-        /// </summary>
-        public MessageSentEventArgs(string text, string arg)
+        public MessageSentEventArgs(string messageCommand, string argument)
         {
-            MessageCommand = text;
-            Argument = arg;
+            MessageCommand = messageCommand;
+            Argument = argument;
         }
     }
 }

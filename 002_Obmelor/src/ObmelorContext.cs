@@ -185,13 +185,8 @@ namespace Obmelor
 
         private Boolean UpdatesExist()
         {
-            Boolean updates = false;
             _updater = this.CreateUpdater();
-            if (_updater.CheckUpdatesExists(false))
-            {
-                updates = true;
-            }
-            return updates;
+            return _updater.CheckUpdatesExists(false);
         }
 
         private void StartDownloadingUpdates(Boolean checkConnection)
@@ -298,14 +293,14 @@ namespace Obmelor
             }
 
             Process currentProcess = Process.GetCurrentProcess();
-            String moduleName = currentProcess.MainModule.ModuleName.ToString();
+            String moduleName = currentProcess.MainModule.ModuleName;
             String moduleExtensionLess = Path.GetFileNameWithoutExtension(moduleName);
-            Process[] pas;
+            Process[] sameNameProcesses;
             // Matches by executable name, so any process with the same file name counts, including
             // one started from another folder. The current process is in the list too, which is
             // why more than one match means another copy is running.
-            pas = Process.GetProcessesByName(moduleExtensionLess);
-            if (pas.Length > 1)
+            sameNameProcesses = Process.GetProcessesByName(moduleExtensionLess);
+            if (sameNameProcesses.Length > 1)
             {
                 MessageBox.Show(Properties.Resources.ApplicationAnotherInstance,
                     Properties.Resources.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);

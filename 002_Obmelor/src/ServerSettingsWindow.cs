@@ -64,7 +64,7 @@ namespace Obmelor
         {
             bool ipValid = false;
             bool portValid = false;
-            string s = "";
+            string invalidField = "";
 
             ipValid = IsIpValid(textBoxAddressSecondary.Text);
             // The port must be a number from 1 to 65535, digits only.
@@ -84,20 +84,20 @@ namespace Obmelor
                 {
                     textBoxAddressSecondary.Focus();
                     textBoxAddressSecondary.SelectAll();
-                    s = Resx.UrlAdress;
+                    invalidField = Resx.UrlAdress;
                 }
                 else if (ipValid && !portValid)
                 {
                     textBoxPort.Focus();
                     textBoxPort.SelectAll();
-                    s = Resx.UrlPortNumber;
+                    invalidField = Resx.UrlPortNumber;
                 }
                 else
                 {
-                    s = Resx.UrlAddressAndPortNumber;
+                    invalidField = Resx.UrlAddressAndPortNumber;
                 }
 
-                MessageBox.Show(string.Format(Resx.PleaseEnterValid, s), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show(string.Format(Resx.PleaseEnterValid, invalidField), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
             return ipValid & portValid;
@@ -105,26 +105,26 @@ namespace Obmelor
 
         private bool ValidatePrimary()
         {
-            Uri isItWellFormed = null;
+            Uri uri = null;
 
-            string s = textBoxAddressPrimary.Text;
+            string address = textBoxAddressPrimary.Text;
             //if there is no protocol include it, if protocol is http or https just pass
-            string p = s.ToLower().StartsWith("http://") || s.ToLower().StartsWith("https://") ? "" : "http://";
+            string prefix = address.ToLower().StartsWith("http://") || address.ToLower().StartsWith("https://") ? "" : "http://";
 
-            bool protocolOk = false;
+            bool addressValid = false;
 
-            protocolOk = Uri.TryCreate(p + s, UriKind.Absolute, out isItWellFormed);
+            addressValid = Uri.TryCreate(prefix + address, UriKind.Absolute, out uri);
 
-            if (!protocolOk)
+            if (!addressValid)
             {
                 MessageBox.Show(string.Format(Resx.PleaseEnterValid, Resx.UrlAdress), Resx.Warning, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
             else
             {
-                Settings.Default.UrlAddressPrimary = isItWellFormed.ToString();
+                Settings.Default.UrlAddressPrimary = uri.ToString();
             }
 
-            return protocolOk;
+            return addressValid;
         }
 
         private bool Validation(ServerSelection srv)
@@ -256,16 +256,16 @@ namespace Obmelor
 
         private void checkBoxSecondaryAddress_CheckedChanged_1(object sender, EventArgs e)
         {
-            bool chk = (sender as CheckBox).Checked;
+            bool enabled = (sender as CheckBox).Checked;
 
-            textBoxAddressSecondary.Enabled = chk;
-            textBoxPort.Enabled = chk;
-            labelPort.Enabled = chk;
-            labelAddressSecondary.Enabled = chk;
-            buttonResetSecondary.Enabled = chk;
-            buttonTestSecondary.Enabled = chk;
+            textBoxAddressSecondary.Enabled = enabled;
+            textBoxPort.Enabled = enabled;
+            labelPort.Enabled = enabled;
+            labelAddressSecondary.Enabled = enabled;
+            buttonResetSecondary.Enabled = enabled;
+            buttonTestSecondary.Enabled = enabled;
 
-            Settings.Default.UrlSecondaryDisabled = !(sender as CheckBox).Checked;
+            Settings.Default.UrlSecondaryDisabled = !enabled;
             Settings.Default.Save();
         }
 

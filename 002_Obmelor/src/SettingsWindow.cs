@@ -40,14 +40,14 @@ namespace Obmelor
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            var so = comboBox1.SelectedItem as LanguageOption;
+            var selected = comboBox1.SelectedItem as LanguageOption;
             // Ignore means nothing to change. OK is returned only after the new culture name has
             // been saved.
-            if ((so == null) || String.Equals(so.UICultureName, Settings.Default.Language))
+            if ((selected == null) || String.Equals(selected.UICultureName, Settings.Default.Language))
                 DialogResult = DialogResult.Ignore;
             else
             {
-                Settings.Default.Language = so.UICultureName;
+                Settings.Default.Language = selected.UICultureName;
                 Settings.Default.Save();
                 DialogResult = DialogResult.OK;
             }

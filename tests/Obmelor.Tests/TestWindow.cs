@@ -41,10 +41,10 @@ namespace Obmelor.Tests
         public void ShowWarning(string text) { Warnings.Add(text); }
         public void MainFocus() { }
         public void EnableRefreshTimer(bool start) { }
-        public void DisableAllControls(bool p) { }
+        public void DisableAllControls(bool disable) { }
         public void ShowReadConfigPrompt() { ReadConfigPrompts++; }
         public void PrintToTerminal(string text, bool sent) { Terminal.Add((sent ? "> " : "< ") + text); }
-        public void PrinToTerminal(string substr) { Terminal.Add(substr); }
+        public void PrinToTerminal(string text) { Terminal.Add(text); }
         public void ShowInitSmsMessage(Connector connector, string initMessage, string phoneNUmber) { }
 
         /// <summary>The entry of the configuration shown.</summary>
