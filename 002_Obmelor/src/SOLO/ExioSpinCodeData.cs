@@ -252,8 +252,7 @@ namespace Obmelor.SOLO
 
             if (string.IsNullOrEmpty(currentValue))
             {
-                currentValue = outputVal;
-                return currentValue;
+                return outputVal;
             }
 
             if (currentValue.Contains(outputVal))
@@ -266,12 +265,10 @@ namespace Obmelor.SOLO
                 int result = String.Compare(outputVal, 0, currentValue, i, 1);
                 if (result < 0)
                 {
-                    currentValue = currentValue.Insert(i, outputVal);
-                    return currentValue;
+                    return currentValue.Insert(i, outputVal);
                 }
             }
-            currentValue = currentValue + outputVal;
-            return currentValue;
+            return currentValue + outputVal;
         }
 
         private bool GetOutputEnabled(int outputNumber)
@@ -312,8 +309,8 @@ namespace Obmelor.SOLO
 
                 if (time1 != null && time2 != null)
                 {
-                    TimerRange temp = new TimerRange(time1.Value, time2.Value, !IsSet(CodeFlag.TimeModeHours));
-                    return temp.Start + " - " + temp.End;
+                    TimerRange range = new TimerRange(time1.Value, time2.Value, !IsSet(CodeFlag.TimeModeHours));
+                    return range.Start + " - " + range.End;
                 }
                 return "";
             }

@@ -47,10 +47,10 @@ namespace Obmelor.SOLO
 
 
         /// <summary>
-        /// pinCount is the number of code rows the device has. labelWarning only controls whether
-        /// the external keypad note is shown, not the red labelWarning control.
+        /// pinCount is the number of code rows the device has. showKeypadNote shows the external
+        /// keypad note.
         /// </summary>
-        public ExtendedPinAccessView(DeviceConfiguration model, int pinCount, int outputsCount, bool labelWarning, string[] connectedModules)
+        public ExtendedPinAccessView(DeviceConfiguration model, int pinCount, int outputsCount, bool showKeypadNote, string[] connectedModules)
         {
             InitializeComponent();
             // Runs after InitializeComponent so these texts replace the ones the designer
@@ -72,7 +72,7 @@ namespace Obmelor.SOLO
                 _pinsCount = pinCount;
             }
             
-            ShowExternalKeyboardWarning(labelWarning);
+            ShowExternalKeyboardWarning(showKeypadNote);
 
             _bindings.Add(pinAccessModelViewBindingSource);
 
@@ -142,8 +142,8 @@ namespace Obmelor.SOLO
         {
             if (Utilities.MessageBoxHelper.ConfirmRemoteRead())
             {
-                string smsMonitor = "PIN20";
-                this._main.ReadConfiguration(new DeviceConnector.SmsReadOperation(string.Empty, ";PPIN=1,20;", smsMonitor));
+                string expectedReply = "PIN20";
+                this._main.ReadConfiguration(new DeviceConnector.SmsReadOperation(string.Empty, ConfigRequestCommand.PINACCESS_SOLO, expectedReply));
             }
         }
 
@@ -262,48 +262,48 @@ namespace Obmelor.SOLO
                     return;
                 }
 
-                bool bValue = (checkUncheckDlg.DialogResult == System.Windows.Forms.DialogResult.Yes);
+                bool isChecked = (checkUncheckDlg.DialogResult == System.Windows.Forms.DialogResult.Yes);
 
-                bool suppressWarning = false;
+                bool outputsSkipped = false;
                 foreach (SingleExtendedPinCodeModel pinCodeModel in _mv.PinCodes)
                 {
                     switch (e.ColumnIndex)
                     {
                         case 5:
                             // Clearing is always applied. Setting is skipped for rows where
-                            // CanSelect is false, and suppressWarning then triggers one message
+                            // CanSelect is false, and outputsSkipped then triggers one message
                             // after the loop instead of one per row.
-                            if (pinCodeModel.CanSelect || bValue == false)
+                            if (pinCodeModel.CanSelect || !isChecked)
                             {
-                                pinCodeModel.Output1 = bValue;
+                                pinCodeModel.Output1 = isChecked;
                             }
                             else
                             {
-                                suppressWarning = true;
+                                outputsSkipped = true;
                             }
                             break;
                         case 6:
-                            if (pinCodeModel.CanSelect || bValue == false)
+                            if (pinCodeModel.CanSelect || !isChecked)
                             {
-                                pinCodeModel.Output2 = bValue;
+                                pinCodeModel.Output2 = isChecked;
                             }
                             else
                             {
-                                suppressWarning = true;
+                                outputsSkipped = true;
                             }
                             break;
                         case 7:
-                            pinCodeModel.NotificationEnabled = bValue;
+                            pinCodeModel.NotificationEnabled = isChecked;
                             break;
                         case 8:
-                            pinCodeModel.CodeEnabled = bValue;
+                            pinCodeModel.CodeEnabled = isChecked;
                             break;
                     }
                 }
 
                 this.RefreshView();
 
-                if (suppressWarning)
+                if (outputsSkipped)
                 {
                     MessageBox.Show(Properties.Resources.OutputsNotChangedLimitiation);
                 }
@@ -321,8 +321,7 @@ namespace Obmelor.SOLO
 
         private void dataGridView1_MouseDown(object sender, MouseEventArgs e)
         {
-            MouseButtons mouseButtons = e.Button;
-            if (mouseButtons == MouseButtons.Right)
+            if (e.Button == MouseButtons.Right)
             {
                 DataGridView.HitTestInfo info = this.dataGridView1.HitTest(e.X, e.Y);
                 // The row under a right click is remembered for the menu items. A click outside
@@ -378,12 +377,12 @@ namespace Obmelor.SOLO
 
         private void Column1_KeyPress(object sender, KeyPressEventArgs e)
         {
-            String _test = (sender as TextBox).Text;
+            String text = (sender as TextBox).Text;
             // The leading-zero check looks at the text length, not the caret position. An empty
             // box rejects '0', while "1" followed by '0' gives "10".
-            bool iszero = _test.Length == 0 && e.KeyChar.Equals('0');
+            bool iszero = text.Length == 0 && e.KeyChar.Equals('0');
             // Only allow numbers but not 0 as first number!
-            if (((!char.IsControl(e.KeyChar)) && (!char.IsDigit(e.KeyChar))) | iszero == true)
+            if (((!char.IsControl(e.KeyChar)) && (!char.IsDigit(e.KeyChar))) | iszero)
             {
                 e.Handled = true;
             }

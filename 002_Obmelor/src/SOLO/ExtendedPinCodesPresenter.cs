@@ -34,10 +34,9 @@ namespace Obmelor.SOLO
         {
             get
             {
-                List<IEnumerable<ConfigurationData>> l = new List<IEnumerable<ConfigurationData>>();
-                IEnumerable<ExtendedValuesConfigurationData> enu = _mv.PinCodes.Select(x => x.Data);
-                l.Add(enu);
-                return l;
+                List<IEnumerable<ConfigurationData>> groups = new List<IEnumerable<ConfigurationData>>();
+                groups.Add(_mv.PinCodes.Select(x => x.Data));
+                return groups;
             }
         }
 

@@ -119,14 +119,7 @@ namespace Obmelor.SOLO
                 _data.ValuesArray[0] = newVal.ToString();
                 OnPropertyChanged("SpinCodeValue");
 
-                if (newVal <= 0)
-                {
-                    CodeEnabled = false;
-                }
-                else
-                {
-                    CodeEnabled = true;
-                }
+                CodeEnabled = newVal > 0;
             }
         }
         public string UserName
@@ -138,7 +131,7 @@ namespace Obmelor.SOLO
         {
             // With the counter off, the display text replaces the stored count, but slot 1 itself
             // is left as it is.
-            get { if (!IsSet(CodeFlag.CounterEnabled)) { return Properties.Resources.InfiniteAccess; };  return (_data.ValuesArray[1]); }
+            get { if (!IsSet(CodeFlag.CounterEnabled)) { return Properties.Resources.InfiniteAccess; } return (_data.ValuesArray[1]); }
             set
             {
                 int newVal = 0;
@@ -293,7 +286,7 @@ namespace Obmelor.SOLO
                 if (start.HasValue && end.HasValue)
                 {
                     TimerRange time = new TimerRange(start.Value, end.Value, !IsSet(CodeFlag.TimeModeHours));
-                    return ((time.Start + " - " + time.End));
+                    return time.Start + " - " + time.End;
                 }
 
                 return "";

@@ -53,14 +53,14 @@ namespace Obmelor.SOLO
 
         public void SavePinCodesToFile(String fileName)
         {
-            ExtendedSoloSPinCodesFileHelper content = ExcelUtils.CreateExtendedSoloSPinCodesTemplate(fileName);
-            content.SaveParametersToFile(ModelView.Codes.ToList<ExtendedSpinCodeData>().Select<ExtendedSpinCodeData, ValuesArrayConfigurationData>(d => { return d.Data; }));
+            ExtendedSoloSPinCodesFileHelper helper = ExcelUtils.CreateExtendedSoloSPinCodesTemplate(fileName);
+            helper.SaveParametersToFile(ModelView.Codes.ToList().Select(d => d.Data));
         }
 
         public void LoadPinCodeDataFromFile(String fileName)
         {
-            ExtendedSoloSPinCodesFileHelper content = ExcelUtils.CreateExtendedSoloSPinCodesTemplate(fileName);
-            List<ConfigurationData> srcData = content.LoadParametersFromFile().ToList();
+            ExtendedSoloSPinCodesFileHelper helper = ExcelUtils.CreateExtendedSoloSPinCodesTemplate(fileName);
+            List<ConfigurationData> srcData = helper.LoadParametersFromFile().ToList();
             if ((srcData != null) && (srcData.Count > 0))
             {
                 // Runs before the reset, because loading replaces every code and any unsaved edits
@@ -73,7 +73,7 @@ namespace Obmelor.SOLO
                 {
                     // Rows are matched by entry name, such as SPIN3, so row order in the file does
                     // not matter and rows with unknown names are ignored.
-                    ConfigurationData cfg = (ConfigurationData)srcData.Find(x => pin.Data.Name.Equals(x.Name));
+                    ConfigurationData cfg = srcData.Find(x => pin.Data.Name.Equals(x.Name));
                     if (cfg != null)
                     {
                         pin.Data.CopyData(cfg);

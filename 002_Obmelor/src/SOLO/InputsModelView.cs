@@ -58,7 +58,7 @@ namespace Obmelor.SOLO
         private SimpleConfigurationData _inputFacilityCode;
         private SimpleConfigurationData _callerIDByInputMode;
         private InputsConfigurationData _locationID;
-        #endregion //private fields\
+        #endregion //private fields
 
         #region Public properties
         public IEnumerable<ConfigurationData> CallerIDByInputModes
@@ -432,7 +432,7 @@ namespace Obmelor.SOLO
                 _inputsMode.Add(data);
 
                 // Delay parameters are named "ID1".."ID4" and start at "0".
-                CreateAndAddConfigurationEntry(out data, "ID" + i, "" + 0, "");
+                CreateAndAddConfigurationEntry(out data, "ID" + i, "0", "");
                 _inputsDelay.Add(data);
 
                 InputsConfigurationData id;
@@ -448,12 +448,12 @@ namespace Obmelor.SOLO
         public override IEnumerable<string> GetConfigParameterNames(params object[] args)
         {
             var names = new List<string>();
-            if (_inputModes != null)
-                names.AddRange(_inputsMode.Select((x) => { return x.Name; }));
+            if (_inputsMode != null)
+                names.AddRange(_inputsMode.Select(x => x.Name));
             if (_inputsDelay != null)
-                names.AddRange(_inputsDelay.Select((x) => { return x.Name; }));
+                names.AddRange(_inputsDelay.Select(x => x.Name));
             if (_inputsID != null)
-                names.AddRange(_inputsID.Select((x) => { return x.Name; }));
+                names.AddRange(_inputsID.Select(x => x.Name));
             if(_callerIDByInputMode != null)
                 names.Add(_callerIDByInputMode.Name);
             if (_locationID != null)

@@ -172,12 +172,12 @@ namespace Obmelor.SOLO
 			{
 				// The read request lists the parameters to fetch, separated by semicolons. Each
 				// line is a separate argument to SmsReadOperation and is kept as written.
-				const string set = "CLP1";
+				const string expectedReply = "CLP1";
 				_mainController.ReadConfiguration(
 					new DeviceConnector.SmsReadOperation(
 						String.Empty,
 						";PIN;PID;P#;PWG;PCLP=1,1;",
-						set));
+						expectedReply));
 			}
 		}
 		#endregion

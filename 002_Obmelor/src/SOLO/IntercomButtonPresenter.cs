@@ -9,12 +9,12 @@ namespace Obmelor.SOLO
     {
         IntercomModelView _interMV;
 
-        public IntercomButtonPresenter(IntercomPresenter model, IntercomButtonView view) : base(model.Model, view)
+        public IntercomButtonPresenter(IntercomPresenter intercomPresenter, IntercomButtonView view) : base(intercomPresenter.Model, view)
         {
-            _interMV = model.ModelView;
+            _interMV = intercomPresenter.ModelView;
 
             // The handler is attached for the presenter's lifetime and never removed here.
-            model.ModelView.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(IntercomModelView_PropertyChanged);
+            intercomPresenter.ModelView.PropertyChanged += new System.ComponentModel.PropertyChangedEventHandler(IntercomModelView_PropertyChanged);
         }
 
         private void IntercomModelView_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)

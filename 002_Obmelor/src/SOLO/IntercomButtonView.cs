@@ -86,7 +86,7 @@ namespace Obmelor.SOLO
         private List<BindingSource> _bindings = new List<BindingSource>();
 
 
-        public IntercomButtonView(IntercomPresenter model, string appendixMV, int buttonNumber)
+        public IntercomButtonView(IntercomPresenter intercomPresenter, string appendixMV, int buttonNumber)
         {
             InitializeComponent();
 
@@ -98,7 +98,7 @@ namespace Obmelor.SOLO
             TabName = String.Format("Button {0}", buttonNumber);
             // Created last, so the controls, the binding list and TabName are all set before the
             // presenter receives this view.
-            _presenter = new IntercomButtonPresenter(model, this);
+            _presenter = new IntercomButtonPresenter(intercomPresenter, this);
 
         }
 

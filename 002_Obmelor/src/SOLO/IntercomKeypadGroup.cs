@@ -41,7 +41,7 @@ namespace Obmelor.SOLO
         /// Delay is limited to 0 to 10000. Text that does not parse keeps the current value, and 60
         /// is used when nothing valid is stored.
         /// </summary>
-        public string RedirectDelay { get { return (GetIntProperty(_redirectDelay, 0, 10000, 60).ToString()); } set { int buff; if (!Int32.TryParse(value, out buff)) buff = GetIntProperty(_redirectDelay, 0, 10000, 60); SetIntProperty("RedirectDelay", _redirectDelay, buff, 0, 10000); } }
+        public string RedirectDelay { get { return (GetIntProperty(_redirectDelay, 0, 10000, 60).ToString()); } set { int delay; if (!Int32.TryParse(value, out delay)) delay = GetIntProperty(_redirectDelay, 0, 10000, 60); SetIntProperty("RedirectDelay", _redirectDelay, delay, 0, 10000); } }
 
         static IntercomKeypadGroup()
         {

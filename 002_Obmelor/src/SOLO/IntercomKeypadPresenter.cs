@@ -39,7 +39,7 @@ namespace Obmelor.SOLO
         {
             IntercomGroupsFileHelper helper = ExcelUtils.CreateIntercomGroupTemplate(fileName);
             IList<ConfigurationData> loadData = helper.LoadParametersFromFile(lcdNamesColumn);
-            if (loadData != null && loadData.ToList().Count > 0)
+            if (loadData != null && loadData.Count > 0)
             {
                 if (!PassOutputValue(loadData.ToList()))
                 {
@@ -54,7 +54,6 @@ namespace Obmelor.SOLO
                 // of keeping old values.
                 _mv.ResetKeypadGroups();
 
-                var groups = (BindingList<IntercomKeypadGroup>)_mv.Groups;
                 foreach (ConfigurationData cfg in _model.Data)
                 {
                     var found = loadData.ToList().Find(x => cfg.Name.Equals(x.Name));

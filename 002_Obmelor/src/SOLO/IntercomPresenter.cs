@@ -31,25 +31,25 @@ namespace Obmelor.SOLO
             get { return _modelView as IntercomModelView; }
         }
 
-        public IntercomPresenter(DeviceConfiguration model, IntercomView view, params TabPage[] args)
+        public IntercomPresenter(DeviceConfiguration model, IntercomView view, params TabPage[] tabPages)
             : base(model, view)
         {
             model.PropertyChanged += model_PropertyChanged;
             // This check runs before any child view is created, so an oversized request adds
             // nothing to the tabs.
-            if (args.Length > _appendixes.Length)
+            if (tabPages.Length > _appendixes.Length)
             {
                 String message = Resources.IntercomPresenterDoesNotSupportInitialization;
                 message = String.Format(message, _appendixes.Length);
                 throw new ArgumentException(message);
             }
-            for (int i = 0; i < args.Length; i++)
+            for (int i = 0; i < tabPages.Length; i++)
             {
                 // Button i gets suffix _appendixes[i] and number i + 1. For example, the third tab
                 // gets "C" and 3.
                 IntercomButtonView child = new IntercomButtonView(this, _appendixes[i], i + 1) {Dock = DockStyle.Fill};
                 _buttonViews.Add(child);
-                args[i].Controls.Add(child);
+                tabPages[i].Controls.Add(child);
             }
         }
 

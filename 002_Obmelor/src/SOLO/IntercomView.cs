@@ -147,8 +147,8 @@ namespace Obmelor.SOLO
             bool confirmed = MessageBoxHelper.ConfirmRemoteSend();
             if (confirmed)
             {
-                IEnumerable<string> args = _presenter.GetConfigParameterNames();
-                _mainController.SendConfiguration(args, false);
+                IEnumerable<string> parameterNames = _presenter.GetConfigParameterNames();
+                _mainController.SendConfiguration(parameterNames, false);
             }
         }
 
@@ -158,9 +158,9 @@ namespace Obmelor.SOLO
             bool confirmed = MessageBoxHelper.ConfirmRemoteRead();
             if (confirmed)
             {
-                string prefix = "OP";
+                string expectedReply = "OP";
                 _mainController.ReadConfiguration(
-                    new DeviceConnector.SmsReadOperation("", ";PDEA;PDEB;PDEC;PDED;PPA;PDEWM;", prefix));            }
+                    new DeviceConnector.SmsReadOperation("", ";PDEA;PDEB;PDEC;PDED;PPA;PDEWM;", expectedReply));            }
         }
 
         private void MainController_PropertyChanged(object sender, PropertyChangedEventArgs e)

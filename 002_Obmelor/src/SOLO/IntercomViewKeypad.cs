@@ -169,8 +169,8 @@ namespace Obmelor.SOLO {
             if (MessageBoxHelper.ConfirmRemoteRead(min, max)) {
                 // For slots 3 to 12 this gives ";PKP=3,12;PPA;".
                 string commands = String.Format(";PKP={0},{1};PPA;", min, max);
-                string firstRsp = "SPO";
-                _main.ReadConfiguration(new SmsReadOperation("", commands, firstRsp));
+                string expectedReply = "SPO";
+                _main.ReadConfiguration(new SmsReadOperation("", commands, expectedReply));
             }
         }
 
@@ -207,9 +207,8 @@ namespace Obmelor.SOLO {
         /// Минимимальный ключ для редактирования
         /// </summary>
         private void numericMinSlot_ValueChanged(object sender, EventArgs e) {
-            // Keeps the range at one to ten slots by moving the upper bound: with max 12, raising
-            // min to 5 pulls max down to 14 only if max exceeds it; raising min to 15 pulls max up
-            // to 15.
+            // Keeps the range at one to ten slots by moving the upper bound: with max 20, raising
+            // min to 5 pulls max down to 14; raising min past max pulls max up to min.
             if (numericMaxSlot.Value - numericMinSlot.Value > 9)
                 numericMaxSlot.Value = numericMinSlot.Value + 9;
             else

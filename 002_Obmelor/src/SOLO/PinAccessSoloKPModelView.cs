@@ -95,9 +95,10 @@ namespace Obmelor.SOLO
 
         #region Constructor
         /// <summary>
-        /// Создание модели видимости IO-плат для произвольной модели контроллера
+        /// Builds the entries of pinCount PIN codes, split over outputs 1 and 2, and of the trade
+        /// button's input and hours.
         /// </summary>
-        /// <param name="modelData">Обнаруженные модели устройств</param>
+        /// <param name="modelData">The configuration entries this model view adds its own to.</param>
         public PinAccessSoloKPModelView(IList<ConfigurationData> modelData, int pinCount)
             : base(modelData, pinCount)
         {

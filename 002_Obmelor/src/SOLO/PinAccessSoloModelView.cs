@@ -96,8 +96,8 @@ namespace Obmelor.SOLO
         }
         public override void ResetToDefaultData()
         {
-            foreach (var output1Modes in Output1Pins)
-                output1Modes.ResetToDefaultData();
+            foreach (var code in Output1Pins)
+                code.ResetToDefaultData();
 
             // With one table the mode lists were never built, so stop after resetting its codes.
             if (Output2Pins == null)
@@ -110,8 +110,8 @@ namespace Obmelor.SOLO
             ControlMode = _controlModes[0];
             if (_globalNotifModes != null)
                 GlobalNotifEnabled = AdminNotification ? _globalNotifModes[1] : _globalNotifModes[0];
-            foreach (var output2Modes in Output2Pins)
-                output2Modes.ResetToDefaultData();
+            foreach (var code in Output2Pins)
+                code.ResetToDefaultData();
         }
         /// <summary>
         /// The args follow the constructor order: pins count, outputs count, admin notification
@@ -218,16 +218,16 @@ namespace Obmelor.SOLO
             {
                 // An empty or non-numeric code parses as 0, so the following codes become 1, 2, 3
                 // and so on.
-                Int64.TryParse(selectedCode.PinCode, out long tmpVal);
+                Int64.TryParse(selectedCode.PinCode, out long number);
 
 
                 // A code that is not in the list gives -1, so counting then starts at the very
                 // first code.
-                var codeNum = _allCodes.IndexOf(selectedCode);
-                for (int i = codeNum + 1; i < _allCodes.Count; ++i)
+                var selectedIndex = _allCodes.IndexOf(selectedCode);
+                for (int i = selectedIndex + 1; i < _allCodes.Count; ++i)
                 {
-                    tmpVal++;
-                    _allCodes[i].PinCode = tmpVal.ToString();
+                    number++;
+                    _allCodes[i].PinCode = number.ToString();
                 }
             }
         }

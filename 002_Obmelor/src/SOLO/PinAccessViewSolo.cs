@@ -234,11 +234,11 @@ namespace Obmelor.SOLO
         {
             if (MessageBoxHelper.ConfirmRemoteRead())
             {
-                string errorMessage = "PIN20";
+                string expectedReply = "PIN20";
                 // Requests slots 1 to 20, matching the remote-mode cap.
-                string parameterRange = ";PPIN=1,20;";
+                string parameterRange = ConfigRequestCommand.PINACCESS_SOLO;
 
-                _main.ReadConfiguration(new SmsReadOperation("", parameterRange, errorMessage));
+                _main.ReadConfiguration(new SmsReadOperation("", parameterRange, expectedReply));
             }
         }
 

@@ -108,11 +108,10 @@ namespace Obmelor.SOLO
         {
             if (MessageBoxHelper.ConfirmRemoteRead())
             {
-                string parameter = "TBZE";
-                string configParams = ";PDEA;PPA;PTB;";
+                string expectedReply = "TBZE";
+                string configParams = ConfigRequestCommand.SERVICE_BUTTON_SOLO_KP;
 
-                SmsReadOperation op = new SmsReadOperation("", configParams, parameter);
-                _mainController.ReadConfiguration(op);
+                _mainController.ReadConfiguration(new SmsReadOperation("", configParams, expectedReply));
             }
         }
 

@@ -231,21 +231,18 @@ namespace Obmelor.SOLO
             // real output digits.
             currentValue = currentValue.Replace("0", "");
 
-            string leadingNumber;
-            string pattern = @"^\d+(?=.*)";
-            Match match = Regex.Match(currentValue, pattern);
-            leadingNumber = match.Value;
+            string leadingNumber = Regex.Match(currentValue, @"^\d+(?=.*)").Value;
             if (set)
             {
-                leadingNumber = FormatSharedOutputValue(output.ToString(), leadingNumber);
+                leadingNumber = FormatSharedOutputValue(output, leadingNumber);
             }
             else
             {
-                leadingNumber = leadingNumber.Replace(output.ToString(), "");
+                leadingNumber = leadingNumber.Replace(output, "");
             }
 
             currentValue = currentValue.TrimStart('1', '2').Insert(0, leadingNumber);            
-            _data.ValuesArray[2] = currentValue;
+            _data.ValuesArray[ValueIndex] = currentValue;
             // Once the last output is cleared, the value falls back to "0" instead of staying
             // empty.
             if (currentValue == "")
@@ -254,26 +251,26 @@ namespace Obmelor.SOLO
             }
             OnPropertyChanged("Output" + output);
         }
-        private bool GetSharedOutputProperty(string value)
+        private bool GetSharedOutputProperty(string output)
         {
             string values = _data.ValuesArray[ValueIndex];
             if (values.Equals("0"))
             {
                 ResetToDefaultData();
             }
-            int x = 0;
-            if (int.TryParse(value, out x))
+            int outputNumber = 0;
+            if (int.TryParse(output, out outputNumber))
             {
                 string pattern = @"^\d+(?=.*)";
                 // Numeric names are looked up only in the leading digit run after stripping '0',
                 // so with "12" output 1 and output 2 both read true, and "0" reads none.
                 Match match = Regex.Match(values.Trim('0'), pattern);
-                return match.Value.Contains(x.ToString());
+                return match.Value.Contains(outputNumber.ToString());
             }
             else
             {
                 // Non-numeric names, meaning module entries, are matched anywhere in the value.
-                return values.Contains(value);
+                return values.Contains(output);
             }
         }
 
@@ -286,8 +283,7 @@ namespace Obmelor.SOLO
             // With nothing stored yet, the value alone becomes the result.
             if (string.IsNullOrEmpty(currentValue))
             {
-                currentValue = value;
-                return currentValue;
+                return value;
             }
 
             if (!currentValue.Contains(value))
@@ -299,8 +295,7 @@ namespace Obmelor.SOLO
                     int result = string.Compare(value, 0, currentValue, j, 1);
                     if (result < 0)
                     {
-                        currentValue = currentValue.Insert(j, value);
-                        return currentValue;
+                        return currentValue.Insert(j, value);
                     }
                 }
                 // No character sorts after value, so it is appended at the end.

@@ -191,18 +191,8 @@ namespace Obmelor.SOLO
 
         private bool GetSharedOutputProperty(int searchNumber)
         {
-            if (String.IsNullOrEmpty(_data.BaseModuleAppendix))
-            {
-                return false;
-            }
-            else if (_data.BaseModuleAppendix.Contains(searchNumber.ToString()))
-            {
-                return true;
-            }
-            else
-            {
-                return false;
-            }
+            return !String.IsNullOrEmpty(_data.BaseModuleAppendix)
+                && _data.BaseModuleAppendix.Contains(searchNumber.ToString());
         }
 
         private bool IsSet(ModuleFlags flag)

@@ -23,7 +23,7 @@ namespace Obmelor.SOLO
         public bool AdminNotification
         {
             // Only "1" counts as enabled; null, "" and "0" all read as false.
-            get { if (_data.NotificationEnabled == null) return false; else if (!_data.NotificationEnabled.Equals("1")) return false; else return true; }
+            get { return _data.NotificationEnabled == "1"; }
             set { _data.NotificationEnabled = value ? "1" : "0"; OnPropertyChanged("AdminNotification"); }
         }
         public string PinCode

@@ -1,4 +1,3 @@
-using System.ComponentModel;
 using System.Linq;
 using System;
 using Obmelor.SYLATO;
@@ -43,7 +42,6 @@ namespace Obmelor.SOLO
                 // defaults rather than keeping old values.
                 _mv.SPinCodes.ToList().ForEach(x => x.ResetToDefaultData());
 
-                BindingList<SpinCodeGroup> groups = _mv.SPinCodes;
                 foreach (var item in _model.Data)
                 {
                     // Matching is by exact, case-sensitive name; file entries with no match in the

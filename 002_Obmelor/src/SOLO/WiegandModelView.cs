@@ -11,7 +11,7 @@ namespace Obmelor.SOLO {
     /// </summary>
     public class WiegandModelView : ConfigurationModelView {
         bool _showInput;
-        bool _showrRs485;
+        bool _showRs485;
         bool _showOutput;
 
         List<SimpleConfigurationData> _wiegandModes;
@@ -25,7 +25,7 @@ namespace Obmelor.SOLO {
         List<SimpleConfigurationData> _rsAddressOptions;
         SimpleConfigurationData _wiegandMode;
         SimpleConfigurationData _wiegandType;
-        SimpleConfigurationData _wiegandDataFromat;
+        SimpleConfigurationData _wiegandDataFormat;
         SimpleConfigurationData _facilityCodeOutput;
         SimpleConfigurationData _facilityCodeInput;
         SimpleConfigurationData _frontParity;
@@ -71,10 +71,10 @@ namespace Obmelor.SOLO {
         }
         public ConfigurationData WiegandDataFormat {
             get {
-                return GetConfigurationDataPropertyFromList(_wiegandDataFromat, _wiegandDataFormats);
+                return GetConfigurationDataPropertyFromList(_wiegandDataFormat, _wiegandDataFormats);
             }
             set {
-                SetConfigurationDataProperty("WiegandDataFormat", _wiegandDataFromat, value);
+                SetConfigurationDataProperty("WiegandDataFormat", _wiegandDataFormat, value);
             }
         }
         /// <summary>
@@ -140,7 +140,7 @@ namespace Obmelor.SOLO {
         }
         #endregion
 
-        public WiegandModelView(IList<ConfigurationData> modelData, bool showInput,bool showRs235,bool showOutput) : base(modelData, showInput, showRs235, showOutput) { }
+        public WiegandModelView(IList<ConfigurationData> modelData, bool showInput,bool showRs485,bool showOutput) : base(modelData, showInput, showRs485, showOutput) { }
 
         /// <summary>
         /// The args must be the three flags in the order the constructor passes them to the base:
@@ -149,7 +149,7 @@ namespace Obmelor.SOLO {
         /// </summary>
         protected override void CreateData(params object[] args) {
             _showInput = (bool)args[0];
-            _showrRs485 = (bool)args[1];
+            _showRs485 = (bool)args[1];
             _showOutput = (bool)args[2];
 
             // Each group's option lists and entries exist only when its flag is set. With the flag
@@ -172,7 +172,7 @@ namespace Obmelor.SOLO {
                 CreateAndAddConfigurationEntry(out _wiegandMode, _wiegandModes[0].Name, _wiegandModes[0].Value, _wiegandModes[0].Description);
                 CreateAndAddConfigurationEntry(out _facilityCodeInput, _facilityInputModes[0].Name, _facilityInputModes[0].Value, _facilityInputModes[0].Description);
             }
-            if (_showrRs485) {
+            if (_showRs485) {
 
                 // The baud rates are ordered from slowest to fastest, which makes 9600 the
                 // default.
@@ -211,7 +211,7 @@ namespace Obmelor.SOLO {
                 _trailingParities.Add(new SimpleConfigurationData { Name = "WTP", Value = "1", Description = "Even" });
 
                 CreateAndAddConfigurationEntry(out _wiegandType, _wiegandTypes[0].Name, _wiegandTypes[0].Value, _wiegandTypes[0].Description);
-                CreateAndAddConfigurationEntry(out _wiegandDataFromat, _wiegandDataFormats[0].Name, _wiegandDataFormats[0].Value, _wiegandDataFormats[0].Description);
+                CreateAndAddConfigurationEntry(out _wiegandDataFormat, _wiegandDataFormats[0].Name, _wiegandDataFormats[0].Value, _wiegandDataFormats[0].Description);
                 CreateAndAddConfigurationEntry(out _frontParity, _frontParities[0].Name, _frontParities[0].Value, _frontParities[0].Description);
                 CreateAndAddConfigurationEntry(out _trailingParity, _trailingParities[0].Name, _trailingParities[0].Value, _trailingParities[0].Description);
                 // This value has no option list. It is an integer kept in the range 0 to 255 by
@@ -240,7 +240,7 @@ namespace Obmelor.SOLO {
                 WiegandMode = _wiegandModes[0];
                 FacilityCodeInput = _facilityInputModes[0];
             }
-            if (_showrRs485) {
+            if (_showRs485) {
                 BaudRate = _baudRateOptions[0];
                 RsMode = _rsModeOptions[0];
                 RsAddress = _rsAddressOptions[0];
@@ -259,7 +259,7 @@ namespace Obmelor.SOLO {
             }
             if (_showOutput) {
                 names.Add(_wiegandType.Name);
-                names.Add(_wiegandDataFromat.Name);
+                names.Add(_wiegandDataFormat.Name);
                 names.Add(_frontParity.Name);
                 names.Add(_trailingParity.Name);
                 names.Add(_facilityCodeOutput.Name);

@@ -15,17 +15,17 @@ namespace Obmelor.SOLO
 		private ConfigurationPresenter _presenter = null;
 		private bool _showInput1;
 		private bool _showInput2;
-		private bool _showRs385;
+		private bool _showRs485;
 		private bool _showOutput;
 		private List<BindingSource> _bindings = new List<BindingSource>();
         MainController _mainController = MainController.Instance as MainController;
 
-		public WiegandView(DeviceConfiguration model, bool showInput1, bool showInput2, bool showRs385, bool showOutput)
+		public WiegandView(DeviceConfiguration model, bool showInput1, bool showInput2, bool showRs485, bool showOutput)
 		{
 			InitializeComponent();
 			_showInput1 = showInput1;
 			_showInput2 = showInput2;
-			_showRs385 = showRs385;
+			_showRs485 = showRs485;
 			_showOutput = showOutput;
 			// Added after InitializeComponent, which creates this binding source, and before the
 			// presenter, which takes the drop-downs bound to it.
@@ -61,11 +61,11 @@ namespace Obmelor.SOLO
 		{
 			// The model view gets the RS and output flags but not _showInput2; the second input
 			// row has no bound controls and is only collapsed below.
-			WiegandModelView view = new WiegandModelView(modelData, _showInput1, _showRs385, _showOutput);
+			WiegandModelView modelView = new WiegandModelView(modelData, _showInput1, _showRs485, _showOutput);
 			if (_showInput1)
 			{
-				cbWiegandModes.DataSource = view.WiegandModes;
-				cbFacilityInputModes.DataSource = view.FacilityInputModes;
+				cbWiegandModes.DataSource = modelView.WiegandModes;
+				cbFacilityInputModes.DataSource = modelView.FacilityInputModes;
 			}
 			else
 			{
@@ -79,9 +79,9 @@ namespace Obmelor.SOLO
 				tableLayoutPanel1.RowStyles[1].SizeType = SizeType.Absolute;
 				tableLayoutPanel1.RowStyles[1].Height = 0;
 			}
-			if (!_showRs385)
+			if (!_showRs485)
 			{
-				// Hidden sections drop their bindings before the binding source gets the view at
+				// Hidden sections drop their bindings before the binding source gets the model view at
 				// the end, so those controls never read or write their properties.
 				Utilities.ControlBindings.Clear(cbBaudRate, cbRsMode, cbRsAddress);
 				// With the serial row collapsed, the output row takes all remaining height instead
@@ -93,9 +93,9 @@ namespace Obmelor.SOLO
 			}
 			else
 			{
-				cbBaudRate.DataSource = view.BaudRateOptions;
-				cbRsMode.DataSource = view.RsModeOptions;
-				cbRsAddress.DataSource = view.RsAddressOptions;
+				cbBaudRate.DataSource = modelView.BaudRateOptions;
+				cbRsMode.DataSource = modelView.RsModeOptions;
+				cbRsAddress.DataSource = modelView.RsAddressOptions;
 			}
 			if (!_showOutput)
 			{
@@ -104,17 +104,17 @@ namespace Obmelor.SOLO
 			}
 			else
 			{
-				// Option lists are filled before the binding source gets the view, so each
+				// Option lists are filled before the binding source gets the model view, so each
 				// SelectedItem binding can match an item already in its list.
-				cbWiegandFormat.DataSource = view.WiegandDataFormats;
-				cbFrontParity.DataSource = view.FrontParities;
-				cbTrailingParity.DataSource = view.TrailingParities;
-				cbWiegandType.DataSource = view.WiegandTypes;
+				cbWiegandFormat.DataSource = modelView.WiegandDataFormats;
+				cbFrontParity.DataSource = modelView.FrontParities;
+				cbTrailingParity.DataSource = modelView.TrailingParities;
+				cbWiegandType.DataSource = modelView.WiegandTypes;
 			}
 			// Set last; everything above assumes the binding source still holds only the type, not
 			// an instance.
-			wiegandModelViewBindingSorce.DataSource = view;
-			return view;
+			wiegandModelViewBindingSorce.DataSource = modelView;
+			return modelView;
 		}
         #endregion
 
@@ -123,9 +123,9 @@ namespace Obmelor.SOLO
             // Nothing goes to the device unless the user confirms.
             if (MessageBoxHelper.ConfirmRemoteRead())
             {
-                var primaryResoponse = "WOM";
+                var expectedReply = "WOM";
                 _mainController.ReadConfiguration(
-                    new DeviceConnector.SmsReadOperation("", ";PPA;PWG;", primaryResoponse));
+                    new DeviceConnector.SmsReadOperation("", ConfigRequestCommand.WIEGAND_SOLO_KP, expectedReply));
             }
         }
 
