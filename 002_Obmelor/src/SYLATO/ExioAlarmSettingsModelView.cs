@@ -29,9 +29,7 @@ namespace Obmelor.SYLATO
         /// </summary>
         public int GetCheckedOutputsCount(int inputIndex)
         {
-            int count = 0;
-            count += OutputLinks[inputIndex].CheckedOutputs;
-            return count;
+            return OutputLinks[inputIndex].CheckedOutputs;
         }
 
         public ExioAlarmSettingsModelView(IList<ConfigurationData> modelData, string modulAppendix) : base(modelData, modulAppendix)
@@ -232,14 +230,14 @@ namespace Obmelor.SYLATO
             {
                 int count = 0;
                 string currentValue = _data.ValuesArray[ValueIndex];
-                string checkString = "ABCD";
+                string moduleLetters = "ABCD";
                 // Tests each of the sixteen codes A1..D4 once. A repeated code still counts only
                 // once.
-                for (int i = 0; i < checkString.Length; i++)
+                for (int i = 0; i < moduleLetters.Length; i++)
                 {
                     for (int j = 0; j < 4; j++)
                     {
-                        string valueToInclude = checkString[i].ToString() + (j + 1).ToString();
+                        string valueToInclude = moduleLetters[i].ToString() + (j + 1).ToString();
                         if (currentValue.Contains(valueToInclude))
                         {
                             count++;
@@ -284,8 +282,8 @@ namespace Obmelor.SYLATO
             // Only the leading digit run is read, so the digit in a code like "B2" is not taken as
             // local output 2. For example, "2B1" gives "2".
             string outputRegex = @"^\d+(?=.*)";
-            string valueWithoutDout = _data.ValuesArray[ValueIndex];
-            Match numberMatch = Regex.Match(valueWithoutDout, outputRegex);
+            string fullValue = _data.ValuesArray[ValueIndex];
+            Match numberMatch = Regex.Match(fullValue, outputRegex);
             return numberMatch.Value.Contains(outputNumber.ToString());
         }
 
@@ -295,21 +293,21 @@ namespace Obmelor.SYLATO
             // Drops the "0" placeholder before the prefix is split off, so it never ends up beside
             // real output digits.
             fullValue = fullValue.Replace("0", "");
-            string localizationValue;
+            string localOutputs;
             string outputRegex = @"^\d+(?=.*)";
             Match numberMatch = Regex.Match(fullValue, outputRegex);
-            localizationValue = numberMatch.Value;
+            localOutputs = numberMatch.Value;
             if (set)
             {
-                localizationValue = FormatSharedOutputValue(outputNumber, localizationValue);
+                localOutputs = FormatSharedOutputValue(outputNumber, localOutputs);
             }
             else
             {
-                localizationValue = localizationValue.Replace(outputNumber.ToString(), "");
+                localOutputs = localOutputs.Replace(outputNumber.ToString(), "");
             }
             // Strips the old leading 1/2 digits and puts the rebuilt prefix back in front, keeping
             // the extension codes. For example, "2A1" with output 1 set becomes "12A1".
-            fullValue = fullValue.TrimStart(new char[] { '1', '2' }).Insert(0, localizationValue);
+            fullValue = fullValue.TrimStart(new char[] { '1', '2' }).Insert(0, localOutputs);
             _data.ValuesArray[ValueIndex] = fullValue;
             // If clearing leaves nothing, the slot is stored as "0" rather than empty.
             if (fullValue == "")

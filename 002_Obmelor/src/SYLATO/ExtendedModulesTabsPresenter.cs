@@ -11,14 +11,14 @@ namespace Obmelor.SYLATO
         /// Expects at least four tab pages in the order Settings, Outputs, Inputs, Alarm settings;
         /// fewer throws IndexOutOfRangeException, and extra pages stay empty.
         /// </summary>
-        public ExtendedModulesTabsPresenter(DeviceConfiguration model, string appendix, ExtendedModuleViewTabs view, string[] connectedModules, params TabPage[] args)
+        public ExtendedModulesTabsPresenter(DeviceConfiguration model, string appendix, ExtendedModuleViewTabs view, string[] connectedModules, params TabPage[] pages)
             : base(model, view)
         {
-            args[0].Controls.Add(new SingleExtendedModuleView(model, appendix) { Dock = DockStyle.Fill });
-            args[1].Controls.Add(new ExtendedOutputsView(model, appendix) { Dock = DockStyle.Fill });
-            args[2].Controls.Add(new ExtendedInputsView(model, appendix) { Dock = DockStyle.Fill });
+            pages[0].Controls.Add(new SingleExtendedModuleView(model, appendix) { Dock = DockStyle.Fill });
+            pages[1].Controls.Add(new ExtendedOutputsView(model, appendix) { Dock = DockStyle.Fill });
+            pages[2].Controls.Add(new ExtendedInputsView(model, appendix) { Dock = DockStyle.Fill });
             // Only the alarm settings view receives the connected module list.
-            args[3].Controls.Add(new ExioAlarmSettingsView(model, appendix, connectedModules) { Dock = DockStyle.Fill });
+            pages[3].Controls.Add(new ExioAlarmSettingsView(model, appendix, connectedModules) { Dock = DockStyle.Fill });
         }
     }
 }

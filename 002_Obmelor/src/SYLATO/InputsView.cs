@@ -149,12 +149,12 @@ namespace Obmelor.SYLATO
         {
             if (String.Equals(e.PropertyName, "ClosePulseToGateModeDisabled"))
             {
-                var relateToInputsData = _modelView.ClosePulseToGateModeDisabled;
+                var inputsEnabled = _modelView.ClosePulseToGateModeDisabled;
                 // The text, font and colour are rebuilt only when the enabled state actually
                 // flips, not on every notification.
-                if (relateToInputsData != panelInputsConfiguration.Enabled)
+                if (inputsEnabled != panelInputsConfiguration.Enabled)
                 {
-                    if (relateToInputsData)
+                    if (inputsEnabled)
                     {
                         groupBoxInputsConfig.Text = Obmelor.Properties.Resources.InputsConfiguration;
                         groupBoxInputsConfig.Font = new System.Drawing.Font(groupBoxInputsConfig.Font, System.Drawing.FontStyle.Regular);
@@ -166,7 +166,7 @@ namespace Obmelor.SYLATO
                         groupBoxInputsConfig.Font = new System.Drawing.Font(groupBoxInputsConfig.Font, System.Drawing.FontStyle.Bold);
                         groupBoxInputsConfig.ForeColor = System.Drawing.Color.Red;
                     }
-                    panelInputsConfiguration.Enabled = relateToInputsData;
+                    panelInputsConfiguration.Enabled = inputsEnabled;
                 }
                 
             }
@@ -200,8 +200,8 @@ namespace Obmelor.SYLATO
             // Nothing is sent to the device if the user declines the confirmation.
             if (MessageBoxHelper.ConfirmRemoteRead())
             {
-            string commandID = "CLP1";
-            _mainController.ReadConfiguration(new DeviceConnector.SmsReadOperation("", ";PIN;PID;P#;PWG;PCLP=1,1;", commandID));
+            string expectedReply = "CLP1";
+            _mainController.ReadConfiguration(new DeviceConnector.SmsReadOperation("", ConfigRequestCommand.INPUTS, expectedReply));
             }
             else
             {

@@ -29,16 +29,14 @@ namespace Obmelor.SYLATO
         /// </summary>
         public List<SimpleConfigurationData> GetAllClips()
         {
-            List<SimpleConfigurationData> clips = new List<SimpleConfigurationData>
+            return new List<SimpleConfigurationData>
               { GetDelayNextCall, GetSelfDialNumDelay, GetSelfDialNum, GetTimeZoneStart, GetTimeZoneEnd };
-            return clips;
         }
 
         public List<SimpleConfigurationData> GetCallNumberClips()
         {
-            List<SimpleConfigurationData> clips = new List<SimpleConfigurationData>
+            return new List<SimpleConfigurationData>
               { _callNumber1, _callNumber2, _callNumber3, _callNumber4, _callNumber5 };
-            return clips;
         }
  
         #endregion

@@ -10,13 +10,13 @@ namespace Obmelor.SYLATO
     public class IntercomButtonPresenter : ConfigurationPresenter
     {
         private IntercomModelView _interMV;
-        public IntercomButtonPresenter(IntercomPresenter model, IntercomButtonView view)
-            : base(model.Model,view)
+        public IntercomButtonPresenter(IntercomPresenter intercomPresenter, IntercomButtonView view)
+            : base(intercomPresenter.Model,view)
         {
-            _interMV = model.ModelView;
+            _interMV = intercomPresenter.ModelView;
             // The handler is never detached, so the model view keeps this presenter alive for as
             // long as it lives.
-            model.ModelView.PropertyChanged+=new PropertyChangedEventHandler(IntercomModelView_PropertyChanged);
+            intercomPresenter.ModelView.PropertyChanged+=new PropertyChangedEventHandler(IntercomModelView_PropertyChanged);
         }
 
         private void IntercomModelView_PropertyChanged(object sender, PropertyChangedEventArgs e)

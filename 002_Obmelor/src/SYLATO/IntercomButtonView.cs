@@ -95,7 +95,7 @@ namespace Obmelor.SYLATO
         }
 
         List<BindingSource> _bindings = new List<BindingSource>();
-        public IntercomButtonView(IntercomPresenter model, string appendixMV, int buttonNumber)
+        public IntercomButtonView(IntercomPresenter intercomPresenter, string appendixMV, int buttonNumber)
         {
             InitializeComponent();
 
@@ -111,7 +111,7 @@ namespace Obmelor.SYLATO
 
             // Created last, so the view handed over already has its controls, binding list and tab
             // name set.
-            _presenter = new IntercomButtonPresenter(model, this);
+            _presenter = new IntercomButtonPresenter(intercomPresenter, this);
         }
 
         public void RefreshView()

@@ -28,17 +28,17 @@ namespace Obmelor.SYLATO
         /// <summary>
         /// More pages than buttons throws before any button view is made.
         /// </summary>
-        public IntercomPresenter(DeviceConfiguration model, IntercomView view, params TabPage[] args)
+        public IntercomPresenter(DeviceConfiguration model, IntercomView view, params TabPage[] tabPages)
             : base(model, view)
         {
-            if (args.Length > _appendixes.Length)
+            if (tabPages.Length > _appendixes.Length)
                 throw new ArgumentException(string.Format(Resources.IntercomPresenterDoesNotSupportInitialization, _appendixes.Length));
             model.PropertyChanged += model_PropertyChanged;
-            for (int i = 0; i < args.Length; i++)
+            for (int i = 0; i < tabPages.Length; i++)
             {
                 var button = new IntercomButtonView(this, _appendixes[i], i + 1) { Dock = DockStyle.Fill };
                 _buttonViews.Add(button);
-                args[i].Controls.Add(button);
+                tabPages[i].Controls.Add(button);
             }
         }
 

@@ -24,7 +24,7 @@ namespace Obmelor.SYLATO
         private MainController _controller;
         private LogView _logView;
 
-        private LogModelView Model
+        private LogModelView ModelView
         {
             get { return _modelView as LogModelView; }
         }
@@ -49,7 +49,6 @@ namespace Obmelor.SYLATO
 
         private void controller_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            Protocol protocol = (Protocol)Obmelor.Properties.Settings.Default.Protocol;
             if (String.Equals(e.PropertyName, "OperationsEnabled"))
             {
                 if (!_controller.RemoteModeEnabled)
@@ -144,7 +143,6 @@ namespace Obmelor.SYLATO
             // Read buttons are enabled from the shown text, so a log line that itself contains the
             // empty-log text also disables them.
             bool responseIsEmpty = text.Contains(Obmelor.Properties.Resources.EventLogEmpty);
-            Protocol protocol = (Protocol)Obmelor.Properties.Settings.Default.Protocol;
             _logView.EnableOperationCancel(false);
             _logView.EnableLogModeSelect(true);
             _logView.EnableRemoteLogRead(!responseIsEmpty);
@@ -173,11 +171,7 @@ namespace Obmelor.SYLATO
 
         internal void SendLogConfig()
         {
-            IEnumerable<string> param;
-
-            param = _modelView.GetConfigParameterNames();
-
-            _controller.SendConfiguration(param, false);
+            _controller.SendConfiguration(_modelView.GetConfigParameterNames(), false);
         }
 
         internal void ReadLogEntries(int from, int to)
@@ -271,8 +265,8 @@ namespace Obmelor.SYLATO
                 cnt = int.Parse(m.Value);
             }
             // SetEventsCount also resets FromEvents/ToEvents to the newest 500 entries.
-            Model.SetEventsCount(cnt);
-            (_view as LogView).SetMaxEvents(cnt);
+            ModelView.SetEventsCount(cnt);
+            _logView.SetMaxEvents(cnt);
         }
 
         #endregion

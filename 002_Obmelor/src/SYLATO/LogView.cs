@@ -219,9 +219,9 @@ namespace Obmelor.SYLATO
         {
             // Never offers more than 5 last entries. Fewer events lower the cap, for example 3
             // events allow at most 3.
-            var min = max < 5 ? max:5;
-            numericUpDownLastEntries.Maximum = min;
-            numericUpDownLastEntries.Value = min;
+            var limit = max < 5 ? max:5;
+            numericUpDownLastEntries.Maximum = limit;
+            numericUpDownLastEntries.Value = limit;
         }
 
         internal void SetFromToNumerics(int max)
@@ -327,19 +327,19 @@ namespace Obmelor.SYLATO
             numericUpDownFrom.Value = (events - 20 >= 1) ? events - 19 : 1;
         }
 
-        public void NotifyRemoteLogInfo(int dvcEvnCnt)
+        public void NotifyRemoteLogInfo(int eventsCount)
         {
             // A range holds at least two events: with fewer the read controls stay disabled and
             // only the count is shown.
-            if (dvcEvnCnt > 1)
+            if (eventsCount > 1)
             {
                 EnableLogReadNumerics(true);
                 EnableLastLogNumerics(false);
                 this.radioButtonLogFromTo.Checked = true;
                 this.buttonReadLogRemote.Enabled = true;
-                SetRemoteReadLogNumerics(dvcEvnCnt);
+                SetRemoteReadLogNumerics(eventsCount);
             }
-            this.richTextBox.Text = Obmelor.Properties.Resources.NumberOfLOGEventsOnRemoteDevice + dvcEvnCnt;
+            this.richTextBox.Text = Obmelor.Properties.Resources.NumberOfLOGEventsOnRemoteDevice + eventsCount;
         }
 
         private void EnableLastLogNumerics(Boolean enabled)
@@ -359,7 +359,7 @@ namespace Obmelor.SYLATO
             {
                 // Builds one request for the chosen range followed by an info query. For example,
                 // from 5 to 24 sends ";PLOG=5,24;PLOG=?;".
-                string commText = string.Format(";PLOG={0},{1};PLOG=?;", (from), (to));
+                string commText = string.Format(ConfigRequestCommand.FORMAT_SELECT_LOG_EVENTS, (from), (to));
                 // The range is inclusive, so it yields to - from + 1 event messages, plus one more
                 // for the info message. For example, from 5 to 24 expects 21 messages.
                 int eventsCount = (to - from) + 2;//+1 info sms

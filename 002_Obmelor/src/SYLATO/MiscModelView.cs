@@ -3,8 +3,8 @@ using System.Collections.Generic;
 namespace Obmelor.SYLATO
 {
     /// <summary>
-    /// The miscellaneous settings. Only the self-updating clock (UDC) is named anywhere in the
-    /// code: the intercom and service button pages read it through Instance.
+    /// The miscellaneous settings: the self-updating clock (UDC), which the intercom button pages
+    /// and the SOLO keypad PIN page read through Instance.
     /// </summary>
     public class MiscModelView : ConfigurationModelView
     {

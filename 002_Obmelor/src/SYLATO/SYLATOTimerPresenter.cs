@@ -19,18 +19,18 @@ namespace Obmelor.SYLATO
 		/// <summary>
 		/// Builds one timer page for each tab page given, one or two.
 		/// </summary>
-		public SYLATOTimerPresenter( DeviceConfiguration model, SYLATOTimerView view, bool showHolidays, params TabPage[] args )
+		public SYLATOTimerPresenter( DeviceConfiguration model, SYLATOTimerView view, bool showHolidays, params TabPage[] tabPages )
 			: base( model, view )
 		{
 			_timerPresenters = new List<SingleTimerPresenter>();
 
-			for( int i = 0; i < args.Length; i++ )
+			for( int i = 0; i < tabPages.Length; i++ )
 			{
-				SingleTimerView singleView = new SingleTimerView( model, i + 1, args.Length, showHolidays ){ Dock = DockStyle.Fill };
+				SingleTimerView singleView = new SingleTimerView( model, i + 1, tabPages.Length, showHolidays ){ Dock = DockStyle.Fill };
 				_timerPresenters.Add( singleView.Presenter );
 				_timerPresenters[i].PropertyChanged += new PropertyChangedEventHandler( TimerPresenter_PropertyChanged );
 
-				args[i].Controls.Add( singleView );
+				tabPages[i].Controls.Add( singleView );
 			}	
 		}
 

@@ -79,8 +79,7 @@ namespace Obmelor.SYLATO
 
         public ConfigurationModelView CreateModelView(IList<ConfigurationData> model)
         {
-            var modelView = new SYLATOTimerModelView(model);
-            return modelView;
+            return new SYLATOTimerModelView(model);
         }
 
         /// <summary>

@@ -20,7 +20,8 @@ namespace Obmelor.SYLATO
 
         private int ValueIndex
         {
-            // Per-input codes start at index 15 of the values array, so input 2 uses index 17.
+            // The output strings of inputs 1..4 are slots 16..19 of the values array, so input 2
+            // uses slot 17.
             get { return 15 + _inputNumber; }
         }
 
@@ -164,8 +165,7 @@ namespace Obmelor.SYLATO
         {
             if (string.IsNullOrEmpty(currentValue))
             {
-                currentValue = moduleOutput;
-                return currentValue;
+                return moduleOutput;
             }
 
             if (!currentValue.Contains(moduleOutput))
@@ -180,8 +180,7 @@ namespace Obmelor.SYLATO
 
                     if (comparedValue < 0)
                     {
-                        currentValue = currentValue.Insert(i, moduleOutput);
-                        return currentValue;
+                        return currentValue.Insert(i, moduleOutput);
                     }
 
                 }

@@ -19,7 +19,7 @@ namespace Obmelor.SYLATO
         /// </summary>
         private SingleOutputModelView _modelView;
         /// <summary>
-        /// Shared by every instance: holds the model view last created for output 1, and stays null
+        /// Shared by every instance: the model views last created for outputs 1 and 2, each null
         /// until CreateModelView has run for that output. Other output numbers are never published.
         /// </summary>
         private static SingleOutputModelView _instance1;

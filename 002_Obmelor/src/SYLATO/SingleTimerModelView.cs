@@ -271,9 +271,9 @@ namespace Obmelor.SYLATO
         {
             get
             {
-                int tmp = 0;
-                int.TryParse(_timerOutput.Value, out tmp);
-                return tmp;
+                int output = 0;
+                int.TryParse(_timerOutput.Value, out output);
+                return output;
             } 
         }
 
@@ -374,9 +374,8 @@ namespace Obmelor.SYLATO
             // TimerMode and TimerJumperMode are clamped to 0..1 and 0..2 by their getters,
             // matching the list sizes, so these indexes stay in range.
             _currentTimerMode = _timerModes[TimerMode];
-            // The list is ordered Master, Slave, Precondition, yet Master writes 0 and Slave
-            // writes 1 through their setters; the displayed name after a reload follows list
-            // position, not the stored meaning.
+            // The list is ordered Master, Slave, Precondition, which write 0, 1 and 2 through their
+            // setters, so the stored value is the list position.
             _currentJumperState = _timerJumperSettings[TimerJumperMode];
             SetTimersFromConfigData();
             OnPropertyChanged("TimerMode");
@@ -389,16 +388,16 @@ namespace Obmelor.SYLATO
             Holidays.Clear();
             
             // Empty pieces are dropped, so an empty value or stray commas produce no holidays.
-            string[] tmpHolidays = _holidays.Value.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
-            List<Holiday> tmpHolidayList = new List<Holiday>();
+            string[] storedDays = _holidays.Value.Split(new char[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+            List<Holiday> parsedHolidays = new List<Holiday>();
 
-            if(tmpHolidays.Length > 0)
+            if(storedDays.Length > 0)
             {
-                foreach (var holiday in tmpHolidays)
-                    tmpHolidayList.Add(new Holiday(Holiday.ParseTime(holiday)));
+                foreach (var holiday in storedDays)
+                    parsedHolidays.Add(new Holiday(Holiday.Parse(holiday)));
                 // Sorting by the full date gives calendar order within the year, since all entries
                 // share one year.
-                var ordered = from t in tmpHolidayList
+                var ordered = from t in parsedHolidays
                               orderby t.GetDay()
                               select t;               
                 foreach (var h in ordered)
@@ -429,13 +428,13 @@ namespace Obmelor.SYLATO
             // Rebuilds the comma list, e.g. two holidays give "24.12,31.12"; the trailing comma is
             // trimmed and no holidays give an empty value.
             _holidays.Value = "";
-            StringBuilder tmpString = new StringBuilder();
+            StringBuilder list = new StringBuilder();
             foreach (var h in Holidays)
             {
-                tmpString.Append(h.ToString());
-                tmpString.Append(",");
+                list.Append(h.ToString());
+                list.Append(",");
             }
-            _holidays.Value = tmpString.ToString().TrimEnd(new char[]{','});
+            _holidays.Value = list.ToString().TrimEnd(new char[]{','});
             // Reloading here resorts the list after an add and keeps the display equal to what is
             // stored.
             SetTimersFromConfigData();
@@ -467,7 +466,7 @@ namespace Obmelor.SYLATO
             }
             set
             {
-                _day = SetTimerData(value);
+                _day = ParseDay(value);
             }
         }
 
@@ -483,22 +482,22 @@ namespace Obmelor.SYLATO
             return _day.ToString("dd.MM");
         }
 
-        private static DateTime SetTimerData(string value)
+        private static DateTime ParseDay(string value)
         {
-            DateTime tmp;
+            DateTime parsed;
             // Stored values are written by ToString as "dd.MM"; the exact parse covers that form,
             // read in a leap year so that 29.02 parses in any year, and anything else falls back
             // to culture-dependent DateTime.Parse, which throws on unparseable text.
-            if (!DateTime.TryParseExact(value + "." + LEAP_YEAR, "dd.MM.yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out tmp))
-                tmp = DateTime.Parse(value);
+            if (!DateTime.TryParseExact(value + "." + LEAP_YEAR, "dd.MM.yyyy", CultureInfo.InvariantCulture, DateTimeStyles.None, out parsed))
+                parsed = DateTime.Parse(value);
             // Only day and month are kept; the year is forced to a leap year, so ordering and
             // equality of holidays ignore any year in the input and 29.02 is a day.
-            return new DateTime(LEAP_YEAR, tmp.Month, tmp.Day, 0, 0, 0);
+            return new DateTime(LEAP_YEAR, parsed.Month, parsed.Day, 0, 0, 0);
         }
 
-        public static DateTime ParseTime(string time)
+        public static DateTime Parse(string day)
         {
-            return SetTimerData(time);
+            return ParseDay(day);
         }
 
         internal  DateTime GetDay()

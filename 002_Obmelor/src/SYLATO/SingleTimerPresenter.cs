@@ -74,17 +74,17 @@ namespace Obmelor.SYLATO {
         }
 
         private void ModelView_PropertyChanged(object sender, PropertyChangedEventArgs e) {
-            var view = sender as SingleTimerModelView;
+            var modelView = sender as SingleTimerModelView;
             // An enabled-mode change only refreshes the power state; a mode change rebuilds the
             // tabs before pushing the mode to every grid and refreshing them.
             if (e.PropertyName.Equals("TimerEnabledMode")) {
-                (_view as SingleTimerView).RefreshState(view.TimerPowerState);
+                _timerView.RefreshState(modelView.TimerPowerState);
                 return;
             }
 
             if (e.PropertyName.Equals("TimerMode")) {
-                AddRemovePages(view.TimerMode, view.HasHolidays);
-                NotifyModeChanged(view.TimerMode);
+                AddRemovePages(modelView.TimerMode, modelView.HasHolidays);
+                NotifyModeChanged(modelView.TimerMode);
                 RefreshAllTimers();
                 return;
             }
@@ -101,10 +101,10 @@ namespace Obmelor.SYLATO {
             return appendix.Equals(APPENDIXES.Last()) ? 1 : 0;
         }
 
-        private void CreatePages(TabPage[] args) {
-            for (int i = 0; i < args.Length; i++) {
-                args[i].Controls.Add(_timers[i]);
-                args[i].Text = TAB_NAMES[i];
+        private void CreatePages(TabPage[] pages) {
+            for (int i = 0; i < pages.Length; i++) {
+                pages[i].Controls.Add(_timers[i]);
+                pages[i].Text = TAB_NAMES[i];
             }
         }
 
@@ -119,19 +119,13 @@ namespace Obmelor.SYLATO {
         /// True whenever the opposing T{n}OUT entry exists in the data.
         /// </summary>
         private bool TimerBoundToSameOutput(int outputTarget) {
-            bool result = false;
-            var mv = _modelView as SingleTimerModelView;
-            var opposingOutput = GetOpposingTimerOutputValue();
-            if (opposingOutput != null) {
-                result = true;
-            }
-            return result;
+            return GetOpposingTimerOutputValue() != null;
         }
 
         private ConfigurationData GetOpposingTimerOutputValue() {
             // Timer 1 pairs with timer 2; any other number pairs with timer 1.
-            int oppOut = _timerNumber == 1 ? 2 : 1;
-            return _model.Data.Where(x => x.Name.Equals($"T{oppOut}OUT")).FirstOrDefault();
+            int oppositeTimer = _timerNumber == 1 ? 2 : 1;
+            return _model.Data.Where(x => x.Name.Equals($"T{oppositeTimer}OUT")).FirstOrDefault();
         }
 
         private void NotifyOutputChanged(int outputValue) {
@@ -177,7 +171,7 @@ namespace Obmelor.SYLATO {
             ModelView.PropertyChanged -= new PropertyChangedEventHandler(ModelView_PropertyChanged);
         }
 
-        public void AddRemovePages(int value, bool showHolidays) {
+        public void AddRemovePages(int timerMode, bool showHolidays) {
             // Reading Handle forces the native window to exist, which Invoke requires.
             var h = _timerView.Handle;
             // Under Mono the tab control takes the focus whenever its selected page changes, and
@@ -194,13 +188,13 @@ namespace Obmelor.SYLATO {
                 var oldPages = tab.TabPages.Cast<TabPage>().ToList();
                 tab.TabPages.Clear();
                 foreach (TabPage page in oldPages) { page.Controls.Clear(); page.Dispose(); }
-                if (value == 0) {
-                    TabPage o = _timerView.AddPage(TAB_NAMES[0]);
-                    o.Controls.Add(_timers[0]);
+                if (timerMode == 0) {
+                    TabPage tabPage = _timerView.AddPage(TAB_NAMES[0]);
+                    tabPage.Controls.Add(_timers[0]);
 
                     if (showHolidays) {
-                        o = _timerView.AddPage(TAB_NAMES.Last());
-                        o.Controls.Add(_timers.Last());
+                        tabPage = _timerView.AddPage(TAB_NAMES.Last());
+                        tabPage.Controls.Add(_timers.Last());
                     }
                 }
                 else {

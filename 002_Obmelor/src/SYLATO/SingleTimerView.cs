@@ -172,16 +172,14 @@ namespace Obmelor.SYLATO
                 MessageBox.Show("Cannot add more than 20 holidays");
                 return;
             }
-            DateTime? date = null;
-            DatePickerDialog dateDialog = new DatePickerDialog(date);
-            DialogResult result = dateDialog.ShowDialog();
-            if (result == DialogResult.OK)
+            DatePickerDialog dateDialog = new DatePickerDialog(null);
+            if (dateDialog.ShowDialog() == DialogResult.OK)
             {
                 // Assumes OK means a date was chosen; the cast throws if SelectedDate is null.
                 _modelView.AddHoliday((DateTime)dateDialog.SelectedDate);
                 // True only when this add made the list go from zero to one, so pages are added
                 // once, not on every date.
-                if (_modelView.Holidays.Count > 0 && _modelView.Holidays.Count < 2)
+                if (_modelView.Holidays.Count == 1)
                 { Presenter.AddRemovePages(_modelView.TimerMode, true); }
             }
             dateDialog.Dispose();

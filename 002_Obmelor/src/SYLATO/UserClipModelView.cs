@@ -246,11 +246,11 @@ namespace Obmelor.SYLATO
 
 		private void SetModuleFlags( bool set, ModuleFlags flag )
 		{
-			int num;
-			// If parsing fails, num is 0, so a bad value is replaced by the one flag being set.
-			int.TryParse( _data.ModuleFlag, NumberStyles.HexNumber, null, out num );
+			int bits;
+			// If parsing fails, bits is 0, so a bad value is replaced by the one flag being set.
+			int.TryParse( _data.ModuleFlag, NumberStyles.HexNumber, null, out bits );
 
-			var flags = ( ModuleFlags )num;
+			var flags = ( ModuleFlags )bits;
 
 			if( set )
 			{
@@ -261,16 +261,16 @@ namespace Obmelor.SYLATO
 				FlagsHelper.Unset( ref flags, flag );
 			}
 
-			num = ( int )flags;
-			string str = num.ToString( "X" );
+			bits = ( int )flags;
+			string hex = bits.ToString( "X" );
 
 			// Pads to at least two hex digits, so 0x5 is written as "05".
-			if( num <= 0x0F )
+			if( bits <= 0x0F )
 			{
-				str = str.Insert( 0, "0" );
+				hex = hex.Insert( 0, "0" );
 			}
 
-			_data.ModuleFlag = str;
+			_data.ModuleFlag = hex;
 		}
 	}
 }

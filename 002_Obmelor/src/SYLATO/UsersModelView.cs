@@ -99,9 +99,9 @@ namespace Obmelor.SYLATO
 			for (int i = 1; i < (userSlots + 1); i++)
 			{
 				var name = string.Format(template, i);
-				PhoneNumberConfigurationData piece;
-				CreateAndAddConfigurationEntry(out piece, name, String.Empty, String.Empty);
-				ClipList.Add(piece);
+				PhoneNumberConfigurationData clip;
+				CreateAndAddConfigurationEntry(out clip, name, String.Empty, String.Empty);
+				ClipList.Add(clip);
 			}
 
 			// Index 1 is the caller ID mode for specific users; ResetToDefaultData restores the
@@ -114,14 +114,13 @@ namespace Obmelor.SYLATO
 
 		public override IEnumerable<String> GetConfigParameterNames(params object[] args)
 		{
-			var userSlots = (int)args[0];
-			var outputs = (int)args[1];
+			var first = (int)args[0];
+			var last = (int)args[1];
 
 			var template = "CLP{0}";
-			// The range starts at userSlots and runs outputs - userSlots + 1 values, so only CLP
-			// names within that span that exist in ClipList are yielded; an argument count below
-			// userSlots - 1 throws.
-			var range = Enumerable.Range(userSlots, outputs - userSlots + 1);
+			// The range runs from first to last, so only CLP names within that span that exist in
+			// ClipList are yielded; a last below first - 1 throws.
+			var range = Enumerable.Range(first, last - first + 1);
 
 			// The two mode entries are always yielded first, before any per-user caller ID names.
 			yield return _clipSecurityMode.Name;
@@ -131,10 +130,10 @@ namespace Obmelor.SYLATO
 			{
 				// SingleOrDefault throws if two entries share a name; CreateData gives each slot a
 				// distinct CLP name, one per index.
-				var name = ClipList.SingleOrDefault(x => x.Name.Equals(string.Format(template, element)));
-				if (name != null)
+				var clip = ClipList.SingleOrDefault(x => x.Name.Equals(string.Format(template, element)));
+				if (clip != null)
 				{
-					yield return name.Name;
+					yield return clip.Name;
 				}
 			}
 		}
