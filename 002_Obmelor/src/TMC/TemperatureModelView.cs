@@ -354,7 +354,7 @@ namespace Obmelor.TMC
                 this.Administrators.Add(new AdministratorData(i, this._linkToAdmin, this._modelData));
             }
         }
-        #endregion Constructors and Public Methods
+        #endregion Constructors and Initialization
 
         #region Public Methods
 

@@ -12,7 +12,7 @@ namespace Obmelor.TMC
     {
         #region Private Fields
 
-        private readonly List<Binding> _bl = new List<Binding>();
+        private readonly List<Binding> _adminBindings = new List<Binding>();
         private readonly MainController _main = MainController.Instance as MainController;
         private readonly List<BindingSource> _bindings = new List<BindingSource>();
         private TemperatureModelView mv;
@@ -85,12 +85,12 @@ namespace Obmelor.TMC
             // indexer throws. The binding source must be filled with the model view before this
             // runs, which CreateModelView does. The bindings to an earlier model view go first.
             Utilities.ControlBindings.Clear(checkBox1, checkBox2, checkBox3, checkBox4, checkBox5);
-            _bl.Clear();
-            _bl.Add(checkBox1.DataBindings.Add("Checked", administratorsBindingSource[0], "LinkToAdmin", false, DataSourceUpdateMode.OnPropertyChanged));
-            _bl.Add(checkBox2.DataBindings.Add("Checked", administratorsBindingSource[1], "LinkToAdmin", false, DataSourceUpdateMode.OnPropertyChanged));
-            _bl.Add(checkBox3.DataBindings.Add("Checked", administratorsBindingSource[2], "LinkToAdmin", false, DataSourceUpdateMode.OnPropertyChanged));
-            _bl.Add(checkBox4.DataBindings.Add("Checked", administratorsBindingSource[3], "LinkToAdmin", false, DataSourceUpdateMode.OnPropertyChanged));
-            _bl.Add(checkBox5.DataBindings.Add("Checked", administratorsBindingSource[4], "LinkToAdmin", false, DataSourceUpdateMode.OnPropertyChanged));
+            _adminBindings.Clear();
+            _adminBindings.Add(checkBox1.DataBindings.Add("Checked", administratorsBindingSource[0], "LinkToAdmin", false, DataSourceUpdateMode.OnPropertyChanged));
+            _adminBindings.Add(checkBox2.DataBindings.Add("Checked", administratorsBindingSource[1], "LinkToAdmin", false, DataSourceUpdateMode.OnPropertyChanged));
+            _adminBindings.Add(checkBox3.DataBindings.Add("Checked", administratorsBindingSource[2], "LinkToAdmin", false, DataSourceUpdateMode.OnPropertyChanged));
+            _adminBindings.Add(checkBox4.DataBindings.Add("Checked", administratorsBindingSource[3], "LinkToAdmin", false, DataSourceUpdateMode.OnPropertyChanged));
+            _adminBindings.Add(checkBox5.DataBindings.Add("Checked", administratorsBindingSource[4], "LinkToAdmin", false, DataSourceUpdateMode.OnPropertyChanged));
         }
 
         public void RefreshView()
@@ -132,10 +132,10 @@ namespace Obmelor.TMC
         {
             if (MessageBoxHelper.ConfirmRemoteRead())
             {
-                string addr = "TLOG";
-                // The request always targets "TLOG" and asks for the ";PTMP;" block; nothing is
-                // sent unless the user confirms.
-                _main.ReadConfiguration(new DeviceConnector.SmsReadOperation("", ";PTMP;", addr));
+                string expectedReply = "TLOG";
+                // The request asks for the ";PTMP;" block, and the read is complete once a reply
+                // holds "TLOG"; nothing is sent unless the user confirms.
+                _main.ReadConfiguration(new DeviceConnector.SmsReadOperation("", ";PTMP;", expectedReply));
             }
         }
 
@@ -151,7 +151,7 @@ namespace Obmelor.TMC
         {
             // Each repaint pulls the admin flags back into the check boxes and commits the edit,
             // so changes made to the model view outside this tab show up.
-            foreach (Binding b in _bl)
+            foreach (Binding b in _adminBindings)
             {
                 b.ReadValue();
             }

@@ -94,10 +94,10 @@ namespace Obmelor.TMC
         {
             get
             {
-                string amt = this.GetTimerDuration(this.OnTime, this.OffTime);
+                string duration = this.GetTimerDuration(this.OnTime, this.OffTime);
                 // A "-" in the text means the off time comes before the on time. OffTime is then
                 // set equal to OnTime, which writes to the timer, so the duration becomes zero.
-                if (amt.Contains("-"))
+                if (duration.Contains("-"))
                 {
                     this.OffTime = this.OnTime;
                 }
@@ -139,8 +139,7 @@ namespace Obmelor.TMC
         /// <param name="args">0 = timerData, 1 = onTime, 2 = offTime, 3 = timerIndex, 4 = timerEnabled</param>
         protected override void CreateData(params object[] args)
         {
-            TimerConfigurationData timer = args[0] as TimerConfigurationData;
-            this._timer = timer;
+            this._timer = args[0] as TimerConfigurationData;
             // Converts the 1-based timer number to the 0-based index used by the timer property
             // helpers; it must be set before the times below.
             this.TimerIndex = Convert.ToInt32(args[3]) - 1;

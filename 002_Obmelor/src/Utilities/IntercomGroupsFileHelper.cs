@@ -41,11 +41,9 @@ namespace Obmelor.Utilities
                 _workBook = _app.Workbooks.Open(_fileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                                 Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                                 Type.Missing, Type.Missing, Type.Missing);
-                IntercomGroupsFileHelper dc = this;
-                dc._workSheet = (Worksheet) _workBook.ActiveSheet;
+                _workSheet = (Worksheet) _workBook.ActiveSheet;
 
-                Range last = _workSheet.Cells.SpecialCells(XlCellType.xlCellTypeLastCell, Type.Missing);
-                int lastUsedRow = last.Row;
+                int lastUsedRow = _workSheet.Cells.SpecialCells(XlCellType.xlCellTypeLastCell, Type.Missing).Row;
 
                 for (int row = 1; row <= lastUsedRow; row++)
                 {
@@ -63,14 +61,14 @@ namespace Obmelor.Utilities
                     // skipped without error.
                     if (int.TryParse(id, out groupId))
                     {
-                        string text = (arr.GetValue(1,2) == null) ? "" : arr.GetValue(1, 2).ToString();
+                        string apartmentNumber = (arr.GetValue(1,2) == null) ? "" : arr.GetValue(1, 2).ToString();
                         string keypadA = (arr.GetValue(1,3) == null) ? "" : arr.GetValue(1, 3).ToString();
                         string keypadB = (arr.GetValue(1,4) == null) ? "" : arr.GetValue(1, 4).ToString();
                         // "EMPTY" is what gets sent when the name cell is blank or missing.
                         string lcdName = "EMPTY";
                         string outputNumber = "";
                         string outputType = "";
-                        int outputAmount;
+                        int parsedOutputNumber;
 
                         if (_lcdNameSupport)
                         {
@@ -94,7 +92,7 @@ namespace Obmelor.Utilities
                             // Without LCD names the output number must parse as an integer, so a
                             // blank cell or text like "1a" aborts the whole load; the parsed value
                             // itself is not used.
-                            if (!int.TryParse(outputNumber, out outputAmount))
+                            if (!int.TryParse(outputNumber, out parsedOutputNumber))
                             {
                                 throw new Exception(Resources.FileIsNotCorrectlyStructured);
                             }
@@ -104,7 +102,7 @@ namespace Obmelor.Utilities
                         list.Add(new SimpleConfigurationData(){ Name = string.Format("KPB{0}", groupId), Value = keypadB });
                         list.Add(new SimpleConfigurationData(){ Name = string.Format("KPO{0}", groupId), Value = outputNumber });
                         list.Add(new SimpleConfigurationData(){ Name = string.Format("KPT{0}", groupId), Value = outputType });
-                        list.Add(new SimpleConfigurationData(){ Name = string.Format("KPN{0}", groupId), Value = text });
+                        list.Add(new SimpleConfigurationData(){ Name = string.Format("KPN{0}", groupId), Value = apartmentNumber });
 
                         if (_lcdNameSupport)
                         {

@@ -16,10 +16,7 @@ namespace Obmelor.Utilities
         /// </summary>
         public static bool ConfirmRemoteRead()
         {
-            if (MessageBox.Show(Resources.ReadDataFromRemoteDevice, Resources.ReadConfigurationCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.OK)
-                return true;
-            else
-                return false;
+            return MessageBox.Show(Resources.ReadDataFromRemoteDevice, Resources.ReadConfigurationCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.OK;
         }
 
         /// <summary>
@@ -28,10 +25,7 @@ namespace Obmelor.Utilities
         /// </summary>
         public static bool ConfirmLongOperation()
         {
-            if (MessageBox.Show(Resources.ConfirmLongOperationMessage, Resources.ConfirmLongOperationMessageCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
-                return true;
-            else
-                return false;
+            return MessageBox.Show(Resources.ConfirmLongOperationMessage, Resources.ConfirmLongOperationMessageCaption, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
         }
 
         /// <summary>
@@ -40,10 +34,7 @@ namespace Obmelor.Utilities
         /// </summary>
         public static bool ConfirmRemoteRead(int from, int to)
         {
-            if (MessageBox.Show(string.Format(Resources.ReadSelectionFromRemote, from, to, Environment.NewLine), Resources.ReadSelectionFromRemoteCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
-                return true;
-            else
-                return false;
+            return MessageBox.Show(string.Format(Resources.ReadSelectionFromRemote, from, to, Environment.NewLine), Resources.ReadSelectionFromRemoteCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK;
         }
 
         /// <summary>
@@ -51,10 +42,7 @@ namespace Obmelor.Utilities
         /// </summary>
         public static bool ConfirmRemoteSend()
         {
-            if (MessageBox.Show(Resources.SendDataToRemoteDevice, Resources.SendConfigurationCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.OK)
-                return true;
-            else
-                return false;
+            return MessageBox.Show(Resources.SendDataToRemoteDevice, Resources.SendConfigurationCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.OK;
         }
 
         /// <summary>
@@ -62,10 +50,7 @@ namespace Obmelor.Utilities
         /// </summary>
         public static bool ConfirmRemoteSend(int from, int to)
         {
-            if (MessageBox.Show(string.Format(Resources.SendSelectionToRemote, from, to, Environment.NewLine), Resources.ReadSelectionFromRemoteCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
-                return true;
-            else
-                return false;
+            return MessageBox.Show(string.Format(Resources.SendSelectionToRemote, from, to, Environment.NewLine), Resources.ReadSelectionFromRemoteCaption, MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK;
         }
 
         /// <summary>
@@ -78,18 +63,12 @@ namespace Obmelor.Utilities
 
         public static bool ConfirmRemoteSendLogConfig()
         {
-            if (MessageBox.Show(Resources.SendLogSettingsQuestion, Resources.SendLog, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
-                return true;
-            else
-                return false;
+            return MessageBox.Show(Resources.SendLogSettingsQuestion, Resources.SendLog, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes;
         }
 
         public static bool ConfirmRemoteReadLogConfig()
         {
-            if (MessageBox.Show(Resources.ReadLogSettingsQuestion, Resources.ReadLog, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
-                return true;
-            else
-                return false;
+            return MessageBox.Show(Resources.ReadLogSettingsQuestion, Resources.ReadLog, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes;
         }
 
         /// <summary>
@@ -98,10 +77,7 @@ namespace Obmelor.Utilities
         /// </summary>
         public static bool ConfirmRemoteReadLogEvents(int from, int to)
         {
-            if (MessageBox.Show(string.Format(Resources.ReadFromToLogQuestion, from, to), Resources.ReadLog, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes)
-                return true;
-            else
-                return false;
+            return MessageBox.Show(string.Format(Resources.ReadFromToLogQuestion, from, to), Resources.ReadLog, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) == DialogResult.Yes;
         }
 
         /// <summary>
@@ -119,24 +95,24 @@ namespace Obmelor.Utilities
                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
-        internal static void ShowError(string p)
+        internal static void ShowError(string message)
         {
-            MessageBox.Show(p, Resources.Error,
+            MessageBox.Show(message, Resources.Error,
                 MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
 
         /// <summary>
         /// Uses the Error caption with a warning icon.
         /// </summary>
-        internal static void ShowWarning(string p)
+        internal static void ShowWarning(string message)
         {
-            MessageBox.Show(p, Resources.Error,
+            MessageBox.Show(message, Resources.Error,
                 MessageBoxButtons.OK, MessageBoxIcon.Warning);
         }
 
-        internal static void ShowSuccesMessage(string p)
+        internal static void ShowSuccesMessage(string message)
         {
-            MessageBox.Show(p, Resources.SuccessMessage,
+            MessageBox.Show(message, Resources.SuccessMessage,
                 MessageBoxButtons.OK, MessageBoxIcon.Information);
         }
     }

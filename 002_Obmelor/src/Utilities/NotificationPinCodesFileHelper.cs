@@ -24,11 +24,9 @@ namespace Obmelor.Utilities
                 _workBook = _app.Workbooks.Open(_fileName, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                             Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                             Type.Missing, Type.Missing, Type.Missing);
-                NotificationPinCodesFileHelper helper = this;
-                helper._workSheet = (Worksheet)_workBook.ActiveSheet;
+                _workSheet = (Worksheet)_workBook.ActiveSheet;
 
-                Range last = _workSheet.Cells.SpecialCells(XlCellType.xlCellTypeLastCell, Type.Missing);
-                int lastUsedRow = last.Row;
+                int lastUsedRow = _workSheet.Cells.SpecialCells(XlCellType.xlCellTypeLastCell, Type.Missing).Row;
 
                 for (int row = 1; row <= lastUsedRow; row++)
                 {

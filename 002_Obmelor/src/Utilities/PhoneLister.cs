@@ -55,13 +55,12 @@ namespace Obmelor.Utilities
                 {
                     if (!File.Exists(PhoneListFolder + fileName))
                     {
-                        String filePath = PhoneListFolder;
-                        if (!Directory.Exists(filePath))
+                        if (!Directory.Exists(PhoneListFolder))
                         {
-                            Directory.CreateDirectory(filePath);
+                            Directory.CreateDirectory(PhoneListFolder);
                         }
                         // A new file holds only the root element and this first number.
-                        XmlWriter xmlw = XmlWriter.Create(filePath + fileName);
+                        XmlWriter xmlw = XmlWriter.Create(PhoneListFolder + fileName);
                         xmlw.WriteStartDocument();
                         xmlw.WriteStartElement("Numbers");
                         xmlw.WriteElementString("No", phoneNumber);

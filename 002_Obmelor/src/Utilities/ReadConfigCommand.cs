@@ -8,7 +8,6 @@ namespace Obmelor.Utilities
 	public static class ReadConfigCommand
 	{
 		/// <summary>
-		/// ";PCLP={0},{1};",
 		/// Reads the user caller ID numbers from {0} to {1}.
 		/// </summary>
 		public const string FORMAT_USER_CLIPS = ";PCLP={0},{1};";

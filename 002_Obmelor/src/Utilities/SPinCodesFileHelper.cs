@@ -33,16 +33,13 @@ namespace Obmelor.Utilities
                                             Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing, Type.Missing,
                                             Type.Missing, Type.Missing, Type.Missing);
 
-                SPinCodesFileHelper helper = this;
-                helper._workSheet = (Worksheet)_workBook.ActiveSheet;
+                _workSheet = (Worksheet)_workBook.ActiveSheet;
 
-                Range last = _workSheet.Cells.SpecialCells(XlCellType.xlCellTypeLastCell, Type.Missing);
-                int lastUsedRow = last.Row;
+                int lastUsedRow = _workSheet.Cells.SpecialCells(XlCellType.xlCellTypeLastCell, Type.Missing).Row;
 
                 for (int row = 1; row <= lastUsedRow; row++)
                 {
-                    string letter ="D";
-                    Array arr = (Array)_workSheet.get_Range(string.Format("A{0}", row), string.Format("{0}{1}", letter, row)).Cells.Value;
+                    Array arr = (Array)_workSheet.get_Range(string.Format("A{0}", row), string.Format("D{0}", row)).Cells.Value;
 
                     string id = (arr.GetValue(1, 1) == null) ? "" : arr.GetValue(1, 1).ToString();
                     int groupId = 0;
@@ -50,10 +47,11 @@ namespace Obmelor.Utilities
                     // The lookbehind takes only the digits right after "SPIN" and is
                     // case-sensitive, e.g. "SPIN12" gives 12 while "spin12" does not match.
                     Regex re = new Regex(@"(?<=SPIN)\d+");
-                    Match ma = re.Match(id);
+                    Match match = re.Match(id);
 
-                    // With no match ma.Value is empty and TryParse fails, so the row is skipped.
-                    if (int.TryParse(ma.Value, out groupId))
+                    // Without a match, match.Value is empty and TryParse fails, so the row is
+                    // skipped.
+                    if (int.TryParse(match.Value, out groupId))
                     {
                         string spin = (arr.GetValue(1,2) == null) ? "" : arr.GetValue(1, 2).ToString();
                         string spinC = (arr.GetValue(1,3) == null) ? "" : arr.GetValue(1, 3).ToString();

@@ -19,11 +19,11 @@ namespace Obmelor.Utilities
             Obmelor.Properties.Settings.Default.Save();
         }
 
-        TimeSpan _sp;        
+        TimeSpan _elapsed;        
 
         public SettingsWriter()
         {
-            _sp = new TimeSpan();
+            _elapsed = new TimeSpan();
         }
 
         internal int Messages
@@ -53,12 +53,12 @@ namespace Obmelor.Utilities
             if (DateSet)
             {
                 entryDate = MessagesDate;
-                _sp = DateTime.Now - entryDate;
-                if (_sp.TotalHours < 24 && Messages >= 100)
+                _elapsed = DateTime.Now - entryDate;
+                if (_elapsed.TotalHours < 24 && Messages >= 100)
                 {
                     return false;
                 }
-                else if (_sp.TotalHours >= 24)
+                else if (_elapsed.TotalHours >= 24)
                 {
                     Reset();
                 }

@@ -10,7 +10,7 @@ namespace Obmelor.Utilities
     /// </summary>
     public static class XmlOldFirmwareConverter
     {
-        private static readonly Version LAST_OLD_MODEL = new Version("2.0.2");
+        private static readonly Version LIMIT_VERSION = new Version("2.0.2");
 
         public static bool CheckObsoleteFirmwareRevision(string fileName)
         {
@@ -19,7 +19,7 @@ namespace Obmelor.Utilities
             {
                 Version version;
                 reader.MoveToContent();
-                return Version.TryParse(reader.GetAttribute("version"), out version) && version < LAST_OLD_MODEL;
+                return Version.TryParse(reader.GetAttribute("version"), out version) && version < LIMIT_VERSION;
             }
         }
 

@@ -169,7 +169,7 @@ namespace Obmelor.ZEUS
 
 		protected override void CreateData(params object[] args)
 		{
-			const string name = "LN{0}";
+			const string nameFormat = "LN{0}";
 		    // args[0] must be a bool, or the cast throws. A full model gets 10 administrators,
 		    // otherwise 4.
 		    bool fullModel = (bool)args[0];
@@ -187,7 +187,7 @@ namespace Obmelor.ZEUS
 				if (i == 12)
 					continue;
 
-				string paraName = string.Format(name, i);
+				string paraName = string.Format(nameFormat, i);
 			    SimpleConfigurationData lnParameterData;
                 CreateAndAddConfigurationEntry(out lnParameterData, paraName, "", "");
 				_lnParameters.Add(lnParameterData);

@@ -214,24 +214,24 @@ namespace Obmelor.ZEUS
         /// </summary>
         protected override void CreateData(params object[] args)
         {
-            int num = (int)args[0];
+            int number = (int)args[0];
             List<SimpleConfigurationData> parameterList = args[1] as List<SimpleConfigurationData>;
-            bool fullmodel = (bool)args[2];
+            bool fullModel = (bool)args[2];
 
-            string key = string.Format("TN{0}", num);
+            string key = string.Format("TN{0}", number);
             CreateAndAddConfigurationEntry(out _groupData, key,  "", "");
             // Every new number starts in the Default (both) mode with an empty suffix, and
             // NotifyAfterConfigurationChange corrects this after loading.
             _currentState = _controlStates[0];
             _currentState.SetData(this);
             // Номер на модели
-            Number = num;
+            Number = number;
             _linkAlarmInput1 = parameterList[0];
             _linkAlarmInput2 = parameterList[1];
 
             // Inputs 3 and 4 exist only on the full model. On the lite model these fields stay
             // null, and their property accessors would throw.
-            if (fullmodel)
+            if (fullModel)
             {
                 _linkAlarmInput3 = parameterList[2];
                 _linkAlarmInput4 = parameterList[3];
@@ -244,8 +244,7 @@ namespace Obmelor.ZEUS
             _tamperSwitch = parameterList[8];
             _logStatus = parameterList[10];
             // SystemOnOff uses the last entry of the list, wherever it is, not a fixed index.
-            _systemOnOff = (from param in parameterList
-                            select param).Last();
+            _systemOnOff = parameterList.Last();
         }
 
         /// <summary>

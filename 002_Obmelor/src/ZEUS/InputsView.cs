@@ -101,9 +101,9 @@ namespace Obmelor.ZEUS
             mode.Width = 340;
             _modeCombos.Add(mode);
             table.Controls.Add(mode);
-            int settings = input == SingleInputModelView.SPECIAL_INPUT ? 2 : SETTINGS.Length;
+            int settingCount = input == SingleInputModelView.SPECIAL_INPUT ? 2 : SETTINGS.Length;
             for (int i = 0; i < SETTINGS.Length; i++)
-                table.Controls.Add(i < settings ? ViewLayout.BoundNumber(source, SETTINGS[i], 0, MAXIMA[i]) : (Control)new Label());
+                table.Controls.Add(i < settingCount ? ViewLayout.BoundNumber(source, SETTINGS[i], 0, MAXIMA[i]) : (Control)new Label());
         }
     }
 }

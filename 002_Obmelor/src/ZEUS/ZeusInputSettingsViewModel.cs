@@ -352,9 +352,9 @@ namespace Obmelor.ZEUS
             // _inputsID[0] is input 1.
             for (int i = 1; i < (numberOfInputs + 1); ++i)
             {
-                InputsConfigurationData tmp;
-                CreateAndAddConfigurationEntry(out tmp, string.Format("#{0}", i));
-                _inputsID.Add(tmp);
+                InputsConfigurationData inputID;
+                CreateAndAddConfigurationEntry(out inputID, string.Format("#{0}", i));
+                _inputsID.Add(inputID);
             }
 
             CreateAndAddConfigurationEntry(out _microphoneLevel, "MIC1", "15");
