@@ -55,7 +55,7 @@ namespace Obmelor.SOLO
         #endregion
 
         #region Construnctors
-        public PinAccessViewSolo(DeviceConfiguration model, int pinCount, int outputsCount, bool labelWarning, bool notifType, bool isSylato = false)
+        public PinAccessViewSolo(DeviceConfiguration model, int pinCount, int outputsCount, bool showKeypadNote, bool notifType, bool isSylato = false)
         {
             InitializeComponent();
 
@@ -71,7 +71,7 @@ namespace Obmelor.SOLO
             else
             _pinsCount = pinCount;
 
-            ShowExternalKeyboardWarning(labelWarning);
+            ShowExternalKeyboardWarning(showKeypadNote);
 
             _bindings.Add(output1PinsBindingSource);
             // Output 2 is registered only when the device has a second output, so callers of
