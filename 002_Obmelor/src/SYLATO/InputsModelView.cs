@@ -73,7 +73,7 @@ namespace Obmelor.SYLATO
         /// <summary>
         /// In the one-input layout, the close pulse, Input 2 and #2 entries in this list are null.
         /// </summary>
-        public IEnumerable<ConfigurationData> GetClips()
+        public IEnumerable<ConfigurationData> GetEntries()
         {
             return new List<ConfigurationData>()
             {

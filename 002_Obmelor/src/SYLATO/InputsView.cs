@@ -180,19 +180,19 @@ namespace Obmelor.SYLATO
         }
 
         /// <summary>
-        /// Null clips are dropped, so the result may be shorter than GetClips, or empty.
+        /// Null entries are dropped, so the result may be shorter than GetEntries, or empty.
         /// </summary>
-        private IEnumerable<ConfigurationData> GetInputClips()
+        private IEnumerable<ConfigurationData> GetInputEntries()
         {
-            IList<ConfigurationData> clips = new List<ConfigurationData>();
-            foreach(ConfigurationData clip in _modelView.GetClips())
+            IList<ConfigurationData> entries = new List<ConfigurationData>();
+            foreach(ConfigurationData entry in _modelView.GetEntries())
             {
-                if (clip != null)
+                if (entry != null)
                 {
-                    clips.Add(clip);
+                    entries.Add(entry);
                 }
             }
-            return clips;
+            return entries;
         }
 
         private void buttonInputsRead_Click(object sender, EventArgs e)

@@ -88,7 +88,7 @@ namespace Obmelor.SYLATO
         /// When output 2 is hidden, CreateData never creates _input2Activate, so the list may hold
         /// a null in its place.
         /// </summary>
-        public IEnumerable<ConfigurationData> GetClips()
+        public IEnumerable<ConfigurationData> GetEntries()
         {
             return new List<ConfigurationData>
             {
