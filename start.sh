@@ -3,6 +3,6 @@
 set -e
 cd "$(dirname "$0")"
 gcc -shared -fPIC -o stubs/ptyshim.so stubs/ptyshim.c -ldl
-dotnet build 002_Obmelor -c Release -nologo -v q
+dotnet build Obmelor -c Release -nologo -v q
 export MONO_IOMAP=all LD_PRELOAD="$PWD/stubs/ptyshim.so"
-exec mono 002_Obmelor/bin/Release/net48/Obmelor.exe "$@"
+exec mono Obmelor/bin/Release/net48/Obmelor.exe "$@"

@@ -1,6 +1,6 @@
 #!/usr/bin/env python3
 """Stands in for the update server: the primary and secondary update addresses of
-002_Obmelor/src/Properties/Settings.cs, which the program asks for a newer version and its installer.
+Obmelor/src/Properties/Settings.cs, which the program asks for a newer version and its installer.
 
 On 127.0.0.1 it serves, under any folder path:
   <folder>/<version file>    the version on its first line (--version; 404 with --no-version-file)
