@@ -34,18 +34,18 @@ namespace Obmelor.Utilities
                     // Columns beyond the sheet's used area come back null and therefore become
                     // empty strings.
                     Array arr = (Array)_workSheet.get_Range(string.Format("A{0}", row), string.Format("F{0}", row)).Cells.Value;
-                    string name = (arr.GetValue(1, 1) == null) ? "" : arr.GetValue(1, 1).ToString();
+                    string name = CellText(arr, 1);
                     // Rows are kept only when the name holds "PIN" anywhere, ignoring case.
                     if (name.ToUpper().Contains("PIN"))
                     {
                         dataList.Add(new ExtendedValuesConfigurationData()
                                          {
                                              Name = name,
-                                             Value = (arr.GetValue(1, 2) == null) ? "" : arr.GetValue(1, 2).ToString(),
-                                             Description = (arr.GetValue(1, 3) == null) ? "" : arr.GetValue(1, 3).ToString(),
-                                             BaseModuleAppendix = (arr.GetValue(1, 4) == null) ? "" : arr.GetValue(1, 4).ToString(),
-                                             ModuleFlag = (arr.GetValue(1, 5) == null) ? "" : arr.GetValue(1, 5).ToString(),
-                                             ExtendedModulesAppendix = (arr.GetValue(1, 6) == null) ? "" : arr.GetValue(1, 6).ToString(),
+                                             Value = CellText(arr, 2),
+                                             Description = CellText(arr, 3),
+                                             BaseModuleAppendix = CellText(arr, 4),
+                                             ModuleFlag = CellText(arr, 5),
+                                             ExtendedModulesAppendix = CellText(arr, 6),
                                          });
                     }
                 }

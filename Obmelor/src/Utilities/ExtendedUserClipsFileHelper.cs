@@ -37,7 +37,7 @@ namespace Obmelor.Utilities
                     // Columns D to F map to BaseModuleAppendix, ModuleFlag and
                     // ExtendedModulesAppendix in that order, and blank cells become empty strings.
                     Array arr = (Array)_workSheet.get_Range(string.Format("A{0}", row), string.Format("F{0}", row)).Cells.Value;
-                    string name = (arr.GetValue(1, 1) == null) ? "" : arr.GetValue(1, 1).ToString();
+                    string name = CellText(arr, 1);
                     // Only rows whose name contains "CLP" in any case are kept; all other rows are
                     // skipped.
                     if (name.ToUpper().Contains("CLP"))
@@ -45,11 +45,11 @@ namespace Obmelor.Utilities
                         dataList.Add(new ExtendedValuesConfigurationData()
                                          {
                                              Name = name,
-                                             Value = (arr.GetValue(1, 2) == null) ? "" : arr.GetValue(1, 2).ToString(),
-                                             Description = (arr.GetValue(1, 3) == null) ? "" : arr.GetValue(1, 3).ToString(),
-                                             BaseModuleAppendix = (arr.GetValue(1, 4) == null) ? "" : arr.GetValue(1, 4).ToString(),
-                                             ModuleFlag =  (arr.GetValue(1, 5) == null) ? "" : arr.GetValue(1, 5).ToString(),
-                                             ExtendedModulesAppendix = (arr.GetValue(1, 6) == null) ? "" : arr.GetValue(1, 6).ToString(),
+                                             Value = CellText(arr, 2),
+                                             Description = CellText(arr, 3),
+                                             BaseModuleAppendix = CellText(arr, 4),
+                                             ModuleFlag =  CellText(arr, 5),
+                                             ExtendedModulesAppendix = CellText(arr, 6),
                                          });
                     }
                 }

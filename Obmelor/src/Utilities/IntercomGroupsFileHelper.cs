@@ -55,15 +55,15 @@ namespace Obmelor.Utilities
                     // 1) is column A of this row.
                     Array arr = (Array)_workSheet.get_Range(string.Format("A{0}", row), string.Format("{0}{1}", letter, row)).Cells.Value;
 
-                    string id = (arr.GetValue(1, 1) == null) ? "" : arr.GetValue(1, 1).ToString();
+                    string id = CellText(arr, 1);
                     int groupId = 0;
                     // Rows whose column A is not an integer, such as headers or blank rows, are
                     // skipped without error.
                     if (int.TryParse(id, out groupId))
                     {
-                        string apartmentNumber = (arr.GetValue(1,2) == null) ? "" : arr.GetValue(1, 2).ToString();
-                        string keypadA = (arr.GetValue(1,3) == null) ? "" : arr.GetValue(1, 3).ToString();
-                        string keypadB = (arr.GetValue(1,4) == null) ? "" : arr.GetValue(1, 4).ToString();
+                        string apartmentNumber = CellText(arr, 2);
+                        string keypadA = CellText(arr, 3);
+                        string keypadB = CellText(arr, 4);
                         // "EMPTY" is what gets sent when the name cell is blank or missing.
                         string lcdName = "EMPTY";
                         string outputNumber = "";
@@ -76,7 +76,7 @@ namespace Obmelor.Utilities
                             {
                                 lcdName = arr.GetValue(1, 5).ToString();
                             }
-                            outputNumber = (arr.GetValue(1, 6) == null) ? "" : arr.GetValue(1, 6).ToString();
+                            outputNumber = CellText(arr, 6);
                             // In this layout a missing output type aborts the whole load, while a
                             // blank output number is accepted.
                             if (arr.GetValue(1, 7) == null)
@@ -87,8 +87,8 @@ namespace Obmelor.Utilities
                         }
                         else
                         {
-                            outputNumber = (arr.GetValue(1, 5) == null) ? "" : arr.GetValue(1, 5).ToString();
-                            outputType = (arr.GetValue(1, 6) == null) ? "" : arr.GetValue(1, 6).ToString();
+                            outputNumber = CellText(arr, 5);
+                            outputType = CellText(arr, 6);
                             // Without LCD names the output number must parse as an integer, so a
                             // blank cell or text like "1a" aborts the whole load; the parsed value
                             // itself is not used.

@@ -33,16 +33,16 @@ namespace Obmelor.Utilities
                     // Reads A to D; column D ends up in NotificationEnabled unparsed, so a blank
                     // cell gives an empty string, not false.
                     Array arr = (Array)_workSheet.get_Range(string.Format("A{0}", row), string.Format("D{0}", row)).Cells.Value;
-                    string name = (arr.GetValue(1, 1) == null) ? "" : arr.GetValue(1, 1).ToString();
+                    string name = CellText(arr, 1);
                     // The filter is a case-insensitive substring match on "PIN".
                     if (name.ToUpper().Contains("PIN"))
                     {
                         dataList.Add(new PinCodeData()
                                          {
                                              Name = name,
-                                             Value = (arr.GetValue(1, 2) == null) ? "" : arr.GetValue(1, 2).ToString(),
-                                             Description = (arr.GetValue(1, 3) == null) ? "" : arr.GetValue(1, 3).ToString(),
-                                             NotificationEnabled = (arr.GetValue(1, 4) == null) ? "" : arr.GetValue(1, 4).ToString()
+                                             Value = CellText(arr, 2),
+                                             Description = CellText(arr, 3),
+                                             NotificationEnabled = CellText(arr, 4)
                                          });
                     }
                 }

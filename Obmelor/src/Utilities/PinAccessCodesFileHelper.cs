@@ -33,7 +33,7 @@ namespace Obmelor.Utilities
                     // The code cell goes through ToString(), so a numeric cell yields Excel's
                     // number text, which may drop leading zeros.
                     Array arr = (Array)_workSheet.get_Range(string.Format("A{0}", row), string.Format("C{0}", row)).Cells.Value;
-                    string name = (arr.GetValue(1, 1) == null) ? "" : arr.GetValue(1, 1).ToString();
+                    string name = CellText(arr, 1);
                     // Any name containing "PIN" in any case is accepted, so it also matches names
                     // like "SPIN1".
                     if (name.ToUpper().Contains("PIN"))
@@ -41,8 +41,8 @@ namespace Obmelor.Utilities
                         dataList.Add(new PinCodeData()
                                          {
                                              Name = name,
-                                             Value = (arr.GetValue(1, 2) == null) ? "" : arr.GetValue(1, 2).ToString(),
-                                             Description = (arr.GetValue(1, 3) == null) ? "" : arr.GetValue(1, 3).ToString()
+                                             Value = CellText(arr, 2),
+                                             Description = CellText(arr, 3)
                                          });
                     }
                 }

@@ -41,7 +41,7 @@ namespace Obmelor.Utilities
                 {
                     Array arr = (Array)_workSheet.get_Range(string.Format("A{0}", row), string.Format("D{0}", row)).Cells.Value;
 
-                    string id = (arr.GetValue(1, 1) == null) ? "" : arr.GetValue(1, 1).ToString();
+                    string id = CellText(arr, 1);
                     int groupId = 0;
 
                     // The lookbehind takes only the digits right after "SPIN" and is
@@ -53,9 +53,9 @@ namespace Obmelor.Utilities
                     // skipped.
                     if (int.TryParse(match.Value, out groupId))
                     {
-                        string spin = (arr.GetValue(1,2) == null) ? "" : arr.GetValue(1, 2).ToString();
-                        string spinC = (arr.GetValue(1,3) == null) ? "" : arr.GetValue(1, 3).ToString();
-                        string description = (arr.GetValue(1,4) == null) ? "" : arr.GetValue(1, 4).ToString();
+                        string spin = CellText(arr, 2);
+                        string spinC = CellText(arr, 3);
+                        string description = CellText(arr, 4);
 
                         // The name is rebuilt from the parsed number, so "SPIN007" comes out as
                         // "SPIN7".

@@ -33,7 +33,7 @@ namespace Obmelor.Utilities
                 for (int row = 1; row <= lastUsedRow; row++)
                 {
                     Array arr = (Array)_workSheet.get_Range(string.Format("A{0}", row), string.Format("C{0}", row)).Cells.Value;
-                    string name = (arr.GetValue(1, 1) == null) ? "" : arr.GetValue(1, 1).ToString();
+                    string name = CellText(arr, 1);
                     // The match is a case-insensitive substring test, so any name containing "clp"
                     // anywhere, not only as a prefix, is taken.
                     if(name.ToUpper().Contains("CLP"))
@@ -41,8 +41,8 @@ namespace Obmelor.Utilities
                         dataList.Add(new PhoneNumberConfigurationData()
                                          {
                                              Name = name,
-                                             Value = (arr.GetValue(1, 2) == null) ? "" : arr.GetValue(1, 2).ToString(),
-                                             Description = (arr.GetValue(1, 3) == null) ? "" : arr.GetValue(1, 3).ToString()
+                                             Value = CellText(arr, 2),
+                                             Description = CellText(arr, 3)
                                          });
                     }
                 }
